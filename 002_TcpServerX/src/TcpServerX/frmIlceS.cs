@@ -1,0 +1,310 @@
+using System;
+using System.Drawing;
+using System.ComponentModel;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+using Agency;
+
+namespace TcpServerX
+{
+	/// <summary>
+	/// Summary description for frmIlceS.
+	/// </summary>
+	public class frmIlceS : System.Windows.Forms.Form
+	{
+		private System.Windows.Forms.Label lblAdi;
+		private System.Windows.Forms.TextBox txtAdi;
+		private System.Windows.Forms.ListView lstSearch;
+
+		/// <summary>
+		/// Required designer variable.
+		/// </summary>
+		private System.ComponentModel.IContainer components = null;
+
+		public frmIlceS()
+		{
+			//
+			// Required for Windows Form Designer support
+			//
+			InitializeComponent();
+		}
+
+		#region Form Procedures
+
+		private void Form_Load(object sender, System.EventArgs e)
+		{
+			LoadHeaders();
+			LoadInitials();
+			SearchInfo();
+		}
+
+		public void LoadHeaders()
+		{
+			lstSearch.Columns.Add(IcerikIlce.Idd, 10, HorizontalAlignment.Left);
+			lstSearch.Columns.Add(IcerikIlce.Adi, 100, HorizontalAlignment.Left);
+            lstSearch.Columns.Add(IcerikIlce.Goster, 70, HorizontalAlignment.Left);
+
+			lstSearch.View = System.Windows.Forms.View.Details;
+			lstSearch.FullRowSelect = true;
+			lstSearch.CheckBoxes = false;
+		}
+
+		public void LoadInitials()
+		{
+			this.KeyPreview = true;
+
+			// Form title
+			this.Text = "Arama";
+
+			SetIcerik();
+		}
+
+		private void SetIcerik()
+		{
+			lblAdi.Text = IcerikIlce.Adi;
+		}
+
+		public void SearchInfo()
+		{
+			this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
+
+			string sqlIfade = "";
+			sqlIfade = "SELECT * FROM norreria_Ilce";
+			sqlIfade = sqlIfade + " WHERE 1=1";
+
+			if (txtAdi.Text.Length > 0) sqlIfade = sqlIfade + " AND Adi LIKE @Adi";
+
+			SqlDataReader sqlDR=null;
+			SqlCommand sqlCmd=new SqlCommand(sqlIfade, glblDbMsSQL.conDbFirm);
+			if (txtAdi.Text.Length > 0) sqlCmd.Parameters.AddWithValue("@Adi", "%" + txtAdi.Text + "%");
+
+			sqlDR=sqlCmd.ExecuteReader();
+			int i = 0;
+			lstSearch.Items.Clear();
+
+			string goster = "";
+
+			while (sqlDR.Read())
+			{
+				goster = sqlDR["Goster"].ToString();
+				if (goster.Equals("1")) goster = "Goster"; else goster = "Gosterme";
+
+				i = lstSearch.Items.Count;				
+				lstSearch.Items.Add(sqlDR["Idd"].ToString());
+				
+				lstSearch.Items[i].SubItems.Add(sqlDR["Adi"].ToString());
+                lstSearch.Items[i].SubItems.Add(goster);
+			}
+			
+			sqlDR.Close();
+
+			this.Cursor = System.Windows.Forms.Cursors.Default;
+		}
+
+		private void TextKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+		{
+			// 38 - UP / 40 - DOWN / 13 - ENTER / 27 - ESC / 39 - RIGHT
+			int KeyValue = System.Convert.ToInt32(e.KeyData); 
+			switch (KeyValue)
+			{
+				case 13:           //CR
+					SendKeys.Send("{TAB}");
+					break;
+
+				case 27:			// ESC for exit
+					this.Close();
+					break;
+
+				case 38:
+					SendKeys.Send("+{TAB}");
+					break;
+
+				case 40:
+					SendKeys.Send("{TAB}");
+					break;
+
+				case 39:			// RIGHT
+					break;
+			}
+		}
+
+		private void lstSearch_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+		{
+			// 38 - UP / 40 - DOWN / 13 - ENTER / 27 - ESC / 39 - RIGHT
+			int KeyValue = e.KeyValue;
+			switch (KeyValue)
+			{
+				case 13:           //CR
+					lstSearch_DoubleClick(sender, e);
+					break;
+			}
+		}
+
+		private void Form_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+		{
+			switch (e.KeyValue)
+			{
+				case 113:  // F2
+					Ilce.CalledFrom = 9362;
+					Ilce.Flg = true;
+					frmIlce newUserFrm = new frmIlce();
+					newUserFrm.ShowDialog();
+					SearchInfo();
+					break;
+
+				case 27:    //ESC
+					this.Close();
+					break;
+			}
+		}
+
+		private void Form_Resize(object sender, System.EventArgs e)
+		{
+			if (this.Width > 300)
+				lstSearch.Width = this.Width - 100;
+			if (this.Height > 300)
+				lstSearch.Height = this.Height - 100;
+		}
+
+		private void lstSearch_DoubleClick(object sender, System.EventArgs e)
+		{
+			if (lstSearch.SelectedItems.Count < 1) return;
+
+			int sel = (lstSearch.SelectedItems)[0].Index;
+            Ilce.Idd = lstSearch.Items[sel].SubItems[0].Text;
+            Ilce.Adi = lstSearch.Items[sel].SubItems[1].Text;
+            Ilce.Goster = lstSearch.Items[sel].SubItems[2].Text;
+
+			int calledFrom = Ilce.CalledFrom2;
+			switch(calledFrom)
+			{
+				case 936:
+					Ilce.CalledFrom = 9362;
+					Ilce.Flg = true;
+					this.Close();
+					return;
+			}
+		}
+
+		#endregion Form Procedures
+
+		#region KeyDowns
+
+		private void txtAdi_TextChanged(object sender, System.EventArgs e)
+		{
+			SearchInfo();
+		}
+
+		private void txtAdi_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+		{
+			// 38 - UP / 40 - DOWN / 13 - ENTER / 27 - ESC / 39 - RIGHT
+
+			int KeyValue = System.Convert.ToInt32(e.KeyData); 
+			switch (KeyValue)
+			{
+				case 13:           //CR
+					SendKeys.Send("{TAB}");
+					break;
+
+				case 38:
+					SendKeys.Send("+{TAB}");
+					break;
+
+				case 40:
+					SendKeys.Send("{TAB}");
+					break;
+
+				case 39:
+					break;
+			}
+		}
+
+
+		#endregion KeyDowns
+
+		#region Interfaces -AutoGenerated Code
+
+		/// <summary>
+		/// Clean up any resources being used.
+		/// </summary>
+		protected override void Dispose( bool disposing )
+		{
+			if( disposing )
+			{
+				if (components != null) 
+				{
+					components.Dispose();
+				}
+			}
+			base.Dispose( disposing );
+		}
+
+		#region Windows Form Designer generated code
+		/// <summary>
+		/// Required method for Designer support - do not modify
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.lblAdi = new System.Windows.Forms.Label();
+			this.txtAdi = new System.Windows.Forms.TextBox();
+			this.lstSearch = new System.Windows.Forms.ListView();
+			this.SuspendLayout();
+			// 
+			// lblAdi
+			// 
+			this.lblAdi.BackColor = System.Drawing.Color.Transparent;
+			this.lblAdi.Font = new System.Drawing.Font("Tahoma", 9.0F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(162)));
+			this.lblAdi.Location = new System.Drawing.Point(12, 30);
+			this.lblAdi.Name = "lblAdi";
+			this.lblAdi.Size = new System.Drawing.Size(100, 14);
+			this.lblAdi.TabIndex = 0;
+			this.lblAdi.Text = "Adı :";
+			// 
+			// txtAdi
+			// 
+			this.txtAdi.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.txtAdi.Location = new System.Drawing.Point(118, 30);
+			this.txtAdi.Name = "txtAdi";
+			this.txtAdi.Size = new System.Drawing.Size(132, 20);
+			this.txtAdi.TabIndex = 0;
+			this.txtAdi.TextChanged += new System.EventHandler(this.txtAdi_TextChanged);
+			this.txtAdi.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtAdi_KeyDown);
+			// 
+			// lstSearch
+			// 
+			this.lstSearch.BackColor = System.Drawing.Color.WhiteSmoke;
+			this.lstSearch.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.lstSearch.CheckBoxes = true;
+			this.lstSearch.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
+			this.lstSearch.Location = new System.Drawing.Point(15, 56);
+			this.lstSearch.Name = "lstSearch";
+			this.lstSearch.Size = new System.Drawing.Size(367, 305);
+			this.lstSearch.TabIndex = 0;
+			this.lstSearch.UseCompatibleStateImageBehavior = false;
+			this.lstSearch.DoubleClick += new System.EventHandler(this.lstSearch_DoubleClick);
+			this.lstSearch.KeyDown += new System.Windows.Forms.KeyEventHandler(this.lstSearch_KeyDown);
+			// 
+			// frmIlceS
+			// 
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.ClientSize = new System.Drawing.Size(396, 390);
+			this.Controls.Add(this.lblAdi);
+			this.Controls.Add(this.txtAdi);
+			this.Controls.Add(this.lstSearch);
+			this.Name = "frmIlceS";
+			this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Show;
+			this.Text = "frmIlceS";
+			this.Load += new System.EventHandler(this.Form_Load);
+			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Form_KeyDown);
+			this.ResumeLayout(false);
+			this.PerformLayout();
+
+		}
+		#endregion
+
+		#endregion Interfaces -AutoGenerated Code
+
+	} // FRM end
+} // NS end

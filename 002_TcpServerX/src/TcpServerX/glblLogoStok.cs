@@ -1,0 +1,1054 @@
+using System;
+using System.Windows.Forms;
+using System.Data.SqlClient;
+
+using Agency;
+using QnSy;
+using Logo;
+
+namespace TcpServerX
+{
+    class glblLogoStok
+    {
+        
+        #region functions
+       
+        #region  LogoStok
+        public static string GetInfo(string Idd)
+        {
+            string sSql = "";
+            sSql = "SELECT * FROM " + LogoStok.TableName;
+            sSql = sSql + " WHERE LOGICALREF=@Idd";
+
+            ClearInfo();
+
+            SqlDataReader oReader = null;
+            SqlCommand command = new SqlCommand(sSql, glblDbMsSQL.conDbFirm);
+            command.Parameters.AddWithValue("@Idd", Idd ?? "");
+            oReader = command.ExecuteReader();
+            if (oReader.Read())
+            {
+                LogoStok.LOGICALREF = oReader["LOGICALREF"].ToString();
+                LogoStok.ACTIVE = oReader["ACTIVE"].ToString();
+                LogoStok.CARDTYPE = oReader["CARDTYPE"].ToString();
+                LogoStok.CODE = oReader["CODE"].ToString();
+                LogoStok.NAME = oReader["NAME"].ToString();
+                LogoStok.STGRPCODE = oReader["STGRPCODE"].ToString();
+                LogoStok.PRODUCERCODE = oReader["PRODUCERCODE"].ToString();
+                LogoStok.SPECODE = oReader["SPECODE"].ToString();
+                LogoStok.CYPHCODE = oReader["CYPHCODE"].ToString();
+                LogoStok.CLASSTYPE = oReader["CLASSTYPE"].ToString();
+                LogoStok.PURCHBRWS = oReader["PURCHBRWS"].ToString();
+                LogoStok.SALESBRWS = oReader["SALESBRWS"].ToString();
+                LogoStok.MTRLBRWS = oReader["MTRLBRWS"].ToString();
+                LogoStok.VAT = oReader["VAT"].ToString();
+                LogoStok.PAYMENTREF = oReader["PAYMENTREF"].ToString();
+                LogoStok.TRACKTYPE = oReader["TRACKTYPE"].ToString();
+                LogoStok.LOCTRACKING = oReader["LOCTRACKING"].ToString();
+                LogoStok.TOOL = oReader["TOOL"].ToString();
+                LogoStok.AUTOINCSL = oReader["AUTOINCSL"].ToString();
+                LogoStok.DIVLOTSIZE = oReader["DIVLOTSIZE"].ToString();
+                LogoStok.SHELFLIFE = oReader["SHELFLIFE"].ToString();
+                LogoStok.SHELFDATE = oReader["SHELFDATE"].ToString();
+                LogoStok.DOMINANTREFS1 = oReader["DOMINANTREFS1"].ToString();
+                LogoStok.DOMINANTREFS2 = oReader["DOMINANTREFS2"].ToString();
+                LogoStok.DOMINANTREFS3 = oReader["DOMINANTREFS3"].ToString();
+                LogoStok.DOMINANTREFS4 = oReader["DOMINANTREFS4"].ToString();
+                LogoStok.DOMINANTREFS5 = oReader["DOMINANTREFS5"].ToString();
+                LogoStok.DOMINANTREFS6 = oReader["DOMINANTREFS6"].ToString();
+                LogoStok.DOMINANTREFS7 = oReader["DOMINANTREFS7"].ToString();
+                LogoStok.DOMINANTREFS8 = oReader["DOMINANTREFS8"].ToString();
+                LogoStok.DOMINANTREFS9 = oReader["DOMINANTREFS9"].ToString();
+                LogoStok.DOMINANTREFS10 = oReader["DOMINANTREFS10"].ToString();
+                LogoStok.DOMINANTREFS11 = oReader["DOMINANTREFS11"].ToString();
+                LogoStok.DOMINANTREFS12 = oReader["DOMINANTREFS12"].ToString();
+                LogoStok.IMAGEINC = oReader["IMAGEINC"].ToString();
+                LogoStok.TEXTINC = oReader["TEXTINC"].ToString();
+                LogoStok.DEPRTYPE = oReader["DEPRTYPE"].ToString();
+                LogoStok.DEPRRATE = oReader["DEPRRATE"].ToString();
+                LogoStok.DEPRDUR = oReader["DEPRDUR"].ToString();
+                LogoStok.SALVAGEVAL = oReader["SALVAGEVAL"].ToString();
+                LogoStok.REVALFLAG = oReader["REVALFLAG"].ToString();
+                LogoStok.REVDEPRFLAG = oReader["REVDEPRFLAG"].ToString();
+                LogoStok.PARTDEP = oReader["PARTDEP"].ToString();
+                LogoStok.DEPRTYPE2 = oReader["DEPRTYPE2"].ToString();
+                LogoStok.DEPRRATE2 = oReader["DEPRRATE2"].ToString();
+                LogoStok.DEPRDUR2 = oReader["DEPRDUR2"].ToString();
+                LogoStok.REVALFLAG2 = oReader["REVALFLAG2"].ToString();
+                LogoStok.REVDEPRFLAG2 = oReader["REVDEPRFLAG2"].ToString();
+                LogoStok.PARTDEP2 = oReader["PARTDEP2"].ToString();
+                LogoStok.APPROVED = oReader["APPROVED"].ToString();
+                LogoStok.UNITSETREF = oReader["UNITSETREF"].ToString();
+                LogoStok.QCCSETREF = oReader["QCCSETREF"].ToString();
+                LogoStok.DISTAMOUNT = oReader["DISTAMOUNT"].ToString();
+                LogoStok.CAPIBLOCK_CREATEDBY = oReader["CAPIBLOCK_CREATEDBY"].ToString();
+                LogoStok.CAPIBLOCK_CREADEDDATE = oReader["CAPIBLOCK_CREADEDDATE"].ToString();
+                LogoStok.CAPIBLOCK_CREATEDHOUR = oReader["CAPIBLOCK_CREATEDHOUR"].ToString();
+                LogoStok.CAPIBLOCK_CREATEDMIN = oReader["CAPIBLOCK_CREATEDMIN"].ToString();
+                LogoStok.CAPIBLOCK_CREATEDSEC = oReader["CAPIBLOCK_CREATEDSEC"].ToString();
+                LogoStok.CAPIBLOCK_MODIFIEDBY = oReader["CAPIBLOCK_MODIFIEDBY"].ToString();
+                LogoStok.CAPIBLOCK_MODIFIEDDATE = oReader["CAPIBLOCK_MODIFIEDDATE"].ToString();
+                LogoStok.CAPIBLOCK_MODIFIEDHOUR = oReader["CAPIBLOCK_MODIFIEDHOUR"].ToString();
+                LogoStok.CAPIBLOCK_MODIFIEDMIN = oReader["CAPIBLOCK_MODIFIEDMIN"].ToString();
+                LogoStok.CAPIBLOCK_MODIFIEDSEC = oReader["CAPIBLOCK_MODIFIEDSEC"].ToString();
+                LogoStok.SITEID = oReader["SITEID"].ToString();
+                LogoStok.RECSTATUS = oReader["RECSTATUS"].ToString();
+                LogoStok.ORGLOGICREF = oReader["ORGLOGICREF"].ToString();
+                LogoStok.UNIVID = oReader["UNIVID"].ToString();
+                LogoStok.DISTLOTUNITS = oReader["DISTLOTUNITS"].ToString();
+                LogoStok.COMBLOTUNITS = oReader["COMBLOTUNITS"].ToString();
+                LogoStok.WFSTATUS = oReader["WFSTATUS"].ToString();
+                LogoStok.DISTPOINT = oReader["DISTPOINT"].ToString();
+                LogoStok.CAMPPOINT = oReader["CAMPPOINT"].ToString();
+                LogoStok.CANUSEINTRNS = oReader["CANUSEINTRNS"].ToString();
+                LogoStok.ISONR = oReader["ISONR"].ToString();
+                LogoStok.GROUPNR = oReader["GROUPNR"].ToString();
+                LogoStok.PRODCOUNTRY = oReader["PRODCOUNTRY"].ToString();
+                LogoStok.ADDTAXREF = oReader["ADDTAXREF"].ToString();
+                LogoStok.QPRODAMNT = oReader["QPRODAMNT"].ToString();
+                LogoStok.QPRODUOM = oReader["QPRODUOM"].ToString();
+                LogoStok.QPRODSRCINDEX = oReader["QPRODSRCINDEX"].ToString();
+                LogoStok.EXTACCESSFLAGS = oReader["EXTACCESSFLAGS"].ToString();
+                LogoStok.PACKET = oReader["PACKET"].ToString();
+                LogoStok.SALVAGEVAL2 = oReader["SALVAGEVAL2"].ToString();
+                LogoStok.SELLVAT = oReader["SELLVAT"].ToString();
+                LogoStok.RETURNVAT = oReader["RETURNVAT"].ToString();
+                LogoStok.LOGOID = oReader["LOGOID"].ToString();
+                LogoStok.LIDCONFIRMED = oReader["LIDCONFIRMED"].ToString();
+                LogoStok.GTIPCODE = oReader["GTIPCODE"].ToString();
+                LogoStok.EXPCTGNO = oReader["EXPCTGNO"].ToString();
+                LogoStok.B2CCODE = oReader["B2CCODE"].ToString();
+                LogoStok.MARKREF = oReader["MARKREF"].ToString();
+                LogoStok.IMAGE2INC = oReader["IMAGE2INC"].ToString();
+                LogoStok.AVRWHDURATION = oReader["AVRWHDURATION"].ToString();
+                LogoStok.EXTCARDFLAGS = oReader["EXTCARDFLAGS"].ToString();
+                LogoStok.MINORDAMOUNT = oReader["MINORDAMOUNT"].ToString();
+                LogoStok.FREIGHTPLACE = oReader["FREIGHTPLACE"].ToString();
+                LogoStok.FREIGHTTYPCODE1 = oReader["FREIGHTTYPCODE1"].ToString();
+                LogoStok.FREIGHTTYPCODE2 = oReader["FREIGHTTYPCODE2"].ToString();
+                LogoStok.FREIGHTTYPCODE3 = oReader["FREIGHTTYPCODE3"].ToString();
+                LogoStok.FREIGHTTYPCODE4 = oReader["FREIGHTTYPCODE4"].ToString();
+                LogoStok.FREIGHTTYPCODE5 = oReader["FREIGHTTYPCODE5"].ToString();
+                LogoStok.FREIGHTTYPCODE6 = oReader["FREIGHTTYPCODE6"].ToString();
+                LogoStok.FREIGHTTYPCODE7 = oReader["FREIGHTTYPCODE7"].ToString();
+                LogoStok.FREIGHTTYPCODE8 = oReader["FREIGHTTYPCODE8"].ToString();
+                LogoStok.FREIGHTTYPCODE9 = oReader["FREIGHTTYPCODE9"].ToString();
+                LogoStok.FREIGHTTYPCODE10 = oReader["FREIGHTTYPCODE10"].ToString();
+                LogoStok.STATECODE = oReader["STATECODE"].ToString();
+                LogoStok.STATENAME = oReader["STATENAME"].ToString();
+                LogoStok.EXPCATEGORY = oReader["EXPCATEGORY"].ToString();
+                LogoStok.LOSTFACTOR = oReader["LOSTFACTOR"].ToString();
+                LogoStok.TEXTINCENG = oReader["TEXTINCENG"].ToString();
+                LogoStok.EANBARCODE = oReader["EANBARCODE"].ToString();
+                LogoStok.DEPRCLASSTYPE = oReader["DEPRCLASSTYPE"].ToString();
+                LogoStok.WFLOWCRDREF = oReader["WFLOWCRDREF"].ToString();
+                LogoStok.SELLPRVAT = oReader["SELLPRVAT"].ToString();
+                LogoStok.RETURNPRVAT = oReader["RETURNPRVAT"].ToString();
+                LogoStok.LOWLEVELCODES1 = oReader["LOWLEVELCODES1"].ToString();
+                LogoStok.LOWLEVELCODES2 = oReader["LOWLEVELCODES2"].ToString();
+                LogoStok.LOWLEVELCODES3 = oReader["LOWLEVELCODES3"].ToString();
+                LogoStok.LOWLEVELCODES4 = oReader["LOWLEVELCODES4"].ToString();
+                LogoStok.LOWLEVELCODES5 = oReader["LOWLEVELCODES5"].ToString();
+                LogoStok.LOWLEVELCODES6 = oReader["LOWLEVELCODES6"].ToString();
+                LogoStok.LOWLEVELCODES7 = oReader["LOWLEVELCODES7"].ToString();
+                LogoStok.LOWLEVELCODES8 = oReader["LOWLEVELCODES8"].ToString();
+                LogoStok.LOWLEVELCODES9 = oReader["LOWLEVELCODES9"].ToString();
+                LogoStok.LOWLEVELCODES10 = oReader["LOWLEVELCODES10"].ToString();
+                LogoStok.ORGLOGOID = oReader["ORGLOGOID"].ToString();
+                LogoStok.QPRODDEPART = oReader["QPRODDEPART"].ToString();
+                LogoStok.CANCONFIGURE = oReader["CANCONFIGURE"].ToString();
+                LogoStok.CHARSETREF = oReader["CHARSETREF"].ToString();
+                LogoStok.CANDEDUCT = oReader["CANDEDUCT"].ToString();
+                LogoStok.CONSCODEREF = oReader["CONSCODEREF"].ToString();
+                LogoStok.SPECODE2 = oReader["SPECODE2"].ToString();
+                LogoStok.SPECODE3 = oReader["SPECODE3"].ToString();
+                LogoStok.SPECODE4 = oReader["SPECODE4"].ToString();
+                LogoStok.SPECODE5 = oReader["SPECODE5"].ToString();
+                LogoStok.EXPENSE = oReader["EXPENSE"].ToString();
+                LogoStok.ORIGIN = oReader["ORIGIN"].ToString();
+                glblDbMsSQL.CloseReader(oReader);
+                return "OK";
+
+            }
+            else
+            {
+                glblDbMsSQL.CloseReader(oReader);
+                return "YOK";
+            }
+        }
+
+        public static bool GetFullInfoBirimSetli(string barkod)
+        {
+            bool buldu = false;
+
+            string sSubSql = "";
+            sSubSql = "SELECT TOP 100 Stk.LOGICALREF,Stk.CODE,Stk.NAME,Stk.VAT,Stk.SELLVAT,Stk.RETURNVAT, Brkd.BARCODE";
+            sSubSql += " ,Fiyat.PRICE,Fiyat.CURRENCY,Fiyat.PTYPE";
+            sSubSql += " , StokMiktari.ONHAND";
+            sSubSql += ", Birim.CODE AS BIRIM_ADI,Birim.NAME,Birim.LINENR,Stk.UNITSETREF AS BIRIM_ID,Birim.LOGICALREF AS BIRIM_ID2";
+            sSubSql = sSubSql + " FROM " + LogoStok.TableName + "  AS Stk";
+            sSubSql = sSubSql + "  LEFT OUTER JOIN " + LogoStokBarkod.TableName + " AS Brkd";
+            sSubSql += "  ON( ";
+            sSubSql += "     Stk.LOGICALREF = Brkd.ITEMREF";
+            sSubSql += "     )";
+            sSubSql = sSubSql + "  LEFT OUTER JOIN " + LogoStokPriceList.TableName + " AS Fiyat";
+            sSubSql += "  ON( ";
+            sSubSql += "     Stk.LOGICALREF = Fiyat.CARDREF";
+            sSubSql += "    AND Fiyat.PTYPE = 2";
+            sSubSql += "     )";
+            sSubSql = sSubSql + "  LEFT OUTER JOIN " + LogoGnTotSt.TableName + " AS StokMiktari";
+            sSubSql += "  ON( ";
+            sSubSql += "     Stk.LOGICALREF = StokMiktari.STOCKREF";
+            sSubSql += "    AND StokMiktari.INVENNO = -1";
+            sSubSql += "     )";
+            sSubSql = sSubSql + "  LEFT OUTER JOIN " + LogoStokBirimsetList.TableName + " AS Birim";
+            sSubSql += "  ON( ";
+            sSubSql += "     Birim.UNITSETREF = Stk.UNITSETREF";
+            sSubSql += "     AND Birim.LINENR = Brkd.LINENR";
+            sSubSql += "     )";
+            sSubSql += " WHERE 1=1";
+            if (barkod.Length > 0)
+                sSubSql += " AND BARCODE = @Barkod";
+
+
+            string sMsg;
+
+            ClearInfo();
+
+            if (!glblDbMsSQL.CheckConnection(glblDbMsSQL.conDbFirm))
+            {
+                sMsg = glblDbMsSQL.ConnectToTheFirmDatabase(QnSy.PropX.FirmName);
+                if (!sMsg.Equals("OK"))
+                {
+                    sMsg = "HATA [J-A-02] : Seçilen Firmanın Database'ine Bağlanılmadı";
+                    return false;
+                }
+            }
+             
+            SqlDataReader oReader = null;
+            SqlCommand command = null;
+            command = new SqlCommand(sSubSql, glblDbMsSQL.conDbFirm);
+            if (barkod.Length > 0)
+                command.Parameters.AddWithValue("@Barkod", barkod);
+
+            try
+            {
+                oReader = command.ExecuteReader();
+
+                if (oReader.Read())
+                {
+                    Stok.Idd = oReader["LOGICALREF"].ToString();
+                    Stok.Kod = oReader["CODE"].ToString();
+                    Stok.sto_isim = oReader["NAME"].ToString();
+                    Stok.Barkod = oReader["BARCODE"].ToString();
+                    Stok.SatisFiyati = oReader["PRICE"].ToString();
+                    Stok.Doviz = oReader["CURRENCY"].ToString();
+                    Stok.Vergi = oReader["VAT"].ToString();
+                    Stok.StokMiktari = oReader["ONHAND"].ToString();
+                    Stok.BirimId = oReader["BIRIM_ID"].ToString();
+                    Stok.BirimId2 = oReader["BIRIM_ID2"].ToString();
+                    Stok.BirimAdi = oReader["BIRIM_ADI"].ToString();
+
+                    string sPType = oReader["PTYPE"].ToString();
+                    Stok.Doviz = glblLogo.GetCurrencyName(Stok.Doviz);
+                    glblDbMsSQL.CloseReader(oReader); 
+                    buldu = true;
+                    return buldu;
+                }   
+            }
+            catch (Exception eX)
+            {
+                sMsg = "HATA [J-A-02-2] : " + eX.Message;
+            }
+            glblDbMsSQL.CloseReader(oReader); 
+            return buldu;
+        }
+
+        public static bool GetFullInfoBirimSetliByStokKodu(string stokId, string stokKodu)
+        {
+            bool buldu = false;
+
+            string sSubSql = "";
+            sSubSql = "SELECT TOP 100 Stk.LOGICALREF,Stk.CODE,Stk.NAME,Stk.VAT,Stk.SELLVAT,Stk.RETURNVAT";
+            sSubSql += " ,Fiyat.PRICE,Fiyat.CURRENCY,Fiyat.PTYPE";
+            sSubSql += " , StokMiktari.ONHAND";
+            sSubSql += ", Birim.CODE AS BIRIM_ADI,Birim.NAME,Birim.LINENR,Stk.UNITSETREF AS BIRIM_ID,Birim.LOGICALREF AS BIRIM_ID2";
+            sSubSql = sSubSql + " FROM " + LogoStok.TableName + "  AS Stk";
+            sSubSql = sSubSql + "  LEFT OUTER JOIN " + LogoStokPriceList.TableName + " AS Fiyat";
+            sSubSql += "  ON( ";
+            sSubSql += "     Stk.LOGICALREF = Fiyat.CARDREF";
+            sSubSql += "    AND Fiyat.PTYPE = 2";
+            sSubSql += "     )";
+            sSubSql = sSubSql + "  LEFT OUTER JOIN " + LogoGnTotSt.TableName + " AS StokMiktari";
+            sSubSql += "  ON( ";
+            sSubSql += "     Stk.LOGICALREF = StokMiktari.STOCKREF";
+            sSubSql += "    AND StokMiktari.INVENNO = -1";
+            sSubSql += "     )";
+            sSubSql = sSubSql + "  LEFT OUTER JOIN " + LogoStokBirimsetList.TableName + " AS Birim";
+            sSubSql += "  ON( ";
+            sSubSql += "     Birim.UNITSETREF = Stk.UNITSETREF";
+            sSubSql += "     )";
+            sSubSql += " WHERE 1=1";
+            if (stokKodu.Length > 0)
+                sSubSql += " AND Stk.CODE = @StokKodu";
+            if (stokId.Length > 0)
+                sSubSql += " AND Stk.LOGICALREF = @StokId";
+
+
+            string sMsg;
+
+            ClearInfo();
+
+            if (!glblDbMsSQL.CheckConnection(glblDbMsSQL.conDbFirm))
+            {
+                sMsg = glblDbMsSQL.ConnectToTheFirmDatabase(QnSy.PropX.FirmName);
+                if (!sMsg.Equals("OK"))
+                {
+                    sMsg = "HATA [J-A-02] : Seçilen Firmanın Database'ine Bağlanılmadı";
+                    return false;
+                }
+            }
+
+            SqlDataReader oReader = null;
+            SqlCommand command = null;
+            command = new SqlCommand(sSubSql, glblDbMsSQL.conDbFirm);
+            if (stokKodu.Length > 0)
+                command.Parameters.AddWithValue("@StokKodu", stokKodu);
+            if (stokId.Length > 0)
+                command.Parameters.AddWithValue("@StokId", stokId);
+
+            try
+            {
+                oReader = command.ExecuteReader();
+
+                if (oReader.Read())
+                {
+                    Stok.Idd = oReader["LOGICALREF"].ToString();
+                    Stok.Kod = oReader["CODE"].ToString();
+                    Stok.sto_isim = oReader["NAME"].ToString();
+                    Stok.SatisFiyati = oReader["PRICE"].ToString();
+                    Stok.Doviz = oReader["CURRENCY"].ToString();
+                    Stok.Vergi = oReader["VAT"].ToString();
+                    Stok.StokMiktari = oReader["ONHAND"].ToString();
+                    Stok.BirimId = oReader["BIRIM_ID"].ToString();
+                    Stok.BirimId2 = oReader["BIRIM_ID2"].ToString();
+                    Stok.BirimAdi = oReader["BIRIM_ADI"].ToString();
+
+                    string sPType = oReader["PTYPE"].ToString();
+                    Stok.Doviz = glblLogo.GetCurrencyName(Stok.Doviz);
+                    glblDbMsSQL.CloseReader(oReader);
+                    buldu = true;
+                    return buldu;
+                }
+            }
+            catch (Exception eX)
+            {
+                sMsg = "HATA [J-A-02-2] : " + eX.Message;
+            }
+            glblDbMsSQL.CloseReader(oReader);
+            return buldu;
+        }
+
+
+        public static bool GetFullInfo(string barkod)
+        {
+            bool buldu = false;
+
+            string sSubSql = "";
+            sSubSql = "SELECT Stk.LOGICALREF,Stk.CODE,Stk.NAME,Stk.VAT,Stk.SELLVAT,Stk.RETURNVAT, Brkd.BARCODE";
+            sSubSql += " ,Fiyat.PRICE,Fiyat.CURRENCY,Fiyat.PTYPE";
+            sSubSql += " , StokMiktari.ONHAND";
+            sSubSql = sSubSql + " FROM " + LogoStok.TableName + "  AS Stk";
+            sSubSql = sSubSql + "  LEFT OUTER JOIN " + LogoStokBarkod.TableName + " AS Brkd";
+            sSubSql += "  ON( ";
+            sSubSql += "     Stk.LOGICALREF = Brkd.ITEMREF";
+            sSubSql += "     )";
+            sSubSql = sSubSql + "  LEFT OUTER JOIN " + LogoStokPriceList.TableName + " AS Fiyat";
+            sSubSql += "  ON( ";
+            sSubSql += "     Stk.LOGICALREF = Fiyat.CARDREF";
+            sSubSql += "    AND Fiyat.PTYPE = 2";
+            sSubSql += "     )";
+            sSubSql = sSubSql + "  LEFT OUTER JOIN " + LogoGnTotSt.TableName + " AS StokMiktari";
+            sSubSql += "  ON( ";
+            sSubSql += "     Stk.LOGICALREF = StokMiktari.STOCKREF";
+            sSubSql += "    AND StokMiktari.INVENNO = -1";
+            sSubSql += "     )";
+            sSubSql += " WHERE 1=1";
+            if (barkod.Length > 0)
+                sSubSql += " AND BARCODE = @Barkod";
+
+            string sMsg;
+
+            ClearInfo();
+
+            if (!glblDbMsSQL.CheckConnection(glblDbMsSQL.conDbFirm))
+            {
+                sMsg = glblDbMsSQL.ConnectToTheFirmDatabase(QnSy.PropX.FirmName);
+                if (!sMsg.Equals("OK"))
+                {
+                    sMsg = "HATA [J-A-02] : Seçilen Firmanın Database'ine Bağlanılmadı";
+                    return false;
+                }
+            }
+             
+            SqlDataReader oReader = null;
+            SqlCommand command = null;
+            command = new SqlCommand(sSubSql, glblDbMsSQL.conDbFirm);
+            if (barkod.Length > 0)
+                command.Parameters.AddWithValue("@Barkod", barkod);
+
+            try
+            {
+                oReader = command.ExecuteReader();
+
+                if (oReader.Read())
+                {
+                    Stok.Idd = oReader["LOGICALREF"].ToString();
+                    Stok.Kod = oReader["CODE"].ToString();
+                    Stok.sto_isim = oReader["NAME"].ToString();
+                    Stok.Barkod = oReader["BARCODE"].ToString();
+                    Stok.SatisFiyati = oReader["PRICE"].ToString();
+                    Stok.Doviz = oReader["CURRENCY"].ToString();
+                    Stok.Vergi = oReader["VAT"].ToString();
+                    Stok.StokMiktari = oReader["ONHAND"].ToString();
+
+                    string sPType = oReader["PTYPE"].ToString();
+                    Stok.Doviz = glblLogo.GetCurrencyName(Stok.Doviz);
+                    glblDbMsSQL.CloseReader(oReader); 
+                    buldu = true;
+                    return buldu;
+                }   
+            }
+            catch (Exception eX)
+            {
+                sMsg = "HATA [J-A-02-2] : " + eX.Message;
+            }
+            glblDbMsSQL.CloseReader(oReader); 
+            return buldu;
+        }
+ 
+
+        public static bool SaveInfo()
+        {
+            string sSql = "INSERT INTO " + LogoStok.TableName;
+            sSql += "(Idd,LOGICALREF,ACTIVE,CARDTYPE,CODE,NAME,STGRPCODE,PRODUCERCODE,SPECODE,CYPHCODE,CLASSTYPE,PURCHBRWS,SALESBRWS,MTRLBRWS,VAT,PAYMENTREF,TRACKTYPE,LOCTRACKING,TOOL,AUTOINCSL,DIVLOTSIZE,SHELFLIFE,SHELFDATE,DOMINANTREFS1,DOMINANTREFS2,DOMINANTREFS3,DOMINANTREFS4,DOMINANTREFS5,DOMINANTREFS6,DOMINANTREFS7,DOMINANTREFS8,DOMINANTREFS9,DOMINANTREFS10,DOMINANTREFS11,DOMINANTREFS12,IMAGEINC,TEXTINC,DEPRTYPE,DEPRRATE,DEPRDUR,SALVAGEVAL,REVALFLAG,REVDEPRFLAG,PARTDEP,DEPRTYPE2,DEPRRATE2,DEPRDUR2,REVALFLAG2,REVDEPRFLAG2,PARTDEP2,APPROVED,UNITSETREF,QCCSETREF,DISTAMOUNT,CAPIBLOCK_CREATEDBY,CAPIBLOCK_CREADEDDATE,CAPIBLOCK_CREATEDHOUR,CAPIBLOCK_CREATEDMIN,CAPIBLOCK_CREATEDSEC,CAPIBLOCK_MODIFIEDBY,CAPIBLOCK_MODIFIEDDATE,CAPIBLOCK_MODIFIEDHOUR,CAPIBLOCK_MODIFIEDMIN,CAPIBLOCK_MODIFIEDSEC,SITEID,RECSTATUS,ORGLOGICREF,UNIVID,DISTLOTUNITS,COMBLOTUNITS,WFSTATUS,DISTPOINT,CAMPPOINT,CANUSEINTRNS,ISONR,GROUPNR,PRODCOUNTRY,ADDTAXREF,QPRODAMNT,QPRODUOM,QPRODSRCINDEX,EXTACCESSFLAGS,PACKET,SALVAGEVAL2,SELLVAT,RETURNVAT,LOGOID,LIDCONFIRMED,GTIPCODE,EXPCTGNO,B2CCODE,MARKREF,IMAGE2INC,AVRWHDURATION,EXTCARDFLAGS,MINORDAMOUNT,FREIGHTPLACE,FREIGHTTYPCODE1,FREIGHTTYPCODE2,FREIGHTTYPCODE3,FREIGHTTYPCODE4,FREIGHTTYPCODE5,FREIGHTTYPCODE6,FREIGHTTYPCODE7,FREIGHTTYPCODE8,FREIGHTTYPCODE9,FREIGHTTYPCODE10,STATECODE,STATENAME,EXPCATEGORY,LOSTFACTOR,TEXTINCENG,EANBARCODE,DEPRCLASSTYPE,WFLOWCRDREF,SELLPRVAT,RETURNPRVAT,LOWLEVELCODES1,LOWLEVELCODES2,LOWLEVELCODES3,LOWLEVELCODES4,LOWLEVELCODES5,LOWLEVELCODES6,LOWLEVELCODES7,LOWLEVELCODES8,LOWLEVELCODES9,LOWLEVELCODES10,ORGLOGOID,QPRODDEPART,CANCONFIGURE,CHARSETREF,CANDEDUCT,CONSCODEREF,SPECODE2,SPECODE3,SPECODE4,SPECODE5,EXPENSE,ORIGIN)";
+            sSql += " VALUES(";
+            LogoStok.Idd = glblDbMsSQL.GetMaxRecordNo("LOGICALREF", LogoStok.TableName, 0).ToString();
+            sSql = sSql + "'" + LogoStok.Idd + "',";
+            sSql = sSql + "'" + LogoStok.LOGICALREF + "',";
+            sSql = sSql + "'" + LogoStok.ACTIVE + "',";
+            sSql = sSql + "'" + LogoStok.CARDTYPE + "',";
+            sSql = sSql + "'" + LogoStok.CODE + "',";
+            sSql = sSql + "'" + LogoStok.NAME + "',";
+            sSql = sSql + "'" + LogoStok.STGRPCODE + "',";
+            sSql = sSql + "'" + LogoStok.PRODUCERCODE + "',";
+            sSql = sSql + "'" + LogoStok.SPECODE + "',";
+            sSql = sSql + "'" + LogoStok.CYPHCODE + "',";
+            sSql = sSql + "'" + LogoStok.CLASSTYPE + "',";
+            sSql = sSql + "'" + LogoStok.PURCHBRWS + "',";
+            sSql = sSql + "'" + LogoStok.SALESBRWS + "',";
+            sSql = sSql + "'" + LogoStok.MTRLBRWS + "',";
+            sSql = sSql + "'" + LogoStok.VAT + "',";
+            sSql = sSql + "'" + LogoStok.PAYMENTREF + "',";
+            sSql = sSql + "'" + LogoStok.TRACKTYPE + "',";
+            sSql = sSql + "'" + LogoStok.LOCTRACKING + "',";
+            sSql = sSql + "'" + LogoStok.TOOL + "',";
+            sSql = sSql + "'" + LogoStok.AUTOINCSL + "',";
+            sSql = sSql + "'" + LogoStok.DIVLOTSIZE + "',";
+            sSql = sSql + "'" + LogoStok.SHELFLIFE + "',";
+            sSql = sSql + "'" + LogoStok.SHELFDATE + "',";
+            sSql = sSql + "'" + LogoStok.DOMINANTREFS1 + "',";
+            sSql = sSql + "'" + LogoStok.DOMINANTREFS2 + "',";
+            sSql = sSql + "'" + LogoStok.DOMINANTREFS3 + "',";
+            sSql = sSql + "'" + LogoStok.DOMINANTREFS4 + "',";
+            sSql = sSql + "'" + LogoStok.DOMINANTREFS5 + "',";
+            sSql = sSql + "'" + LogoStok.DOMINANTREFS6 + "',";
+            sSql = sSql + "'" + LogoStok.DOMINANTREFS7 + "',";
+            sSql = sSql + "'" + LogoStok.DOMINANTREFS8 + "',";
+            sSql = sSql + "'" + LogoStok.DOMINANTREFS9 + "',";
+            sSql = sSql + "'" + LogoStok.DOMINANTREFS10 + "',";
+            sSql = sSql + "'" + LogoStok.DOMINANTREFS11 + "',";
+            sSql = sSql + "'" + LogoStok.DOMINANTREFS12 + "',";
+            sSql = sSql + "'" + LogoStok.IMAGEINC + "',";
+            sSql = sSql + "'" + LogoStok.TEXTINC + "',";
+            sSql = sSql + "'" + LogoStok.DEPRTYPE + "',";
+            sSql = sSql + "'" + LogoStok.DEPRRATE + "',";
+            sSql = sSql + "'" + LogoStok.DEPRDUR + "',";
+            sSql = sSql + "'" + LogoStok.SALVAGEVAL + "',";
+            sSql = sSql + "'" + LogoStok.REVALFLAG + "',";
+            sSql = sSql + "'" + LogoStok.REVDEPRFLAG + "',";
+            sSql = sSql + "'" + LogoStok.PARTDEP + "',";
+            sSql = sSql + "'" + LogoStok.DEPRTYPE2 + "',";
+            sSql = sSql + "'" + LogoStok.DEPRRATE2 + "',";
+            sSql = sSql + "'" + LogoStok.DEPRDUR2 + "',";
+            sSql = sSql + "'" + LogoStok.REVALFLAG2 + "',";
+            sSql = sSql + "'" + LogoStok.REVDEPRFLAG2 + "',";
+            sSql = sSql + "'" + LogoStok.PARTDEP2 + "',";
+            sSql = sSql + "'" + LogoStok.APPROVED + "',";
+            sSql = sSql + "'" + LogoStok.UNITSETREF + "',";
+            sSql = sSql + "'" + LogoStok.QCCSETREF + "',";
+            sSql = sSql + "'" + LogoStok.DISTAMOUNT + "',";
+            sSql = sSql + "'" + LogoStok.CAPIBLOCK_CREATEDBY + "',";
+            sSql = sSql + "'" + LogoStok.CAPIBLOCK_CREADEDDATE + "',";
+            sSql = sSql + "'" + LogoStok.CAPIBLOCK_CREATEDHOUR + "',";
+            sSql = sSql + "'" + LogoStok.CAPIBLOCK_CREATEDMIN + "',";
+            sSql = sSql + "'" + LogoStok.CAPIBLOCK_CREATEDSEC + "',";
+            sSql = sSql + "'" + LogoStok.CAPIBLOCK_MODIFIEDBY + "',";
+            sSql = sSql + "'" + LogoStok.CAPIBLOCK_MODIFIEDDATE + "',";
+            sSql = sSql + "'" + LogoStok.CAPIBLOCK_MODIFIEDHOUR + "',";
+            sSql = sSql + "'" + LogoStok.CAPIBLOCK_MODIFIEDMIN + "',";
+            sSql = sSql + "'" + LogoStok.CAPIBLOCK_MODIFIEDSEC + "',";
+            sSql = sSql + "'" + LogoStok.SITEID + "',";
+            sSql = sSql + "'" + LogoStok.RECSTATUS + "',";
+            sSql = sSql + "'" + LogoStok.ORGLOGICREF + "',";
+            sSql = sSql + "'" + LogoStok.UNIVID + "',";
+            sSql = sSql + "'" + LogoStok.DISTLOTUNITS + "',";
+            sSql = sSql + "'" + LogoStok.COMBLOTUNITS + "',";
+            sSql = sSql + "'" + LogoStok.WFSTATUS + "',";
+            sSql = sSql + "'" + LogoStok.DISTPOINT + "',";
+            sSql = sSql + "'" + LogoStok.CAMPPOINT + "',";
+            sSql = sSql + "'" + LogoStok.CANUSEINTRNS + "',";
+            sSql = sSql + "'" + LogoStok.ISONR + "',";
+            sSql = sSql + "'" + LogoStok.GROUPNR + "',";
+            sSql = sSql + "'" + LogoStok.PRODCOUNTRY + "',";
+            sSql = sSql + "'" + LogoStok.ADDTAXREF + "',";
+            sSql = sSql + "'" + LogoStok.QPRODAMNT + "',";
+            sSql = sSql + "'" + LogoStok.QPRODUOM + "',";
+            sSql = sSql + "'" + LogoStok.QPRODSRCINDEX + "',";
+            sSql = sSql + "'" + LogoStok.EXTACCESSFLAGS + "',";
+            sSql = sSql + "'" + LogoStok.PACKET + "',";
+            sSql = sSql + "'" + LogoStok.SALVAGEVAL2 + "',";
+            sSql = sSql + "'" + LogoStok.SELLVAT + "',";
+            sSql = sSql + "'" + LogoStok.RETURNVAT + "',";
+            sSql = sSql + "'" + LogoStok.LOGOID + "',";
+            sSql = sSql + "'" + LogoStok.LIDCONFIRMED + "',";
+            sSql = sSql + "'" + LogoStok.GTIPCODE + "',";
+            sSql = sSql + "'" + LogoStok.EXPCTGNO + "',";
+            sSql = sSql + "'" + LogoStok.B2CCODE + "',";
+            sSql = sSql + "'" + LogoStok.MARKREF + "',";
+            sSql = sSql + "'" + LogoStok.IMAGE2INC + "',";
+            sSql = sSql + "'" + LogoStok.AVRWHDURATION + "',";
+            sSql = sSql + "'" + LogoStok.EXTCARDFLAGS + "',";
+            sSql = sSql + "'" + LogoStok.MINORDAMOUNT + "',";
+            sSql = sSql + "'" + LogoStok.FREIGHTPLACE + "',";
+            sSql = sSql + "'" + LogoStok.FREIGHTTYPCODE1 + "',";
+            sSql = sSql + "'" + LogoStok.FREIGHTTYPCODE2 + "',";
+            sSql = sSql + "'" + LogoStok.FREIGHTTYPCODE3 + "',";
+            sSql = sSql + "'" + LogoStok.FREIGHTTYPCODE4 + "',";
+            sSql = sSql + "'" + LogoStok.FREIGHTTYPCODE5 + "',";
+            sSql = sSql + "'" + LogoStok.FREIGHTTYPCODE6 + "',";
+            sSql = sSql + "'" + LogoStok.FREIGHTTYPCODE7 + "',";
+            sSql = sSql + "'" + LogoStok.FREIGHTTYPCODE8 + "',";
+            sSql = sSql + "'" + LogoStok.FREIGHTTYPCODE9 + "',";
+            sSql = sSql + "'" + LogoStok.FREIGHTTYPCODE10 + "',";
+            sSql = sSql + "'" + LogoStok.STATECODE + "',";
+            sSql = sSql + "'" + LogoStok.STATENAME + "',";
+            sSql = sSql + "'" + LogoStok.EXPCATEGORY + "',";
+            sSql = sSql + "'" + LogoStok.LOSTFACTOR + "',";
+            sSql = sSql + "'" + LogoStok.TEXTINCENG + "',";
+            sSql = sSql + "'" + LogoStok.EANBARCODE + "',";
+            sSql = sSql + "'" + LogoStok.DEPRCLASSTYPE + "',";
+            sSql = sSql + "'" + LogoStok.WFLOWCRDREF + "',";
+            sSql = sSql + "'" + LogoStok.SELLPRVAT + "',";
+            sSql = sSql + "'" + LogoStok.RETURNPRVAT + "',";
+            sSql = sSql + "'" + LogoStok.LOWLEVELCODES1 + "',";
+            sSql = sSql + "'" + LogoStok.LOWLEVELCODES2 + "',";
+            sSql = sSql + "'" + LogoStok.LOWLEVELCODES3 + "',";
+            sSql = sSql + "'" + LogoStok.LOWLEVELCODES4 + "',";
+            sSql = sSql + "'" + LogoStok.LOWLEVELCODES5 + "',";
+            sSql = sSql + "'" + LogoStok.LOWLEVELCODES6 + "',";
+            sSql = sSql + "'" + LogoStok.LOWLEVELCODES7 + "',";
+            sSql = sSql + "'" + LogoStok.LOWLEVELCODES8 + "',";
+            sSql = sSql + "'" + LogoStok.LOWLEVELCODES9 + "',";
+            sSql = sSql + "'" + LogoStok.LOWLEVELCODES10 + "',";
+            sSql = sSql + "'" + LogoStok.ORGLOGOID + "',";
+            sSql = sSql + "'" + LogoStok.QPRODDEPART + "',";
+            sSql = sSql + "'" + LogoStok.CANCONFIGURE + "',";
+            sSql = sSql + "'" + LogoStok.CHARSETREF + "',";
+            sSql = sSql + "'" + LogoStok.CANDEDUCT + "',";
+            sSql = sSql + "'" + LogoStok.CONSCODEREF + "',";
+            sSql = sSql + "'" + LogoStok.SPECODE2 + "',";
+            sSql = sSql + "'" + LogoStok.SPECODE3 + "',";
+            sSql = sSql + "'" + LogoStok.SPECODE4 + "',";
+            sSql = sSql + "'" + LogoStok.SPECODE5 + "',";
+            sSql = sSql + "'" + LogoStok.EXPENSE + "',";
+            sSql = sSql + "'" + LogoStok.ORIGIN + "'";
+
+            sSql += ");";
+         
+            string sMsg = glblDbMsSQL.ExecuteSql(0, sSql);
+            if (!sMsg.Equals("OK"))
+            {
+                LogoStok.ERROR_HOLDER = "[HATA LogoStok-INS-1] : " + sMsg + " SQL : " + sSql;
+                Agency.GlblFuncs.SaveToErrorLog(LogoStok.ERROR_HOLDER);
+                return false;
+            }
+            return true;
+        }
+
+        public static bool UpdateInfo()
+        {
+            string sSql = "UPDATE " + LogoStok.TableName + " SET ";
+
+            sSql = sSql + "LOGICALREF ='" + LogoStok.LOGICALREF + "',";
+            sSql = sSql + "ACTIVE ='" + LogoStok.ACTIVE + "',";
+            sSql = sSql + "CARDTYPE ='" + LogoStok.CARDTYPE + "',";
+            sSql = sSql + "CODE ='" + LogoStok.CODE + "',";
+            sSql = sSql + "NAME ='" + LogoStok.NAME + "',";
+            sSql = sSql + "STGRPCODE ='" + LogoStok.STGRPCODE + "',";
+            sSql = sSql + "PRODUCERCODE ='" + LogoStok.PRODUCERCODE + "',";
+            sSql = sSql + "SPECODE ='" + LogoStok.SPECODE + "',";
+            sSql = sSql + "CYPHCODE ='" + LogoStok.CYPHCODE + "',";
+            sSql = sSql + "CLASSTYPE ='" + LogoStok.CLASSTYPE + "',";
+            sSql = sSql + "PURCHBRWS ='" + LogoStok.PURCHBRWS + "',";
+            sSql = sSql + "SALESBRWS ='" + LogoStok.SALESBRWS + "',";
+            sSql = sSql + "MTRLBRWS ='" + LogoStok.MTRLBRWS + "',";
+            sSql = sSql + "VAT ='" + LogoStok.VAT + "',";
+            sSql = sSql + "PAYMENTREF ='" + LogoStok.PAYMENTREF + "',";
+            sSql = sSql + "TRACKTYPE ='" + LogoStok.TRACKTYPE + "',";
+            sSql = sSql + "LOCTRACKING ='" + LogoStok.LOCTRACKING + "',";
+            sSql = sSql + "TOOL ='" + LogoStok.TOOL + "',";
+            sSql = sSql + "AUTOINCSL ='" + LogoStok.AUTOINCSL + "',";
+            sSql = sSql + "DIVLOTSIZE ='" + LogoStok.DIVLOTSIZE + "',";
+            sSql = sSql + "SHELFLIFE ='" + LogoStok.SHELFLIFE + "',";
+            sSql = sSql + "SHELFDATE ='" + LogoStok.SHELFDATE + "',";
+            sSql = sSql + "DOMINANTREFS1 ='" + LogoStok.DOMINANTREFS1 + "',";
+            sSql = sSql + "DOMINANTREFS2 ='" + LogoStok.DOMINANTREFS2 + "',";
+            sSql = sSql + "DOMINANTREFS3 ='" + LogoStok.DOMINANTREFS3 + "',";
+            sSql = sSql + "DOMINANTREFS4 ='" + LogoStok.DOMINANTREFS4 + "',";
+            sSql = sSql + "DOMINANTREFS5 ='" + LogoStok.DOMINANTREFS5 + "',";
+            sSql = sSql + "DOMINANTREFS6 ='" + LogoStok.DOMINANTREFS6 + "',";
+            sSql = sSql + "DOMINANTREFS7 ='" + LogoStok.DOMINANTREFS7 + "',";
+            sSql = sSql + "DOMINANTREFS8 ='" + LogoStok.DOMINANTREFS8 + "',";
+            sSql = sSql + "DOMINANTREFS9 ='" + LogoStok.DOMINANTREFS9 + "',";
+            sSql = sSql + "DOMINANTREFS10 ='" + LogoStok.DOMINANTREFS10 + "',";
+            sSql = sSql + "DOMINANTREFS11 ='" + LogoStok.DOMINANTREFS11 + "',";
+            sSql = sSql + "DOMINANTREFS12 ='" + LogoStok.DOMINANTREFS12 + "',";
+            sSql = sSql + "IMAGEINC ='" + LogoStok.IMAGEINC + "',";
+            sSql = sSql + "TEXTINC ='" + LogoStok.TEXTINC + "',";
+            sSql = sSql + "DEPRTYPE ='" + LogoStok.DEPRTYPE + "',";
+            sSql = sSql + "DEPRRATE ='" + LogoStok.DEPRRATE + "',";
+            sSql = sSql + "DEPRDUR ='" + LogoStok.DEPRDUR + "',";
+            sSql = sSql + "SALVAGEVAL ='" + LogoStok.SALVAGEVAL + "',";
+            sSql = sSql + "REVALFLAG ='" + LogoStok.REVALFLAG + "',";
+            sSql = sSql + "REVDEPRFLAG ='" + LogoStok.REVDEPRFLAG + "',";
+            sSql = sSql + "PARTDEP ='" + LogoStok.PARTDEP + "',";
+            sSql = sSql + "DEPRTYPE2 ='" + LogoStok.DEPRTYPE2 + "',";
+            sSql = sSql + "DEPRRATE2 ='" + LogoStok.DEPRRATE2 + "',";
+            sSql = sSql + "DEPRDUR2 ='" + LogoStok.DEPRDUR2 + "',";
+            sSql = sSql + "REVALFLAG2 ='" + LogoStok.REVALFLAG2 + "',";
+            sSql = sSql + "REVDEPRFLAG2 ='" + LogoStok.REVDEPRFLAG2 + "',";
+            sSql = sSql + "PARTDEP2 ='" + LogoStok.PARTDEP2 + "',";
+            sSql = sSql + "APPROVED ='" + LogoStok.APPROVED + "',";
+            sSql = sSql + "UNITSETREF ='" + LogoStok.UNITSETREF + "',";
+            sSql = sSql + "QCCSETREF ='" + LogoStok.QCCSETREF + "',";
+            sSql = sSql + "DISTAMOUNT ='" + LogoStok.DISTAMOUNT + "',";
+            sSql = sSql + "CAPIBLOCK_CREATEDBY ='" + LogoStok.CAPIBLOCK_CREATEDBY + "',";
+            sSql = sSql + "CAPIBLOCK_CREADEDDATE ='" + LogoStok.CAPIBLOCK_CREADEDDATE + "',";
+            sSql = sSql + "CAPIBLOCK_CREATEDHOUR ='" + LogoStok.CAPIBLOCK_CREATEDHOUR + "',";
+            sSql = sSql + "CAPIBLOCK_CREATEDMIN ='" + LogoStok.CAPIBLOCK_CREATEDMIN + "',";
+            sSql = sSql + "CAPIBLOCK_CREATEDSEC ='" + LogoStok.CAPIBLOCK_CREATEDSEC + "',";
+            sSql = sSql + "CAPIBLOCK_MODIFIEDBY ='" + LogoStok.CAPIBLOCK_MODIFIEDBY + "',";
+            sSql = sSql + "CAPIBLOCK_MODIFIEDDATE ='" + LogoStok.CAPIBLOCK_MODIFIEDDATE + "',";
+            sSql = sSql + "CAPIBLOCK_MODIFIEDHOUR ='" + LogoStok.CAPIBLOCK_MODIFIEDHOUR + "',";
+            sSql = sSql + "CAPIBLOCK_MODIFIEDMIN ='" + LogoStok.CAPIBLOCK_MODIFIEDMIN + "',";
+            sSql = sSql + "CAPIBLOCK_MODIFIEDSEC ='" + LogoStok.CAPIBLOCK_MODIFIEDSEC + "',";
+            sSql = sSql + "SITEID ='" + LogoStok.SITEID + "',";
+            sSql = sSql + "RECSTATUS ='" + LogoStok.RECSTATUS + "',";
+            sSql = sSql + "ORGLOGICREF ='" + LogoStok.ORGLOGICREF + "',";
+            sSql = sSql + "UNIVID ='" + LogoStok.UNIVID + "',";
+            sSql = sSql + "DISTLOTUNITS ='" + LogoStok.DISTLOTUNITS + "',";
+            sSql = sSql + "COMBLOTUNITS ='" + LogoStok.COMBLOTUNITS + "',";
+            sSql = sSql + "WFSTATUS ='" + LogoStok.WFSTATUS + "',";
+            sSql = sSql + "DISTPOINT ='" + LogoStok.DISTPOINT + "',";
+            sSql = sSql + "CAMPPOINT ='" + LogoStok.CAMPPOINT + "',";
+            sSql = sSql + "CANUSEINTRNS ='" + LogoStok.CANUSEINTRNS + "',";
+            sSql = sSql + "ISONR ='" + LogoStok.ISONR + "',";
+            sSql = sSql + "GROUPNR ='" + LogoStok.GROUPNR + "',";
+            sSql = sSql + "PRODCOUNTRY ='" + LogoStok.PRODCOUNTRY + "',";
+            sSql = sSql + "ADDTAXREF ='" + LogoStok.ADDTAXREF + "',";
+            sSql = sSql + "QPRODAMNT ='" + LogoStok.QPRODAMNT + "',";
+            sSql = sSql + "QPRODUOM ='" + LogoStok.QPRODUOM + "',";
+            sSql = sSql + "QPRODSRCINDEX ='" + LogoStok.QPRODSRCINDEX + "',";
+            sSql = sSql + "EXTACCESSFLAGS ='" + LogoStok.EXTACCESSFLAGS + "',";
+            sSql = sSql + "PACKET ='" + LogoStok.PACKET + "',";
+            sSql = sSql + "SALVAGEVAL2 ='" + LogoStok.SALVAGEVAL2 + "',";
+            sSql = sSql + "SELLVAT ='" + LogoStok.SELLVAT + "',";
+            sSql = sSql + "RETURNVAT ='" + LogoStok.RETURNVAT + "',";
+            sSql = sSql + "LOGOID ='" + LogoStok.LOGOID + "',";
+            sSql = sSql + "LIDCONFIRMED ='" + LogoStok.LIDCONFIRMED + "',";
+            sSql = sSql + "GTIPCODE ='" + LogoStok.GTIPCODE + "',";
+            sSql = sSql + "EXPCTGNO ='" + LogoStok.EXPCTGNO + "',";
+            sSql = sSql + "B2CCODE ='" + LogoStok.B2CCODE + "',";
+            sSql = sSql + "MARKREF ='" + LogoStok.MARKREF + "',";
+            sSql = sSql + "IMAGE2INC ='" + LogoStok.IMAGE2INC + "',";
+            sSql = sSql + "AVRWHDURATION ='" + LogoStok.AVRWHDURATION + "',";
+            sSql = sSql + "EXTCARDFLAGS ='" + LogoStok.EXTCARDFLAGS + "',";
+            sSql = sSql + "MINORDAMOUNT ='" + LogoStok.MINORDAMOUNT + "',";
+            sSql = sSql + "FREIGHTPLACE ='" + LogoStok.FREIGHTPLACE + "',";
+            sSql = sSql + "FREIGHTTYPCODE1 ='" + LogoStok.FREIGHTTYPCODE1 + "',";
+            sSql = sSql + "FREIGHTTYPCODE2 ='" + LogoStok.FREIGHTTYPCODE2 + "',";
+            sSql = sSql + "FREIGHTTYPCODE3 ='" + LogoStok.FREIGHTTYPCODE3 + "',";
+            sSql = sSql + "FREIGHTTYPCODE4 ='" + LogoStok.FREIGHTTYPCODE4 + "',";
+            sSql = sSql + "FREIGHTTYPCODE5 ='" + LogoStok.FREIGHTTYPCODE5 + "',";
+            sSql = sSql + "FREIGHTTYPCODE6 ='" + LogoStok.FREIGHTTYPCODE6 + "',";
+            sSql = sSql + "FREIGHTTYPCODE7 ='" + LogoStok.FREIGHTTYPCODE7 + "',";
+            sSql = sSql + "FREIGHTTYPCODE8 ='" + LogoStok.FREIGHTTYPCODE8 + "',";
+            sSql = sSql + "FREIGHTTYPCODE9 ='" + LogoStok.FREIGHTTYPCODE9 + "',";
+            sSql = sSql + "FREIGHTTYPCODE10 ='" + LogoStok.FREIGHTTYPCODE10 + "',";
+            sSql = sSql + "STATECODE ='" + LogoStok.STATECODE + "',";
+            sSql = sSql + "STATENAME ='" + LogoStok.STATENAME + "',";
+            sSql = sSql + "EXPCATEGORY ='" + LogoStok.EXPCATEGORY + "',";
+            sSql = sSql + "LOSTFACTOR ='" + LogoStok.LOSTFACTOR + "',";
+            sSql = sSql + "TEXTINCENG ='" + LogoStok.TEXTINCENG + "',";
+            sSql = sSql + "EANBARCODE ='" + LogoStok.EANBARCODE + "',";
+            sSql = sSql + "DEPRCLASSTYPE ='" + LogoStok.DEPRCLASSTYPE + "',";
+            sSql = sSql + "WFLOWCRDREF ='" + LogoStok.WFLOWCRDREF + "',";
+            sSql = sSql + "SELLPRVAT ='" + LogoStok.SELLPRVAT + "',";
+            sSql = sSql + "RETURNPRVAT ='" + LogoStok.RETURNPRVAT + "',";
+            sSql = sSql + "LOWLEVELCODES1 ='" + LogoStok.LOWLEVELCODES1 + "',";
+            sSql = sSql + "LOWLEVELCODES2 ='" + LogoStok.LOWLEVELCODES2 + "',";
+            sSql = sSql + "LOWLEVELCODES3 ='" + LogoStok.LOWLEVELCODES3 + "',";
+            sSql = sSql + "LOWLEVELCODES4 ='" + LogoStok.LOWLEVELCODES4 + "',";
+            sSql = sSql + "LOWLEVELCODES5 ='" + LogoStok.LOWLEVELCODES5 + "',";
+            sSql = sSql + "LOWLEVELCODES6 ='" + LogoStok.LOWLEVELCODES6 + "',";
+            sSql = sSql + "LOWLEVELCODES7 ='" + LogoStok.LOWLEVELCODES7 + "',";
+            sSql = sSql + "LOWLEVELCODES8 ='" + LogoStok.LOWLEVELCODES8 + "',";
+            sSql = sSql + "LOWLEVELCODES9 ='" + LogoStok.LOWLEVELCODES9 + "',";
+            sSql = sSql + "LOWLEVELCODES10 ='" + LogoStok.LOWLEVELCODES10 + "',";
+            sSql = sSql + "ORGLOGOID ='" + LogoStok.ORGLOGOID + "',";
+            sSql = sSql + "QPRODDEPART ='" + LogoStok.QPRODDEPART + "',";
+            sSql = sSql + "CANCONFIGURE ='" + LogoStok.CANCONFIGURE + "',";
+            sSql = sSql + "CHARSETREF ='" + LogoStok.CHARSETREF + "',";
+            sSql = sSql + "CANDEDUCT ='" + LogoStok.CANDEDUCT + "',";
+            sSql = sSql + "CONSCODEREF ='" + LogoStok.CONSCODEREF + "',";
+            sSql = sSql + "SPECODE2 ='" + LogoStok.SPECODE2 + "',";
+            sSql = sSql + "SPECODE3 ='" + LogoStok.SPECODE3 + "',";
+            sSql = sSql + "SPECODE4 ='" + LogoStok.SPECODE4 + "',";
+            sSql = sSql + "SPECODE5 ='" + LogoStok.SPECODE5 + "',";
+            sSql = sSql + "EXPENSE ='" + LogoStok.EXPENSE + "',";
+            sSql = sSql + "ORIGIN ='" + LogoStok.ORIGIN + "'";
+            sSql = sSql + " WHERE LOGICALREF='" + LogoStok.Idd + "'";
+
+            string sMsg = glblDbMsSQL.ExecuteSql(0, sSql);
+            if (!sMsg.Equals("OK"))
+            {
+                LogoStok.ERROR_HOLDER = "[HATA LogoStok-UPD-1] : " + sMsg + " SQL : " + sSql;
+                Agency.GlblFuncs.SaveToErrorLog(LogoStok.ERROR_HOLDER);
+                return false;
+            }
+            return true;
+        }
+
+        public static bool DeleteInfo(string Idd)
+        {
+            string sSql = "DELETE FROM " + LogoStok.TableName;
+            sSql = sSql + " WHERE Idd =" + Idd;
+            string sMsg = glblDbMsSQL.ExecuteSql(0, sSql);
+            if (!sMsg.Equals("OK"))
+            {
+                LogoStok.ERROR_HOLDER = "[HATA DEL-1] : " + sMsg + " SQL : " + sSql;
+                Agency.GlblFuncs.SaveToErrorLog(LogoStok.ERROR_HOLDER);
+                return false;
+            }
+            return true;
+        }
+
+        public static void ClearInfo()
+        {
+            LogoStok.LOGICALREF = "";
+            LogoStok.ACTIVE = "";
+            LogoStok.CARDTYPE = "";
+            LogoStok.CODE = "";
+            LogoStok.NAME = "";
+            LogoStok.STGRPCODE = "";
+            LogoStok.PRODUCERCODE = "";
+            LogoStok.SPECODE = "";
+            LogoStok.CYPHCODE = "";
+            LogoStok.CLASSTYPE = "";
+            LogoStok.PURCHBRWS = "";
+            LogoStok.SALESBRWS = "";
+            LogoStok.MTRLBRWS = "";
+            LogoStok.VAT = "";
+            LogoStok.PAYMENTREF = "";
+            LogoStok.TRACKTYPE = "";
+            LogoStok.LOCTRACKING = "";
+            LogoStok.TOOL = "";
+            LogoStok.AUTOINCSL = "";
+            LogoStok.DIVLOTSIZE = "";
+            LogoStok.SHELFLIFE = "";
+            LogoStok.SHELFDATE = "";
+            LogoStok.DOMINANTREFS1 = "";
+            LogoStok.DOMINANTREFS2 = "";
+            LogoStok.DOMINANTREFS3 = "";
+            LogoStok.DOMINANTREFS4 = "";
+            LogoStok.DOMINANTREFS5 = "";
+            LogoStok.DOMINANTREFS6 = "";
+            LogoStok.DOMINANTREFS7 = "";
+            LogoStok.DOMINANTREFS8 = "";
+            LogoStok.DOMINANTREFS9 = "";
+            LogoStok.DOMINANTREFS10 = "";
+            LogoStok.DOMINANTREFS11 = "";
+            LogoStok.DOMINANTREFS12 = "";
+            LogoStok.IMAGEINC = "";
+            LogoStok.TEXTINC = "";
+            LogoStok.DEPRTYPE = "";
+            LogoStok.DEPRRATE = "";
+            LogoStok.DEPRDUR = "";
+            LogoStok.SALVAGEVAL = "";
+            LogoStok.REVALFLAG = "";
+            LogoStok.REVDEPRFLAG = "";
+            LogoStok.PARTDEP = "";
+            LogoStok.DEPRTYPE2 = "";
+            LogoStok.DEPRRATE2 = "";
+            LogoStok.DEPRDUR2 = "";
+            LogoStok.REVALFLAG2 = "";
+            LogoStok.REVDEPRFLAG2 = "";
+            LogoStok.PARTDEP2 = "";
+            LogoStok.APPROVED = "";
+            LogoStok.UNITSETREF = "";
+            LogoStok.QCCSETREF = "";
+            LogoStok.DISTAMOUNT = "";
+            LogoStok.CAPIBLOCK_CREATEDBY = "";
+            LogoStok.CAPIBLOCK_CREADEDDATE = "";
+            LogoStok.CAPIBLOCK_CREATEDHOUR = "";
+            LogoStok.CAPIBLOCK_CREATEDMIN = "";
+            LogoStok.CAPIBLOCK_CREATEDSEC = "";
+            LogoStok.CAPIBLOCK_MODIFIEDBY = "";
+            LogoStok.CAPIBLOCK_MODIFIEDDATE = "";
+            LogoStok.CAPIBLOCK_MODIFIEDHOUR = "";
+            LogoStok.CAPIBLOCK_MODIFIEDMIN = "";
+            LogoStok.CAPIBLOCK_MODIFIEDSEC = "";
+            LogoStok.SITEID = "";
+            LogoStok.RECSTATUS = "";
+            LogoStok.ORGLOGICREF = "";
+            LogoStok.UNIVID = "";
+            LogoStok.DISTLOTUNITS = "";
+            LogoStok.COMBLOTUNITS = "";
+            LogoStok.WFSTATUS = "";
+            LogoStok.DISTPOINT = "";
+            LogoStok.CAMPPOINT = "";
+            LogoStok.CANUSEINTRNS = "";
+            LogoStok.ISONR = "";
+            LogoStok.GROUPNR = "";
+            LogoStok.PRODCOUNTRY = "";
+            LogoStok.ADDTAXREF = "";
+            LogoStok.QPRODAMNT = "";
+            LogoStok.QPRODUOM = "";
+            LogoStok.QPRODSRCINDEX = "";
+            LogoStok.EXTACCESSFLAGS = "";
+            LogoStok.PACKET = "";
+            LogoStok.SALVAGEVAL2 = "";
+            LogoStok.SELLVAT = "";
+            LogoStok.RETURNVAT = "";
+            LogoStok.LOGOID = "";
+            LogoStok.LIDCONFIRMED = "";
+            LogoStok.GTIPCODE = "";
+            LogoStok.EXPCTGNO = "";
+            LogoStok.B2CCODE = "";
+            LogoStok.MARKREF = "";
+            LogoStok.IMAGE2INC = "";
+            LogoStok.AVRWHDURATION = "";
+            LogoStok.EXTCARDFLAGS = "";
+            LogoStok.MINORDAMOUNT = "";
+            LogoStok.FREIGHTPLACE = "";
+            LogoStok.FREIGHTTYPCODE1 = "";
+            LogoStok.FREIGHTTYPCODE2 = "";
+            LogoStok.FREIGHTTYPCODE3 = "";
+            LogoStok.FREIGHTTYPCODE4 = "";
+            LogoStok.FREIGHTTYPCODE5 = "";
+            LogoStok.FREIGHTTYPCODE6 = "";
+            LogoStok.FREIGHTTYPCODE7 = "";
+            LogoStok.FREIGHTTYPCODE8 = "";
+            LogoStok.FREIGHTTYPCODE9 = "";
+            LogoStok.FREIGHTTYPCODE10 = "";
+            LogoStok.STATECODE = "";
+            LogoStok.STATENAME = "";
+            LogoStok.EXPCATEGORY = "";
+            LogoStok.LOSTFACTOR = "";
+            LogoStok.TEXTINCENG = "";
+            LogoStok.EANBARCODE = "";
+            LogoStok.DEPRCLASSTYPE = "";
+            LogoStok.WFLOWCRDREF = "";
+            LogoStok.SELLPRVAT = "";
+            LogoStok.RETURNPRVAT = "";
+            LogoStok.LOWLEVELCODES1 = "";
+            LogoStok.LOWLEVELCODES2 = "";
+            LogoStok.LOWLEVELCODES3 = "";
+            LogoStok.LOWLEVELCODES4 = "";
+            LogoStok.LOWLEVELCODES5 = "";
+            LogoStok.LOWLEVELCODES6 = "";
+            LogoStok.LOWLEVELCODES7 = "";
+            LogoStok.LOWLEVELCODES8 = "";
+            LogoStok.LOWLEVELCODES9 = "";
+            LogoStok.LOWLEVELCODES10 = "";
+            LogoStok.ORGLOGOID = "";
+            LogoStok.QPRODDEPART = "";
+            LogoStok.CANCONFIGURE = "";
+            LogoStok.CHARSETREF = "";
+            LogoStok.CANDEDUCT = "";
+            LogoStok.CONSCODEREF = "";
+            LogoStok.SPECODE2 = "";
+            LogoStok.SPECODE3 = "";
+            LogoStok.SPECODE4 = "";
+            LogoStok.SPECODE5 = "";
+            LogoStok.EXPENSE = "";
+            LogoStok.ORIGIN = "";
+        }
+        #endregion
+
+        #region FIRM CREATE TABLE CACHE
+        internal static string CreateTable()
+        {
+            string sSql = "";
+            sSql = sSql + "CREATE TABLE " + LogoStok.TableName + " (";
+            sSql += "Idd  integer NOT NULL,";
+            sSql += "LOGICALREF VARCHAR(),";
+            sSql += "ACTIVE VARCHAR(),";
+            sSql += "CARDTYPE VARCHAR(),";
+            sSql += "CODE VARCHAR(),";
+            sSql += "NAME VARCHAR(),";
+            sSql += "STGRPCODE VARCHAR(),";
+            sSql += "PRODUCERCODE VARCHAR(),";
+            sSql += "SPECODE VARCHAR(),";
+            sSql += "CYPHCODE VARCHAR(),";
+            sSql += "CLASSTYPE VARCHAR(),";
+            sSql += "PURCHBRWS VARCHAR(),";
+            sSql += "SALESBRWS VARCHAR(),";
+            sSql += "MTRLBRWS VARCHAR(),";
+            sSql += "VAT VARCHAR(),";
+            sSql += "PAYMENTREF VARCHAR(),";
+            sSql += "TRACKTYPE VARCHAR(),";
+            sSql += "LOCTRACKING VARCHAR(),";
+            sSql += "TOOL VARCHAR(),";
+            sSql += "AUTOINCSL VARCHAR(),";
+            sSql += "DIVLOTSIZE VARCHAR(),";
+            sSql += "SHELFLIFE VARCHAR(),";
+            sSql += "SHELFDATE VARCHAR(),";
+            sSql += "DOMINANTREFS1 VARCHAR(),";
+            sSql += "DOMINANTREFS2 VARCHAR(),";
+            sSql += "DOMINANTREFS3 VARCHAR(),";
+            sSql += "DOMINANTREFS4 VARCHAR(),";
+            sSql += "DOMINANTREFS5 VARCHAR(),";
+            sSql += "DOMINANTREFS6 VARCHAR(),";
+            sSql += "DOMINANTREFS7 VARCHAR(),";
+            sSql += "DOMINANTREFS8 VARCHAR(),";
+            sSql += "DOMINANTREFS9 VARCHAR(),";
+            sSql += "DOMINANTREFS10 VARCHAR(),";
+            sSql += "DOMINANTREFS11 VARCHAR(),";
+            sSql += "DOMINANTREFS12 VARCHAR(),";
+            sSql += "IMAGEINC VARCHAR(),";
+            sSql += "TEXTINC VARCHAR(),";
+            sSql += "DEPRTYPE VARCHAR(),";
+            sSql += "DEPRRATE VARCHAR(),";
+            sSql += "DEPRDUR VARCHAR(),";
+            sSql += "SALVAGEVAL VARCHAR(),";
+            sSql += "REVALFLAG VARCHAR(),";
+            sSql += "REVDEPRFLAG VARCHAR(),";
+            sSql += "PARTDEP VARCHAR(),";
+            sSql += "DEPRTYPE2 VARCHAR(),";
+            sSql += "DEPRRATE2 VARCHAR(),";
+            sSql += "DEPRDUR2 VARCHAR(),";
+            sSql += "REVALFLAG2 VARCHAR(),";
+            sSql += "REVDEPRFLAG2 VARCHAR(),";
+            sSql += "PARTDEP2 VARCHAR(),";
+            sSql += "APPROVED VARCHAR(),";
+            sSql += "UNITSETREF VARCHAR(),";
+            sSql += "QCCSETREF VARCHAR(),";
+            sSql += "DISTAMOUNT VARCHAR(),";
+            sSql += "CAPIBLOCK_CREATEDBY VARCHAR(),";
+            sSql += "CAPIBLOCK_CREADEDDATE VARCHAR(),";
+            sSql += "CAPIBLOCK_CREATEDHOUR VARCHAR(),";
+            sSql += "CAPIBLOCK_CREATEDMIN VARCHAR(),";
+            sSql += "CAPIBLOCK_CREATEDSEC VARCHAR(),";
+            sSql += "CAPIBLOCK_MODIFIEDBY VARCHAR(),";
+            sSql += "CAPIBLOCK_MODIFIEDDATE VARCHAR(),";
+            sSql += "CAPIBLOCK_MODIFIEDHOUR VARCHAR(),";
+            sSql += "CAPIBLOCK_MODIFIEDMIN VARCHAR(),";
+            sSql += "CAPIBLOCK_MODIFIEDSEC VARCHAR(),";
+            sSql += "SITEID VARCHAR(),";
+            sSql += "RECSTATUS VARCHAR(),";
+            sSql += "ORGLOGICREF VARCHAR(),";
+            sSql += "UNIVID VARCHAR(),";
+            sSql += "DISTLOTUNITS VARCHAR(),";
+            sSql += "COMBLOTUNITS VARCHAR(),";
+            sSql += "WFSTATUS VARCHAR(),";
+            sSql += "DISTPOINT VARCHAR(),";
+            sSql += "CAMPPOINT VARCHAR(),";
+            sSql += "CANUSEINTRNS VARCHAR(),";
+            sSql += "ISONR VARCHAR(),";
+            sSql += "GROUPNR VARCHAR(),";
+            sSql += "PRODCOUNTRY VARCHAR(),";
+            sSql += "ADDTAXREF VARCHAR(),";
+            sSql += "QPRODAMNT VARCHAR(),";
+            sSql += "QPRODUOM VARCHAR(),";
+            sSql += "QPRODSRCINDEX VARCHAR(),";
+            sSql += "EXTACCESSFLAGS VARCHAR(),";
+            sSql += "PACKET VARCHAR(),";
+            sSql += "SALVAGEVAL2 VARCHAR(),";
+            sSql += "SELLVAT VARCHAR(),";
+            sSql += "RETURNVAT VARCHAR(),";
+            sSql += "LOGOID VARCHAR(),";
+            sSql += "LIDCONFIRMED VARCHAR(),";
+            sSql += "GTIPCODE VARCHAR(),";
+            sSql += "EXPCTGNO VARCHAR(),";
+            sSql += "B2CCODE VARCHAR(),";
+            sSql += "MARKREF VARCHAR(),";
+            sSql += "IMAGE2INC VARCHAR(),";
+            sSql += "AVRWHDURATION VARCHAR(),";
+            sSql += "EXTCARDFLAGS VARCHAR(),";
+            sSql += "MINORDAMOUNT VARCHAR(),";
+            sSql += "FREIGHTPLACE VARCHAR(),";
+            sSql += "FREIGHTTYPCODE1 VARCHAR(),";
+            sSql += "FREIGHTTYPCODE2 VARCHAR(),";
+            sSql += "FREIGHTTYPCODE3 VARCHAR(),";
+            sSql += "FREIGHTTYPCODE4 VARCHAR(),";
+            sSql += "FREIGHTTYPCODE5 VARCHAR(),";
+            sSql += "FREIGHTTYPCODE6 VARCHAR(),";
+            sSql += "FREIGHTTYPCODE7 VARCHAR(),";
+            sSql += "FREIGHTTYPCODE8 VARCHAR(),";
+            sSql += "FREIGHTTYPCODE9 VARCHAR(),";
+            sSql += "FREIGHTTYPCODE10 VARCHAR(),";
+            sSql += "STATECODE VARCHAR(),";
+            sSql += "STATENAME VARCHAR(),";
+            sSql += "EXPCATEGORY VARCHAR(),";
+            sSql += "LOSTFACTOR VARCHAR(),";
+            sSql += "TEXTINCENG VARCHAR(),";
+            sSql += "EANBARCODE VARCHAR(),";
+            sSql += "DEPRCLASSTYPE VARCHAR(),";
+            sSql += "WFLOWCRDREF VARCHAR(),";
+            sSql += "SELLPRVAT VARCHAR(),";
+            sSql += "RETURNPRVAT VARCHAR(),";
+            sSql += "LOWLEVELCODES1 VARCHAR(),";
+            sSql += "LOWLEVELCODES2 VARCHAR(),";
+            sSql += "LOWLEVELCODES3 VARCHAR(),";
+            sSql += "LOWLEVELCODES4 VARCHAR(),";
+            sSql += "LOWLEVELCODES5 VARCHAR(),";
+            sSql += "LOWLEVELCODES6 VARCHAR(),";
+            sSql += "LOWLEVELCODES7 VARCHAR(),";
+            sSql += "LOWLEVELCODES8 VARCHAR(),";
+            sSql += "LOWLEVELCODES9 VARCHAR(),";
+            sSql += "LOWLEVELCODES10 VARCHAR(),";
+            sSql += "ORGLOGOID VARCHAR(),";
+            sSql += "QPRODDEPART VARCHAR(),";
+            sSql += "CANCONFIGURE VARCHAR(),";
+            sSql += "CHARSETREF VARCHAR(),";
+            sSql += "CANDEDUCT VARCHAR(),";
+            sSql += "CONSCODEREF VARCHAR(),";
+            sSql += "SPECODE2 VARCHAR(),";
+            sSql += "SPECODE3 VARCHAR(),";
+            sSql += "SPECODE4 VARCHAR(),";
+            sSql += "SPECODE5 VARCHAR(),";
+            sSql += "EXPENSE VARCHAR(),";
+            sSql += "ORIGIN VARCHAR()";
+
+            sSql = sSql + ",CONSTRAINT NDX_LOGOSTOK_IDD PRIMARY KEY (Idd) )";
+
+            sSql += ")";
+            return sSql;
+        }
+        #endregion
+
+        #endregion
+    }
+}
