@@ -200,7 +200,7 @@ namespace QualaTro
                     txt = txt.Replace((char)0x02 + "", "").Trim();
                     if (txt.Trim().IndexOf(" ")>0)
                     {
-                        gfsObj.countTotal = Convert.ToDecimal(txt.Substring(txt.IndexOf(" ")));
+                        gfsObj.countTotal = Convert.ToDecimal(txt.Substring(0, txt.IndexOf(" ")));
                     }
                     else
                     {

@@ -8,7 +8,6 @@ using System.Data.SqlClient;
 using System.Data.OleDb;
 
 using QnSy;
-using QnSy.Db;
 using Genel;
 
 #endregion

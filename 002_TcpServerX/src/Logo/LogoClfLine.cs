@@ -1,6 +1,5 @@
 using MySql.Data;
 using QnSy;
-using Serotonin;
 
 namespace Logo
 {

@@ -1,5 +1,4 @@
 using QnSy;
-using QnSy.Db;
 using System.Windows.Forms;
 
 using Logo;

@@ -2,7 +2,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using Agency;
 using QnSy;
-using QnSy.zForms;
 
 namespace Logo
 {

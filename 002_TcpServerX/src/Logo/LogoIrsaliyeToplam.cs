@@ -1,8 +1,6 @@
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using QnSy;
-using QnSy.RegistryBase;
-using Seratonin;
 
 namespace Logo
 {

@@ -189,7 +189,7 @@ namespace Logo
             strCmd = strCmd + "(Idd,LOGICALREF,FIRMNR,NR,NAME,DIVISNR,FACTNR,COSTGRP,SITEID,USEREXT,MODDATE,MODTIME,VIRTUALINVEN)";
             strCmd = strCmd + " VALUES(";
 
-            LogoAmbar.Idd = NorreRiaDBase.glblDbase.GetMaxIdd("L_CAPIWHOUSE", "LOGICALREF").ToString();
+            LogoAmbar.Idd = QnSyDBase.glblDbase.GetMaxIdd("L_CAPIWHOUSE", "LOGICALREF").ToString();
 
             strCmd = strCmd + Quote(LogoAmbar.Idd) + ",";
             strCmd = strCmd + Quote(LogoAmbar.LOGICALREF) + ",";

@@ -215,7 +215,7 @@ namespace Logo
             SQString += "APPROVENUM,";
             SQString += "EUVATSTATUS,";
             SQString += "ORGLOGOID";
-            if (NorreRia.PropX.LogoGoVersiyon == "Yeni")
+            if (QnSy.PropX.LogoGoVersiyon == "Yeni")
             {
                 SQString += ",EXIMTYPE,";
                 SQString += "EIDISTFLNNR,";
@@ -315,7 +315,7 @@ namespace Logo
             SQString = SQString + "'" + LogoClfLine.APPROVENUM + "',";
             SQString = SQString + "'" + LogoClfLine.EUVATSTATUS + "',";
             SQString = SQString + "'" + LogoClfLine.ORGLOGOID + "'";    
-            if (NorreRia.PropX.LogoGoVersiyon == "Yeni")
+            if (QnSy.PropX.LogoGoVersiyon == "Yeni")
             {
                 SQString = SQString + ",'" + LogoClfLine.EXIMTYPE + "',";
                 SQString = SQString + "'" + LogoClfLine.EIDISTFLNNR+ "',";
@@ -486,8 +486,8 @@ namespace Logo
             LogoClfLine.CAPIBLOCK_CREATEDHOUR = TcpServerX.LogoFisToplam.CAPIBLOCK_CREATEDHOUR;
             LogoClfLine.CAPIBLOCK_CREATEDMIN = TcpServerX.LogoFisToplam.CAPIBLOCK_CREATEDMIN;
             LogoClfLine.CAPIBLOCK_CREATEDSEC = TcpServerX.LogoFisToplam.CAPIBLOCK_CREATEDSEC;
-            LogoClfLine.MONTH_ = NorreRia.glblFunc.GetCurrentMonth();
-            LogoClfLine.YEAR_ = NorreRia.glblFunc.GetCurrentYear();
+            LogoClfLine.MONTH_ = QnSy.glblFunc.GetCurrentMonth();
+            LogoClfLine.YEAR_ = QnSy.glblFunc.GetCurrentYear();
             LogoClfLine.REPORTRATE = TcpServerX.LogoFisToplam.REPORTRATE;
             LogoClfLine.REPORTNET = TcpServerX.LogoFisToplam.REPORTNET;
             LogoClfLine.CLIENTREF = TcpServerX.LogoFisToplam.CLIENTREF;

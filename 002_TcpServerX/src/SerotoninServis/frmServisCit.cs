@@ -5,9 +5,7 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 
 
-using Serotonin;
 using Agency;
-using QnSyRegistry;
 using QnSyDBase;
 using QnSy;
 

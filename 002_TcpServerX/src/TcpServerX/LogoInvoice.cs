@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
-using SerotoninPalmServer;
 using QnSy;
-using Serotonin;
 
 
 namespace TcpServerX

@@ -1,6 +1,6 @@
 using System;
-using NorreRia;
-using NorreRiaDBase;
+using QnSy;
+using QnSyDBase;
 using SerotoninServis;
 using System.Windows.Forms;
 

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Collections;
 using System.Drawing;
 using System.Drawing.Printing;
-using Serotonin;
 using Agency;
 
 namespace TcpServerX
@@ -91,7 +90,7 @@ namespace TcpServerX
             int i, j;
             string[] ary1;
 
-            NorreRia.glblIslem.ClearInfo();
+            QnSy.glblIslem.ClearInfo();
 
             temp = strInfo;
             arr = temp.Split(';');
@@ -447,7 +446,7 @@ namespace TcpServerX
 
                     case "SEROTONIN_INSERT_CIT":
 
-                        NorreRia.glblFunc.SaveToLog(strInfo, "logMobile.txt");
+                        QnSy.glblFunc.SaveToLog(strInfo, "logMobile.txt");
 
                         normalPath = strInfo;
                         aryInfo = normalPath.Split('|');
@@ -488,11 +487,11 @@ namespace TcpServerX
 
                         recLast = ary.Length;
 
-                        NorreRia.glblFunc.SaveToLog("OBJE SAYISI : " + recLast, "logMobile.txt");
+                        QnSy.glblFunc.SaveToLog("OBJE SAYISI : " + recLast, "logMobile.txt");
 
                         for (i = 0; i < recLast; i++)
                         {
-                            NorreRia.glblFunc.SaveToLog("OBJE " + i + ": " + ary[i], "logMobile.txt");
+                            QnSy.glblFunc.SaveToLog("OBJE " + i + ": " + ary[i], "logMobile.txt");
 
                             //MÜHÜR BİLGİLERİ
                             if (ary[i].StartsWith(":MUHUR:"))
@@ -507,7 +506,7 @@ namespace TcpServerX
                                     temp = aryInfo[j];
                                     arr = temp.Split(';');
 
-                                    NorreRia.glblFunc.SaveToLog("SATIR : " + j + " -- " + aryInfo[j], "logMobile.txt");
+                                    QnSy.glblFunc.SaveToLog("SATIR : " + j + " -- " + aryInfo[j], "logMobile.txt");
 
                                     Agency.glblMalTeslimiMuhur.ClearInfo();
                                     Agency.glblMalTeslimiMuhur.SetObject(arr, strInfoValue25, Agency.MalTeslimi.BelgeNo);
@@ -534,7 +533,7 @@ namespace TcpServerX
                                     temp = aryInfo[j];
                                     arr = temp.Split(';');
 
-                                    NorreRia.glblFunc.SaveToLog("SATIR : " + j + " -- " + aryInfo[j], "logMobile.txt");
+                                    QnSy.glblFunc.SaveToLog("SATIR : " + j + " -- " + aryInfo[j], "logMobile.txt");
 
                                     Agency.glblMalTeslimiBeyanDeger.ClearInfo();
                                     Agency.glblMalTeslimiBeyanDeger.SetObject(arr, strInfoValue25);
@@ -560,7 +559,7 @@ namespace TcpServerX
                                     temp = aryInfo[j];
                                     arr = temp.Split(';');
 
-                                    NorreRia.glblFunc.SaveToLog("SATIR : " + j + " -- " + aryInfo[j], "logMobile.txt");
+                                    QnSy.glblFunc.SaveToLog("SATIR : " + j + " -- " + aryInfo[j], "logMobile.txt");
 
                                     Agency.glblMalTeslimiSigortaDeger.ClearInfo();
                                     Agency.glblMalTeslimiSigortaDeger.SetObject(arr, strInfoValue25);
@@ -582,7 +581,7 @@ namespace TcpServerX
 
                     case "SEROTONIN_UPDATE_CIT_TESLIM_ALMA":
 
-                        NorreRia.glblFunc.SaveToLog(strInfo, "logMobile.txt");
+                        QnSy.glblFunc.SaveToLog(strInfo, "logMobile.txt");
 
                         normalPath = strInfo;
                         aryInfo = normalPath.Split('|');
@@ -633,20 +632,20 @@ namespace TcpServerX
         public static void LoadTheHoldersNEW(string actionType)
         {
            
-            Agency.KX.holderx[0] = NorreRia.Islem.Idd;    //Id
-            Agency.Operations.YerKisiAdi = NorreRia.Islem.Place;  //yer id
-            Agency.Operations.IslemTarihi = NorreRia.glblFunc.GetCurrentDate();   // işlemTarihi
-            Agency.Operations.IslemSaati = NorreRia.glblFunc.GetCurrentTime();   //işlemSaati
+            Agency.KX.holderx[0] = QnSy.Islem.Idd;    //Id
+            Agency.Operations.YerKisiAdi = QnSy.Islem.Place;  //yer id
+            Agency.Operations.IslemTarihi = QnSy.glblFunc.GetCurrentDate();   // işlemTarihi
+            Agency.Operations.IslemSaati = QnSy.glblFunc.GetCurrentTime();   //işlemSaati
             Agency.Operations.Durum = "1";    //durum
-            Agency.Operations.KullaniciIdd = NorreRia.Islem.UserId ; // kullan
-            Agency.Operations.KullaniciAdiSoyadi = NorreRia.Islem.UserName;   //kullaniciadisoyadı
+            Agency.Operations.KullaniciIdd = QnSy.Islem.UserId ; // kullan
+            Agency.Operations.KullaniciAdiSoyadi = QnSy.Islem.UserName;   //kullaniciadisoyadı
             Agency.Operations.AciklamaSatir = "";    //aciklama
-            Agency.Operations.SesId = Agency.glblOperatios.GetSesIdByPlaceName(NorreRia.Islem.Place);//ses
-            if (NorreRia.Islem.DepartmanId.Length > 0)
-                Agency.Operations.DepartmanId = NorreRia.Islem.DepartmanId;//departman
+            Agency.Operations.SesId = Agency.glblOperatios.GetSesIdByPlaceName(QnSy.Islem.Place);//ses
+            if (QnSy.Islem.DepartmanId.Length > 0)
+                Agency.Operations.DepartmanId = QnSy.Islem.DepartmanId;//departman
             else
                 Agency.Operations.DepartmanId = "0";
-            Agency.Operations.KisiSayisi = NorreRia.Islem.KisiSayisi;//kisisayisi
+            Agency.Operations.KisiSayisi = QnSy.Islem.KisiSayisi;//kisisayisi
             Agency.Operations.KartTipi = ((int)Agency.BarkodEntry.BarkodTipi.Palm).ToString();//kartTip
             Agency.Operations.KarsiKartTipi = ((int)Agency.BarkodEntry.BarkodTipi.Diger).ToString();  //karsiKartTipi
 
@@ -654,20 +653,20 @@ namespace TcpServerX
             {
                 case "sell":
                     Agency.Operations.IslemTuru = "Satis";  // islemTuru
-                    Agency.Operations.UrunId = NorreRia.Islem.ProductId ;    // urunId
-                    Agency.Operations.UrunAdi = NorreRia.Islem.ProductName;   //urunadi
-                    Agency.Operations.Fiyat =NorreRia.Islem.SellPrice ;    //fiyat
-                    Agency.Operations.Adet = NorreRia.Islem.Unit;     //adet
-                    Agency.Operations.Toplam =NorreRia.Islem.Total ;    //toplam
+                    Agency.Operations.UrunId = QnSy.Islem.ProductId ;    // urunId
+                    Agency.Operations.UrunAdi = QnSy.Islem.ProductName;   //urunadi
+                    Agency.Operations.Fiyat =QnSy.Islem.SellPrice ;    //fiyat
+                    Agency.Operations.Adet = QnSy.Islem.Unit;     //adet
+                    Agency.Operations.Toplam =QnSy.Islem.Total ;    //toplam
                     Agency.Operations.HedefDepoAdi = "";      //hedefdepoadi
                     Agency.Operations.t10 = "0";    //10
                     Agency.Operations.t11 = "";     //11
                     Agency.Operations.Tips = "0";       //tips
 
-                    Agency.Operations.orgProdUnit = NorreRia.Islem.OrgOlcu;  //xx1
-                    Agency.Operations.usedProdUnit = NorreRia.Islem.Olcu;     //xx2
+                    Agency.Operations.orgProdUnit = QnSy.Islem.OrgOlcu;  //xx1
+                    Agency.Operations.usedProdUnit = QnSy.Islem.Olcu;     //xx2
                     Agency.Operations.sts = ((int)Agency.OperationsHolder.OperationStatus.OrderSent).ToString();     //sts
-                    Agency.Operations.Alternatif = NorreRia.Islem.Alternatifler;   //alternatif
+                    Agency.Operations.Alternatif = QnSy.Islem.Alternatifler;   //alternatif
                     Agency.Operations.Indirim = "0";     //satırindirim
                     Agency.Operations.Aciklama = "";
 
@@ -676,26 +675,26 @@ namespace TcpServerX
 
                     Agency.Operations.IslemTuru = "Odeme";  // islemTuru
                     Agency.Operations.UrunId = "Id:1111";    // urunId
-                    Agency.Operations.UrunAdi = NorreRia.Islem.PayType;   //urunadi
-                    Agency.Operations.Fiyat = NorreRia.Islem.Payed;    //fiyat
+                    Agency.Operations.UrunAdi = QnSy.Islem.PayType;   //urunadi
+                    Agency.Operations.Fiyat = QnSy.Islem.Payed;    //fiyat
                     Agency.Operations.Adet = "1";     //adet
-                    Agency.Operations.Toplam = NorreRia.Islem.Payed;    //toplam
+                    Agency.Operations.Toplam = QnSy.Islem.Payed;    //toplam
                     Agency.Operations.HedefDepoAdi = "0";      //hedefdepoadi
                     Agency.Operations.t10 = "xxxxx";    //10
                     Agency.Operations.t11 = "xxxxx";     //11
                     double dblValue = 0;
-                    if (NorreRia.Islem.Tips.Length > 0)
-                        dblValue = Convert.ToDouble(NorreRia.Islem.Tips);
+                    if (QnSy.Islem.Tips.Length > 0)
+                        dblValue = Convert.ToDouble(QnSy.Islem.Tips);
                     Agency.Operations.Tips = dblValue.ToString();       //tips
                     Agency.Operations.orgProdUnit = "0";  //xx1
                     Agency.Operations.usedProdUnit = "0";     //xx2
                     Agency.Operations.sts = ((int)Agency.OperationsHolder.OperationStatus.PaymentSent).ToString();     //sts
                     Agency.Operations.Alternatif = "Normal";   //alternatif
                     double dblIndirim = 0;
-                    if (NorreRia.Islem.Indirim.Length > 0)
-                        dblIndirim = Convert.ToDouble(NorreRia.Islem.Indirim);
+                    if (QnSy.Islem.Indirim.Length > 0)
+                        dblIndirim = Convert.ToDouble(QnSy.Islem.Indirim);
                     Agency.Operations.Indirim = dblIndirim.ToString();     //satırindirim
-                    Agency.Operations.Aciklama = NorreRia.Islem.Aciklama;
+                    Agency.Operations.Aciklama = QnSy.Islem.Aciklama;
 
                     break;
 
@@ -745,7 +744,7 @@ namespace TcpServerX
                     printDoc.PrinterSettings.PrinterName = strPNM;
                 else
                 {
-                    strPNM = NorreRia.glblFunc.GetDefaultPrinterName_II();
+                    strPNM = QnSy.glblFunc.GetDefaultPrinterName_II();
                     if (strPNM.Length > 0)
                         printDoc.PrinterSettings.PrinterName = strPNM;
                 }
@@ -755,14 +754,14 @@ namespace TcpServerX
                 int i2 = prntLinesMultiPrinter.GetLength(2);
 
 
-                PrintInfo.PrintType = NorreRia.PropX.PrintType;
+                PrintInfo.PrintType = QnSy.PropX.PrintType;
 
                 PrintInfo.Header = null;
                 PrintInfo.Header = new string[2];
 
-                PrintInfo.Header[0] = NorreRia.Islem.Place;
+                PrintInfo.Header[0] = QnSy.Islem.Place;
 
-                PrintInfo.Header[1] = NorreRia.Islem.UserName;
+                PrintInfo.Header[1] = QnSy.Islem.UserName;
 
 
                 PrintInfo.Info = null;
@@ -1126,7 +1125,7 @@ namespace TcpServerX
             CariHesHar.cha_tpoz = "0";
             CariHesHar.cha_karsid_kur = "1";
             CariHesHar.cha_kasa_hizmet = "0";
-            CariHesHar.cha_evrakno_seri = NorreRia.PropX.SeriName;
+            CariHesHar.cha_evrakno_seri = QnSy.PropX.SeriName;
             CariHesHar.cha_evrakno_sira = curTimeX.Replace(":","");
             CariHesHar.cha_evrakno_sira =
                  glblCariHesapHaraketleri.GetMaxRecordNoOfSeri(CariHesHar.cha_evrakno_seri,
@@ -1399,7 +1398,7 @@ namespace TcpServerX
             NormalAlinanSiparis.sip_tarih = curDateX;
             NormalAlinanSiparis.sip_teslim_tarih = curDateX;
 
-            NormalAlinanSiparis.sip_evrakno_seri = NorreRia.PropX.SeriName;
+            NormalAlinanSiparis.sip_evrakno_seri = QnSy.PropX.SeriName;
 
            
             if (EvrakSira.Length < 1)
@@ -1416,44 +1415,44 @@ namespace TcpServerX
             NormalAlinanSiparis.sip_belge_tarih = curDateX;
 
             //Satici Kodu 
-            NormalAlinanSiparis.sip_satici_kod = NorreRia.SiparisGenel.KasaBankaPersonel;
+            NormalAlinanSiparis.sip_satici_kod = QnSy.SiparisGenel.KasaBankaPersonel;
             //Musteri Kodu 
 
-            NormalAlinanSiparis.sip_musteri_kod = NorreRia.SiparisGenel.CariKodu;
+            NormalAlinanSiparis.sip_musteri_kod = QnSy.SiparisGenel.CariKodu;
             //Stok Kodu 
-            NormalAlinanSiparis.sip_stok_kod = NorreRia.SiparisGenel.StokKodu;
+            NormalAlinanSiparis.sip_stok_kod = QnSy.SiparisGenel.StokKodu;
 
             //Birim Fiyatı 
 
-            NormalAlinanSiparis.sip_b_fiyat = NorreRia.SiparisGenel.BirimFiyat;
+            NormalAlinanSiparis.sip_b_fiyat = QnSy.SiparisGenel.BirimFiyat;
 
-            NormalAlinanSiparis.sip_miktar = NorreRia.SiparisGenel.Miktar;
+            NormalAlinanSiparis.sip_miktar = QnSy.SiparisGenel.Miktar;
 
-            NormalAlinanSiparis.sip_tutar = NorreRia.SiparisGenel.Tutar;
+            NormalAlinanSiparis.sip_tutar = QnSy.SiparisGenel.Tutar;
 
-            NormalAlinanSiparis.sip_aciklama = NorreRia.SiparisGenel.Aciklama;
+            NormalAlinanSiparis.sip_aciklama = QnSy.SiparisGenel.Aciklama;
 
-            if (NorreRia.SiparisGenel.Depo.Length < 1 ||
-                NorreRia.SiparisGenel.Depo.Equals("0"))
-                NorreRia.SiparisGenel.Depo = "1";
+            if (QnSy.SiparisGenel.Depo.Length < 1 ||
+                QnSy.SiparisGenel.Depo.Equals("0"))
+                QnSy.SiparisGenel.Depo = "1";
 
-            NormalAlinanSiparis.sip_depono = NorreRia.SiparisGenel.Depo;
+            NormalAlinanSiparis.sip_depono = QnSy.SiparisGenel.Depo;
 
-            if (NorreRia.SiparisGenel.Indirim.Length > 0)
+            if (QnSy.SiparisGenel.Indirim.Length > 0)
             {
-                indirimVal = Convert.ToDouble(NorreRia.SiparisGenel.Indirim);
-                indirimTutar = Convert.ToDouble(NorreRia.SiparisGenel.Tutar) *
+                indirimVal = Convert.ToDouble(QnSy.SiparisGenel.Indirim);
+                indirimTutar = Convert.ToDouble(QnSy.SiparisGenel.Tutar) *
                    indirimVal / 100;
                  NormalAlinanSiparis.sip_iskonto_1 = indirimTutar.ToString();
             }
 
-            tutar = Convert.ToDouble(NorreRia.SiparisGenel.Tutar);
+            tutar = Convert.ToDouble(QnSy.SiparisGenel.Tutar);
 
 
             NormalAlinanSiparis.sip_vergi_pntr = "4";
 
             string strKDV = "18";
-            strKDV = NorreRia.SiparisGenel.Vergi;
+            strKDV = QnSy.SiparisGenel.Vergi;
 
             if (strKDV.Trim().Equals("0"))
             {
@@ -1505,16 +1504,16 @@ namespace TcpServerX
             }
 
 
-            if (NorreRia.SiparisGenel.Odeme.Length > 0)
+            if (QnSy.SiparisGenel.Odeme.Length > 0)
             {
                 
                 
-                if (!NorreRia.SiparisGenel.Odeme.StartsWith("-"))
+                if (!QnSy.SiparisGenel.Odeme.StartsWith("-"))
                 {
-                    NorreRia.SiparisGenel.Odeme = "-" + NorreRia.SiparisGenel.Odeme;
+                    QnSy.SiparisGenel.Odeme = "-" + QnSy.SiparisGenel.Odeme;
                 }
 
-                NormalAlinanSiparis.sip_opno = NorreRia.SiparisGenel.Odeme;
+                NormalAlinanSiparis.sip_opno = QnSy.SiparisGenel.Odeme;
 
             }
             else
@@ -1711,31 +1710,31 @@ namespace TcpServerX
 
                 string[] arr = strInfo[i].Split(';');
 
-                NorreRia.glblSiparisGenel.SetSiparisObject(arr);
+                QnSy.glblSiparisGenel.SetSiparisObject(arr);
 
                 try
                 {
-                    if (NorreRia.SiparisGenel.StokAdi.Length > 12)
-                        NorreRia.SiparisGenel.StokAdi =
-                            NorreRia.SiparisGenel.StokAdi.Substring(0, 12);
+                    if (QnSy.SiparisGenel.StokAdi.Length > 12)
+                        QnSy.SiparisGenel.StokAdi =
+                            QnSy.SiparisGenel.StokAdi.Substring(0, 12);
 
-                    if (NorreRia.SiparisGenel.Aciklama.Length > 10)
-                        NorreRia.SiparisGenel.Aciklama =
-                            NorreRia.SiparisGenel.Aciklama.Substring(0, 10);
+                    if (QnSy.SiparisGenel.Aciklama.Length > 10)
+                        QnSy.SiparisGenel.Aciklama =
+                            QnSy.SiparisGenel.Aciklama.Substring(0, 10);
 
-                    strInfo2Printer[i, 0] = string.Format("{0,-12}", NorreRia.SiparisGenel.StokAdi); 
+                    strInfo2Printer[i, 0] = string.Format("{0,-12}", QnSy.SiparisGenel.StokAdi); 
                          
 
                     strInfo2Printer[i, 1] = " " +
-             string.Format("{0,4}", NorreRia.SiparisGenel.Miktar) + " " + string.Format("{0,5}", NorreRia.SiparisGenel.BirimFiyat);
+             string.Format("{0,4}", QnSy.SiparisGenel.Miktar) + " " + string.Format("{0,5}", QnSy.SiparisGenel.BirimFiyat);
 
 
                     strInfo2Printer[i, 2] = " " +
-  string.Format("{0,8}", NorreRia.SiparisGenel.Tutar);
+  string.Format("{0,8}", QnSy.SiparisGenel.Tutar);
 
 
                     strInfo2Printer[i, 3] = " " +
-                        string.Format("{0,-10}", NorreRia.SiparisGenel.Aciklama);
+                        string.Format("{0,-10}", QnSy.SiparisGenel.Aciklama);
 
                 }
                 catch (Exception ex)
@@ -1761,13 +1760,13 @@ namespace TcpServerX
             Agency.PrintX.HeadObjects[0] = mDate;
 
             Agency.PrintX.HeadObjectsLabels[1] = "Firma : ";
-            Agency.PrintX.HeadObjects[1] = NorreRia.SiparisGenel.CariAdi;
+            Agency.PrintX.HeadObjects[1] = QnSy.SiparisGenel.CariAdi;
 
             Agency.PrintX.HeadObjectsLabels[2] = "Önceki Bakiye : ";
-            Agency.PrintX.HeadObjects[2] = NorreRia.SiparisGenel.EskiBakiye;
+            Agency.PrintX.HeadObjects[2] = QnSy.SiparisGenel.EskiBakiye;
 
             Agency.PrintX.HeadObjectsLabels[3] = "Sonraki Bakiye : ";
-            Agency.PrintX.HeadObjects[3] = NorreRia.SiparisGenel.YeniBakiye;
+            Agency.PrintX.HeadObjects[3] = QnSy.SiparisGenel.YeniBakiye;
 
             Agency.PrintX.InfoLabel = null;
             Agency.PrintX.InfoLabel = new string[strInfoPrinter.GetLength(0), strInfoPrinter.GetLength(1)];
@@ -1792,12 +1791,12 @@ namespace TcpServerX
 
             Agency.PrintX.BottomLabel[1] = string.Format("{0,-12}", "TOPLAM TUTAR: ");
             Agency.PrintX.Bottom[1] = "   " + 
-                 string.Format("{0,12}", NorreRia.SiparisGenel.GenelToplam);
+                 string.Format("{0,12}", QnSy.SiparisGenel.GenelToplam);
 
 
             Agency.PrintX.BottomLabel[2] = string.Format("{0,-12}", "İSKONTO ORANI % : ");
             Agency.PrintX.Bottom[2] = 
-                string.Format("{0,12}", NorreRia.SiparisGenel.Indirim);
+                string.Format("{0,12}", QnSy.SiparisGenel.Indirim);
             Agency.glblPrintInfo.PrintValues();
 
 
@@ -1807,7 +1806,7 @@ namespace TcpServerX
         {
             try
             {
-                double dblIndirim = Convert.ToDouble(NorreRia.SiparisGenel.SatirIndirimYuzdesi);
+                double dblIndirim = Convert.ToDouble(QnSy.SiparisGenel.SatirIndirimYuzdesi);
                 if (dblIndirim > 0)
                     return true;
 
@@ -1825,7 +1824,7 @@ namespace TcpServerX
         {
             try
             {
-                double dblIndirim = Convert.ToDouble(NorreRia.SiparisGenel.GenelIndirimYuzdesi);
+                double dblIndirim = Convert.ToDouble(QnSy.SiparisGenel.GenelIndirimYuzdesi);
                 if (dblIndirim > 0)
                     return true;
 
@@ -1866,9 +1865,9 @@ namespace TcpServerX
 
                 lineLengthY = GetNextLineNo(printerIndex, ref prntLinesMultiPrinter);
 
-                prntLinesMultiPrinter[printerIndex, lineLengthY, 0] = strGrpAdi + "." + NorreRia.Islem.ProductName;
-                prntLinesMultiPrinter[printerIndex, lineLengthY, 1] = NorreRia.Islem.Unit;
-                prntLinesMultiPrinter[printerIndex, lineLengthY, 2] = NorreRia.Islem.Alternatifler;
+                prntLinesMultiPrinter[printerIndex, lineLengthY, 0] = strGrpAdi + "." + QnSy.Islem.ProductName;
+                prntLinesMultiPrinter[printerIndex, lineLengthY, 1] = QnSy.Islem.Unit;
+                prntLinesMultiPrinter[printerIndex, lineLengthY, 2] = QnSy.Islem.Alternatifler;
                 prntLinesMultiPrinter[printerIndex, lineLengthY, 3] = "";
 
             }

@@ -1081,7 +1081,7 @@ namespace TcpServerX
                 #endregion
                     #region SIPARIS
                     case "INSERT_LOGO_SIPARIS":
-                        if (CheckIsDemo(Logo.LogoSiparisToplam.TableName))
+                        if (CheckIsDemo(global::Logo.LogoSiparisToplam.TableName))
                             return "FAIL_DEMO_PROGRAMIDIR";
                         EvrakSira = "";
                         string[] sLEPO = strInfo.Split('|');
@@ -1098,11 +1098,11 @@ namespace TcpServerX
                         string[] pieces311 = sLEPO[0].Split(';');
                         QnSy.glblSiparisGenel.ClearInfo();
                         QnSy.glblSiparisGenel.SetSiparisObject(pieces311);
-                        Logo.glblLogoSiparisToplam.ClearInfo();
+                        global::Logo.glblLogoSiparisToplam.ClearInfo();
                         LoadSiparisInfoLogoTotal();
-                        if (Logo.glblLogoSiparisToplam.SaveInfo())
+                        if (global::Logo.glblLogoSiparisToplam.SaveInfo())
                         {
-                            retFpt1 = Logo.LogoSiparisToplam.LOGICALREF;
+                            retFpt1 = global::Logo.LogoSiparisToplam.LOGICALREF;
                         }
                         else
                         {
@@ -1115,11 +1115,11 @@ namespace TcpServerX
                             string[] pieces312 = sLEPO[i].Split(';');
                             QnSy.glblSiparisGenel.ClearInfo();
                             QnSy.glblSiparisGenel.SetSiparisObject(pieces312);
-                            Logo.glblLogoSiparisSatir.ClearInfo();
+                            global::Logo.glblLogoSiparisSatir.ClearInfo();
                             LoadSiparisInfoLogoLines(i);
-                            if (Logo.glblLogoSiparisSatir.SaveInfo())
+                            if (global::Logo.glblLogoSiparisSatir.SaveInfo())
                             {
-                                retFpt1 = Logo.LogoSiparisSatir.LOGICALREF;
+                                retFpt1 = global::Logo.LogoSiparisSatir.LOGICALREF;
                                 string ressx = LogoIndirim(i);
                                 if (!ressx.Equals("OK"))
                                 {
@@ -1146,7 +1146,7 @@ namespace TcpServerX
                         return "OK_INSERT;" + retFpt1;
                     // START : LOGO:INSERT_LOGO_IRSALIYE
                     case "INSERT_LOGO_IRSALIYE":
-                        if (CheckIsDemo(Logo.LogoIrsaliyeToplam.TableName)) 
+                        if (CheckIsDemo(global::Logo.LogoIrsaliyeToplam.TableName)) 
                             return "FAIL_DEMO_PROGRAMIDIR";
                         EvrakSira = "";
                         string[] sLEPO_I = strInfo.Split('|');
@@ -1161,16 +1161,16 @@ namespace TcpServerX
                         QnSy.glblSiparisGenel.ClearInfo();
                         QnSy.glblSiparisGenel.SetSiparisObject(pieces311_I);
                         if (QnSy.PropX.TraceCode) QnSy.glblFunc.SaveInfo("SetSiparisObject", "logTRACE.txt");
-                        Logo.glblLogoIrsaliyeToplam.ClearInfo();
-                        if (!Logo.glblLogoIrsaliyeToplam.LoadIrsaliyeInfoLogoTotal())
+                        global::Logo.glblLogoIrsaliyeToplam.ClearInfo();
+                        if (!global::Logo.glblLogoIrsaliyeToplam.LoadIrsaliyeInfoLogoTotal())
                             return "FAIL_AYNI_NOLU_FIS_VAR:Logodan değiştirin.;";
 
                         if (QnSy.PropX.TraceCode) QnSy.glblFunc.SaveInfo("glblLogoIrsaliyeToplam.LoadIrsaliyeInfoLogoTotal", "logTRACE.txt");
-                        if (Logo.glblLogoIrsaliyeToplam.SaveInfo())
+                        if (global::Logo.glblLogoIrsaliyeToplam.SaveInfo())
                         {
                             if (QnSy.PropX.TraceCode) QnSy.glblFunc.SaveInfo("glblLogoIrsaliyeToplam.SaveInfo", "logTRACE.txt");
-                            retFpt1_I = Logo.LogoIrsaliyeToplam.LOGICALREF;
-                            if (!Logo.glblLogoHelpTable2.UpdateLastFisNo("SatisIrsaliyesi", Logo.LogoIrsaliyeToplam.FICHENO, Logo.LogoIrsaliyeToplam.DATE_))
+                            retFpt1_I = global::Logo.LogoIrsaliyeToplam.LOGICALREF;
+                            if (!global::Logo.glblLogoHelpTable2.UpdateLastFisNo("SatisIrsaliyesi", global::Logo.LogoIrsaliyeToplam.FICHENO, global::Logo.LogoIrsaliyeToplam.DATE_))
                                 return "FAIL_UPDT_lastFISNO;";
                             if (QnSy.PropX.TraceCode) QnSy.glblFunc.SaveInfo("glblLogoHelpTable2.UpdateLastFisNo", "logTRACE.txt");
                         }
@@ -1186,28 +1186,28 @@ namespace TcpServerX
                             QnSy.glblSiparisGenel.ClearInfo();
                             QnSy.glblSiparisGenel.SetSiparisObject(pieces312);
                             if (QnSy.PropX.TraceCode) QnSy.glblFunc.SaveInfo("glblSiparisGenel.SetSiparisObject", "logTRACE.txt");
-                            Logo.glblLogoIrsaliyeSatir.ClearInfo();
-                            Logo.glblLogoIrsaliyeSatir.LoadIrsaliyeInfoLogoLines(i);
+                            global::Logo.glblLogoIrsaliyeSatir.ClearInfo();
+                            global::Logo.glblLogoIrsaliyeSatir.LoadIrsaliyeInfoLogoLines(i);
                             if (QnSy.PropX.TraceCode) QnSy.glblFunc.SaveInfo("glblLogoIrsaliyeSatir.LoadIrsaliyeInfoLogoLines(i);", "logTRACE.txt");
-                            if (Logo.glblLogoIrsaliyeSatir.SaveInfo())
+                            if (global::Logo.glblLogoIrsaliyeSatir.SaveInfo())
                             {
                                 if (QnSy.PropX.TraceCode) QnSy.glblFunc.SaveInfo("glblLogoIrsaliyeSatir.SaveInfo", "logTRACE.txt");
-                                retFpt1_I = Logo.LogoIrsaliyeSatir.LOGICALREF;
+                                retFpt1_I = global::Logo.LogoIrsaliyeSatir.LOGICALREF;
                                 string ressx = LogoIndirim(i);
                                 if (!ressx.Equals("OK"))
                                 {
                                     return ressx;
                                 }
-                                Logo.glblLogoHelpTable1.ClearInfo();
-                                if (!Logo.glblLogoHelpTable1.CheckIfExists("0", QnSy.SiparisGenel.StokKodu, QnSy.glblFunc.GetCurrentDate().Replace("-", "")))
+                                global::Logo.glblLogoHelpTable1.ClearInfo();
+                                if (!global::Logo.glblLogoHelpTable1.CheckIfExists("0", QnSy.SiparisGenel.StokKodu, QnSy.glblFunc.GetCurrentDate().Replace("-", "")))
                                 {
-                                    Logo.glblLogoHelpTable1.LoadHelp1InfoLogo("0", QnSy.SiparisGenel.StokKodu, QnSy.glblFunc.GetCurrentDate().Replace("-", ""));
-                                    bool st3 = Logo.glblLogoHelpTable1.SaveInfo();
+                                    global::Logo.glblLogoHelpTable1.LoadHelp1InfoLogo("0", QnSy.SiparisGenel.StokKodu, QnSy.glblFunc.GetCurrentDate().Replace("-", ""));
+                                    bool st3 = global::Logo.glblLogoHelpTable1.SaveInfo();
                                     if (st3)
                                     {
-                                        Logo.glblLogoHelpTable1.ClearInfo();
-                                        Logo.glblLogoHelpTable1.LoadHelp1InfoLogo("-1", QnSy.SiparisGenel.StokKodu, QnSy.glblFunc.GetCurrentDate().Replace("-", ""));
-                                        bool st4 = Logo.glblLogoHelpTable1.SaveInfo();
+                                        global::Logo.glblLogoHelpTable1.ClearInfo();
+                                        global::Logo.glblLogoHelpTable1.LoadHelp1InfoLogo("-1", QnSy.SiparisGenel.StokKodu, QnSy.glblFunc.GetCurrentDate().Replace("-", ""));
+                                        bool st4 = global::Logo.glblLogoHelpTable1.SaveInfo();
                                     }
                                 }
                             }
@@ -1245,7 +1245,7 @@ namespace TcpServerX
                         if (glblLogoFisToplam.SaveInfo())
                         {
                             retFpt1_EE = LogoFisToplam.LOGICALREF;
-                            if(!Logo.glblLogoHelpTable2.UpdateLastFisNo("GenelFis", LogoFisToplam.FICHENO, LogoFisToplam.DATE_))
+                            if(!global::Logo.glblLogoHelpTable2.UpdateLastFisNo("GenelFis", LogoFisToplam.FICHENO, LogoFisToplam.DATE_))
                                 return "FAIL_UPDT_lastFISNO_FOR_FATURA;";
 
                             glblLogoInvoice.ClearInfo();
@@ -1255,21 +1255,21 @@ namespace TcpServerX
                                 return "FAIL_INSERT_FATURA_INVOICE;";
                             }
 
-                            if (!Logo.glblLogoHelpTable2.UpdateLastFisNo("SatisFaturasi", LogoFisToplam.INVNO, LogoFisToplam.DATE_))
+                            if (!global::Logo.glblLogoHelpTable2.UpdateLastFisNo("SatisFaturasi", LogoFisToplam.INVNO, LogoFisToplam.DATE_))
                                 return "FAIL_UPDT_lastFATNO_FOR_FATURA;";
                             glblLogoFisToplam.UpdateFaturaNo(LogoInvoice.LOGICALREF, LogoFisToplam.LOGICALREF);
 
 
-                            Logo.glblLogoClfLine.ClearInfo();
-                            Logo.glblLogoClfLine.LoadInfoForFatura();
-                            if (!Logo.glblLogoClfLine.SaveInfo())
+                            global::Logo.glblLogoClfLine.ClearInfo();
+                            global::Logo.glblLogoClfLine.LoadInfoForFatura();
+                            if (!global::Logo.glblLogoClfLine.SaveInfo())
                             {
                                 return "FAIL_INSERT_FATURA_CLFLINE;";
                             }
 
-                            Logo.glblLogoPayTrans.ClearInfo();
-                            Logo.glblLogoPayTrans.LoadInfoForFatura();
-                            if (!Logo.glblLogoPayTrans.SaveInfo())
+                            global::Logo.glblLogoPayTrans.ClearInfo();
+                            global::Logo.glblLogoPayTrans.LoadInfoForFatura();
+                            if (!global::Logo.glblLogoPayTrans.SaveInfo())
                             {
                                 return "FAIL_INSERT_FATURA_PAYTRANS;";
                             }
@@ -1286,88 +1286,88 @@ namespace TcpServerX
                             string[] pieces312 = sLEPO_EE[i].Split(';');
                             QnSy.glblSiparisGenel.ClearInfo();
                             QnSy.glblSiparisGenel.SetSiparisObject(pieces312);
-                            Logo.glblLogoFaturaSatir.ClearInfo();
-                            Logo.glblLogoFaturaSatir.LoadFaturaInfoLogoLines(i);
-                            if (Logo.glblLogoFaturaSatir.SaveInfo())
+                            global::Logo.glblLogoFaturaSatir.ClearInfo();
+                            global::Logo.glblLogoFaturaSatir.LoadFaturaInfoLogoLines(i);
+                            if (global::Logo.glblLogoFaturaSatir.SaveInfo())
                             {
-                                retFpt1_EE = Logo.LogoFaturaSatir.LOGICALREF;
+                                retFpt1_EE = global::Logo.LogoFaturaSatir.LOGICALREF;
                                 string ressx = LogoIndirim(i);
                                 if (!ressx.Equals("OK"))
                                 {
                                     return ressx;
                                 }
-                                Logo.glblLogoHelpTable1.ClearInfo();
-                                if (!Logo.glblLogoHelpTable1.CheckIfExists("0", QnSy.SiparisGenel.StokKodu, QnSy.glblFunc.GetCurrentDate().Replace("-", "")))
+                                global::Logo.glblLogoHelpTable1.ClearInfo();
+                                if (!global::Logo.glblLogoHelpTable1.CheckIfExists("0", QnSy.SiparisGenel.StokKodu, QnSy.glblFunc.GetCurrentDate().Replace("-", "")))
                                 {
-                                    Logo.glblLogoHelpTable1.LoadHelp1InfoLogo("0", QnSy.SiparisGenel.StokKodu, QnSy.glblFunc.GetCurrentDate().Replace("-", ""));
-                                    bool st3 = Logo.glblLogoHelpTable1.SaveInfo();
+                                    global::Logo.glblLogoHelpTable1.LoadHelp1InfoLogo("0", QnSy.SiparisGenel.StokKodu, QnSy.glblFunc.GetCurrentDate().Replace("-", ""));
+                                    bool st3 = global::Logo.glblLogoHelpTable1.SaveInfo();
                                     if (st3)
                                     {
-                                        Logo.glblLogoHelpTable1.ClearInfo();
-                                        Logo.glblLogoHelpTable1.LoadHelp1InfoLogo("-1", QnSy.SiparisGenel.StokKodu, QnSy.glblFunc.GetCurrentDate().Replace("-", ""));
-                                        bool st4 = Logo.glblLogoHelpTable1.SaveInfo();
+                                        global::Logo.glblLogoHelpTable1.ClearInfo();
+                                        global::Logo.glblLogoHelpTable1.LoadHelp1InfoLogo("-1", QnSy.SiparisGenel.StokKodu, QnSy.glblFunc.GetCurrentDate().Replace("-", ""));
+                                        bool st4 = global::Logo.glblLogoHelpTable1.SaveInfo();
                                     }
                                 }
 
-                                Logo.glblLogoStinvens.ClearInfo();
-                                Logo.glblLogoStinvens.LoadInfoForFatura();
-                                if (!Logo.glblLogoStinvens.CheckIfExistsForTotal(Logo.LogoStinvens.STOCKREF, Logo.LogoStinvens.YEAR_, Logo.LogoStinvens.MONTH_))
+                                global::Logo.glblLogoStinvens.ClearInfo();
+                                global::Logo.glblLogoStinvens.LoadInfoForFatura();
+                                if (!global::Logo.glblLogoStinvens.CheckIfExistsForTotal(global::Logo.LogoStinvens.STOCKREF, global::Logo.LogoStinvens.YEAR_, global::Logo.LogoStinvens.MONTH_))
                                 {
-                                    Logo.LogoStinvens.INVENNO = "-1";
-                                    bool st3 = Logo.glblLogoStinvens.SaveInfo();
+                                    global::Logo.LogoStinvens.INVENNO = "-1";
+                                    bool st3 = global::Logo.glblLogoStinvens.SaveInfo();
                                     if (!st3)
                                     {
-                                        lastError = Logo.LogoStinvens.ERROR_HOLDER;
+                                        lastError = global::Logo.LogoStinvens.ERROR_HOLDER;
                                     }
                                 }
                                 else
                                 {
-                                    Logo.glblLogoStinvens.UpdateAmbarToplami(Logo.LogoStinvens.STOCKREF, Logo.LogoStinvens.YEAR_, Logo.LogoStinvens.MONTH_, Logo.LogoStinvens.SALES_AMOUNT, Logo.LogoStinvens.SALES_CASHAMNT);
+                                    global::Logo.glblLogoStinvens.UpdateAmbarToplami(global::Logo.LogoStinvens.STOCKREF, global::Logo.LogoStinvens.YEAR_, global::Logo.LogoStinvens.MONTH_, global::Logo.LogoStinvens.SALES_AMOUNT, global::Logo.LogoStinvens.SALES_CASHAMNT);
                                 }
 
-                                if (!Logo.glblLogoStinvens.CheckIfExists(QnSy.SiparisGenel.Depo, Logo.LogoStinvens.STOCKREF, Logo.LogoStinvens.YEAR_, Logo.LogoStinvens.MONTH_))
+                                if (!global::Logo.glblLogoStinvens.CheckIfExists(QnSy.SiparisGenel.Depo, global::Logo.LogoStinvens.STOCKREF, global::Logo.LogoStinvens.YEAR_, global::Logo.LogoStinvens.MONTH_))
                                 {
-                                    Logo.LogoStinvens.INVENNO = QnSy.SiparisGenel.Depo;
-                                    bool st3 = Logo.glblLogoStinvens.SaveInfo();
+                                    global::Logo.LogoStinvens.INVENNO = QnSy.SiparisGenel.Depo;
+                                    bool st3 = global::Logo.glblLogoStinvens.SaveInfo();
                                     if (!st3)
                                     {
-                                        lastError = Logo.LogoStinvens.ERROR_HOLDER;
+                                        lastError = global::Logo.LogoStinvens.ERROR_HOLDER;
                                     }
                                 }
                                 else
                                 {
-                                    Logo.glblLogoStinvens.UpdateStokToplami(QnSy.SiparisGenel.Depo, Logo.LogoStinvens.STOCKREF, Logo.LogoStinvens.YEAR_, Logo.LogoStinvens.MONTH_, Logo.LogoStinvens.SALES_AMOUNT, Logo.LogoStinvens.SALES_CASHAMNT);
+                                    global::Logo.glblLogoStinvens.UpdateStokToplami(QnSy.SiparisGenel.Depo, global::Logo.LogoStinvens.STOCKREF, global::Logo.LogoStinvens.YEAR_, global::Logo.LogoStinvens.MONTH_, global::Logo.LogoStinvens.SALES_AMOUNT, global::Logo.LogoStinvens.SALES_CASHAMNT);
                                 }
 
                                 //Updating The GNTOTST Table
-                                Logo.glblLogoGnTotSt.ClearInfo();
-                                Logo.glblLogoGnTotSt.LoadInfoForFatura(QnSy.SiparisGenel.Depo);
-                                if (!Logo.glblLogoGnTotSt.CheckIfExistsForTotal(Logo.LogoGnTotSt.STOCKREF))
+                                global::Logo.glblLogoGnTotSt.ClearInfo();
+                                global::Logo.glblLogoGnTotSt.LoadInfoForFatura(QnSy.SiparisGenel.Depo);
+                                if (!global::Logo.glblLogoGnTotSt.CheckIfExistsForTotal(global::Logo.LogoGnTotSt.STOCKREF))
                                 {
-                                    Logo.LogoGnTotSt.INVENNO = "-1";
-                                    bool st3 = Logo.glblLogoGnTotSt.SaveInfo();
+                                    global::Logo.LogoGnTotSt.INVENNO = "-1";
+                                    bool st3 = global::Logo.glblLogoGnTotSt.SaveInfo();
                                     if (!st3)
                                     {
-                                        lastError = Logo.LogoGnTotSt.ERROR_HOLDER;
+                                        lastError = global::Logo.LogoGnTotSt.ERROR_HOLDER;
                                     }
                                 }
                                 else
                                 {
-                                    Logo.glblLogoGnTotSt.UpdateAmbarToplami(Logo.LogoGnTotSt.STOCKREF, Logo.LogoGnTotSt.LASTTRDATE, Logo.LogoGnTotSt.SALAMNT, Logo.LogoGnTotSt.ONHAND, Logo.LogoGnTotSt.SALCASH, Logo.LogoGnTotSt.SALCURR);
+                                    global::Logo.glblLogoGnTotSt.UpdateAmbarToplami(global::Logo.LogoGnTotSt.STOCKREF, global::Logo.LogoGnTotSt.LASTTRDATE, global::Logo.LogoGnTotSt.SALAMNT, global::Logo.LogoGnTotSt.ONHAND, global::Logo.LogoGnTotSt.SALCASH, global::Logo.LogoGnTotSt.SALCURR);
                                 }
 
-                                if (!Logo.glblLogoGnTotSt.CheckIfExists(QnSy.SiparisGenel.Depo, Logo.LogoGnTotSt.STOCKREF))
+                                if (!global::Logo.glblLogoGnTotSt.CheckIfExists(QnSy.SiparisGenel.Depo, global::Logo.LogoGnTotSt.STOCKREF))
                                 {
-                                    Logo.LogoGnTotSt.INVENNO = QnSy.SiparisGenel.Depo;
-                                    bool st3 = Logo.glblLogoGnTotSt.SaveInfo();
+                                    global::Logo.LogoGnTotSt.INVENNO = QnSy.SiparisGenel.Depo;
+                                    bool st3 = global::Logo.glblLogoGnTotSt.SaveInfo();
                                     if (!st3)
                                     {
-                                        lastError = Logo.LogoGnTotSt.ERROR_HOLDER;
+                                        lastError = global::Logo.LogoGnTotSt.ERROR_HOLDER;
                                     }
                                 }
                                 else
                                 {
-                                    Logo.glblLogoGnTotSt.UpdateStokToplami(QnSy.SiparisGenel.Depo, Logo.LogoGnTotSt.STOCKREF, Logo.LogoGnTotSt.LASTTRDATE, Logo.LogoGnTotSt.SALAMNT, Logo.LogoGnTotSt.ONHAND, Logo.LogoGnTotSt.SALCASH, Logo.LogoGnTotSt.SALCURR);
+                                    global::Logo.glblLogoGnTotSt.UpdateStokToplami(QnSy.SiparisGenel.Depo, global::Logo.LogoGnTotSt.STOCKREF, global::Logo.LogoGnTotSt.LASTTRDATE, global::Logo.LogoGnTotSt.SALAMNT, global::Logo.LogoGnTotSt.ONHAND, global::Logo.LogoGnTotSt.SALCASH, global::Logo.LogoGnTotSt.SALCURR);
                                 }
                         }
                             else
@@ -1387,7 +1387,7 @@ namespace TcpServerX
                 // END   : LOGO:INSERT_LOGO_FATURA
                     // START : LOGO:INSERT_LOGO_DEPO_SEVK
                     case "INSERT_LOGO_DEPO_SEVK":
-                        if (CheckIsDemo(Logo.LogoIrsaliyeToplam.TableName))
+                        if (CheckIsDemo(global::Logo.LogoIrsaliyeToplam.TableName))
                             return "FAIL_DEMO_PROGRAMIDIR";
                         string[] sLEPO_IX = strInfo.Split('|');
                         string retFpt1_IX = "-1";
@@ -1401,13 +1401,13 @@ namespace TcpServerX
                         QnSy.glblSiparisGenel.SetDepoSevkObject(pieces311_IX);
 
                         
-                        Logo.glblLogoIrsaliyeToplam.ClearInfo();
-                        if (!Logo.glblLogoIrsaliyeToplam.LoadIrsaliyeInfoLogoTotal_ForDepoSevk())
+                        global::Logo.glblLogoIrsaliyeToplam.ClearInfo();
+                        if (!global::Logo.glblLogoIrsaliyeToplam.LoadIrsaliyeInfoLogoTotal_ForDepoSevk())
                             return "FAIL_AYNI_NOLU_FIS_VAR:Logodan değiştirin.;";
-                        if (Logo.glblLogoIrsaliyeToplam.SaveInfo())
+                        if (global::Logo.glblLogoIrsaliyeToplam.SaveInfo())
                         {
-                            retFpt1_IX = Logo.LogoIrsaliyeToplam.LOGICALREF;
-                            if (!Logo.glblLogoHelpTable2.UpdateLastFisNo("DepoSevk", Logo.LogoIrsaliyeToplam.FICHENO, Logo.LogoIrsaliyeToplam.DATE_))
+                            retFpt1_IX = global::Logo.LogoIrsaliyeToplam.LOGICALREF;
+                            if (!global::Logo.glblLogoHelpTable2.UpdateLastFisNo("DepoSevk", global::Logo.LogoIrsaliyeToplam.FICHENO, global::Logo.LogoIrsaliyeToplam.DATE_))
                                 return "FAIL_UPDT_lastFISNO;";
                         }
                         else
@@ -1420,26 +1420,26 @@ namespace TcpServerX
                             string[] pieces312 = sLEPO_IX[i].Split(';');
                             QnSy.glblSiparisGenel.ClearInfo();
                             QnSy.glblSiparisGenel.SetDepoSevkObject(pieces312);
-                            Logo.glblLogoIrsaliyeSatir.ClearInfo();
-                            Logo.glblLogoIrsaliyeSatir.LoadIrsaliyeInfoLogoLines_ForDepoSevk(i, true);
-                            if (Logo.glblLogoIrsaliyeSatir.SaveInfo())
+                            global::Logo.glblLogoIrsaliyeSatir.ClearInfo();
+                            global::Logo.glblLogoIrsaliyeSatir.LoadIrsaliyeInfoLogoLines_ForDepoSevk(i, true);
+                            if (global::Logo.glblLogoIrsaliyeSatir.SaveInfo())
                             {
-                                retFpt1_IX = Logo.LogoIrsaliyeSatir.LOGICALREF;
+                                retFpt1_IX = global::Logo.LogoIrsaliyeSatir.LOGICALREF;
                                 string ressx = LogoIndirim(i);
                                 if (!ressx.Equals("OK"))
                                 {
                                     return ressx;
                                 }
-                                Logo.glblLogoHelpTable1.ClearInfo();
-                                if (!Logo.glblLogoHelpTable1.CheckIfExists("0", QnSy.SiparisGenel.StokKodu, QnSy.glblFunc.GetCurrentDate().Replace("-", "")))
+                                global::Logo.glblLogoHelpTable1.ClearInfo();
+                                if (!global::Logo.glblLogoHelpTable1.CheckIfExists("0", QnSy.SiparisGenel.StokKodu, QnSy.glblFunc.GetCurrentDate().Replace("-", "")))
                                 {
-                                    Logo.glblLogoHelpTable1.LoadHelp1InfoLogo("0", QnSy.SiparisGenel.StokKodu, QnSy.glblFunc.GetCurrentDate().Replace("-", ""));
-                                    bool st3 = Logo.glblLogoHelpTable1.SaveInfo();
+                                    global::Logo.glblLogoHelpTable1.LoadHelp1InfoLogo("0", QnSy.SiparisGenel.StokKodu, QnSy.glblFunc.GetCurrentDate().Replace("-", ""));
+                                    bool st3 = global::Logo.glblLogoHelpTable1.SaveInfo();
                                     if (st3)
                                     {
-                                        Logo.glblLogoHelpTable1.ClearInfo();
-                                        Logo.glblLogoHelpTable1.LoadHelp1InfoLogo("-1", QnSy.SiparisGenel.StokKodu, QnSy.glblFunc.GetCurrentDate().Replace("-", ""));
-                                        bool st4 = Logo.glblLogoHelpTable1.SaveInfo();
+                                        global::Logo.glblLogoHelpTable1.ClearInfo();
+                                        global::Logo.glblLogoHelpTable1.LoadHelp1InfoLogo("-1", QnSy.SiparisGenel.StokKodu, QnSy.glblFunc.GetCurrentDate().Replace("-", ""));
+                                        bool st4 = global::Logo.glblLogoHelpTable1.SaveInfo();
                                     }
                                 }
                             }
@@ -1457,26 +1457,26 @@ namespace TcpServerX
                             string getString = QnSy.SiparisGenel.Depo;
                             QnSy.SiparisGenel.Depo = QnSy.SiparisGenel.DepoGiris;
                             QnSy.SiparisGenel.DepoGiris = getString;
-                            Logo.glblLogoIrsaliyeSatir.ClearInfo();
-                            Logo.glblLogoIrsaliyeSatir.LoadIrsaliyeInfoLogoLines_ForDepoSevk(i, false);
-                            if (Logo.glblLogoIrsaliyeSatir.SaveInfo())
+                            global::Logo.glblLogoIrsaliyeSatir.ClearInfo();
+                            global::Logo.glblLogoIrsaliyeSatir.LoadIrsaliyeInfoLogoLines_ForDepoSevk(i, false);
+                            if (global::Logo.glblLogoIrsaliyeSatir.SaveInfo())
                             {
-                                retFpt1_IX = Logo.LogoIrsaliyeSatir.LOGICALREF;
+                                retFpt1_IX = global::Logo.LogoIrsaliyeSatir.LOGICALREF;
                                 string ressx = LogoIndirim(i);
                                 if (!ressx.Equals("OK"))
                                 {
                                     return ressx;
                                 }
-                                Logo.glblLogoHelpTable1.ClearInfo();
-                                if (!Logo.glblLogoHelpTable1.CheckIfExists("0", QnSy.SiparisGenel.StokKodu, QnSy.glblFunc.GetCurrentDate().Replace("-", "")))
+                                global::Logo.glblLogoHelpTable1.ClearInfo();
+                                if (!global::Logo.glblLogoHelpTable1.CheckIfExists("0", QnSy.SiparisGenel.StokKodu, QnSy.glblFunc.GetCurrentDate().Replace("-", "")))
                                 {
-                                    Logo.glblLogoHelpTable1.LoadHelp1InfoLogo("0", QnSy.SiparisGenel.StokKodu, QnSy.glblFunc.GetCurrentDate().Replace("-", ""));
-                                    bool st3 = Logo.glblLogoHelpTable1.SaveInfo();
+                                    global::Logo.glblLogoHelpTable1.LoadHelp1InfoLogo("0", QnSy.SiparisGenel.StokKodu, QnSy.glblFunc.GetCurrentDate().Replace("-", ""));
+                                    bool st3 = global::Logo.glblLogoHelpTable1.SaveInfo();
                                     if (st3)
                                     {
-                                        Logo.glblLogoHelpTable1.ClearInfo();
-                                        Logo.glblLogoHelpTable1.LoadHelp1InfoLogo("-1", QnSy.SiparisGenel.StokKodu, QnSy.glblFunc.GetCurrentDate().Replace("-", ""));
-                                        bool st4 = Logo.glblLogoHelpTable1.SaveInfo();
+                                        global::Logo.glblLogoHelpTable1.ClearInfo();
+                                        global::Logo.glblLogoHelpTable1.LoadHelp1InfoLogo("-1", QnSy.SiparisGenel.StokKodu, QnSy.glblFunc.GetCurrentDate().Replace("-", ""));
+                                        bool st4 = global::Logo.glblLogoHelpTable1.SaveInfo();
                                     }
                                 }
                             }
@@ -1495,7 +1495,7 @@ namespace TcpServerX
                         Agency.SearchHolder.SqlViewName = "L_CAPIWHOUSE";
                         Agency.SearchHolder.FilterString = " AND ( FIRMNR  ='" + Convert.ToInt16(QnSy.PropX.LogoFirmNo) + "')";
 
-                        Logo.glblLogoAmbar.GetInfoList();
+                        global::Logo.glblLogoAmbar.GetInfoList();
                         retstr14 = "";
                         for (int x = 0; x < Agency.SearchHolder.Results.GetLength(0); x++)
                         {
@@ -1593,7 +1593,7 @@ namespace TcpServerX
                         }
                     }
                     
-                    Logo.glblLogoSiparisToplam.GetSiparisList_Open();
+                    global::Logo.glblLogoSiparisToplam.GetSiparisList_Open();
                     retstrAD = "";
                     for (int x = 0; x < Agency.SearchHolder.Results.GetLength(0); x++)
                     {
@@ -1691,7 +1691,7 @@ namespace TcpServerX
                     Agency.SearchHolder.SqlViewName = "";
                     Agency.SearchHolder.FilterString = "";
 
-                    retstrADX = Logo.glblLogoSiparisSatir.GetSiparisDetay(pieces[1]);
+                    retstrADX = global::Logo.glblLogoSiparisSatir.GetSiparisDetay(pieces[1]);
                     if (retstrADX.Length > 1)
                     {
                         retstrADX = "OK_MULTI_LIST|" + retstrADX;
@@ -1713,10 +1713,10 @@ namespace TcpServerX
 
                 case "UPDATE_LOGO_SIPARIS_TO_IRSALIYE":
                     string siparisNoIrs = pieces[1];
-                    statimg = Logo.glblLogoSiparisToplam.SiparisiIrsaliyestir(siparisNoIrs);
+                    statimg = global::Logo.glblLogoSiparisToplam.SiparisiIrsaliyestir(siparisNoIrs);
                     if (statimg)
                     {
-                        statimg = Logo.glblLogoSiparisSatir.SiparisiIrsaliyestir(siparisNoIrs);
+                        statimg = global::Logo.glblLogoSiparisSatir.SiparisiIrsaliyestir(siparisNoIrs);
                         if (statimg)
                         {
                             return "OK_UPDATE";
@@ -1730,10 +1730,10 @@ namespace TcpServerX
 
                 case "UPDATE_LOGO_SIPARIS_TO_FATURA_TAM_KAPAT":
                     string siparisNoTam = pieces[1];
-                    statimg = Logo.glblLogoSiparisToplam.SiparisiIrsaliyestir(siparisNoTam);
+                    statimg = global::Logo.glblLogoSiparisToplam.SiparisiIrsaliyestir(siparisNoTam);
                     if (statimg)
                     {
-                        statimg = Logo.glblLogoSiparisSatir.SiparisiIrsaliyestir(siparisNoTam);
+                        statimg = global::Logo.glblLogoSiparisSatir.SiparisiIrsaliyestir(siparisNoTam);
                         if (statimg)
                         {
                             return "OK_UPDATE";
@@ -2798,19 +2798,19 @@ namespace TcpServerX
             tdy = tdy.Replace("-", "");
             string tme = GetCurTime();
             tme = tme.Replace("-", "");
-            Logo.LogoSiparisToplam.DATE_ = tdy;
-            tempInv = Logo.glblLogoSiparisToplam.GetMaxRecordNoOfSeri(QnSy.PropX.LogoFirmId);
-            Logo.LogoSiparisToplam.FICHENO = "F" + GetCurTime().Replace(":", "");
-            Logo.LogoSiparisToplam.CLIENTREF = QnSy.SiparisGenel.CariKodu;
-            Logo.LogoSiparisToplam.SOURCEINDEX = QnSy.SiparisGenel.Depo;
-            Logo.LogoSiparisToplam.SOURCECOSTGRP = QnSy.SiparisGenel.Depo;
-            Logo.LogoSiparisToplam.ADDDISCOUNTS = QnSy.SiparisGenel.TotToplamIndirim;
-            Logo.LogoSiparisToplam.TOTALDISCOUNTS = QnSy.SiparisGenel.TotToplamIndirim;
-            Logo.LogoSiparisToplam.TOTALDISCOUNTED = QnSy.SiparisGenel.TotStok;
-            Logo.LogoSiparisToplam.TOTALVAT = QnSy.SiparisGenel.TotKdv;
-            Logo.LogoSiparisToplam.GROSSTOTAL = QnSy.SiparisGenel.TotStok;
-            Logo.LogoSiparisToplam.NETTOTAL = QnSy.SiparisGenel.TotNet;
-            Logo.LogoSiparisToplam.TRNET = QnSy.SiparisGenel.TotNet;
+            global::Logo.LogoSiparisToplam.DATE_ = tdy;
+            tempInv = global::Logo.glblLogoSiparisToplam.GetMaxRecordNoOfSeri(QnSy.PropX.LogoFirmId);
+            global::Logo.LogoSiparisToplam.FICHENO = "F" + GetCurTime().Replace(":", "");
+            global::Logo.LogoSiparisToplam.CLIENTREF = QnSy.SiparisGenel.CariKodu;
+            global::Logo.LogoSiparisToplam.SOURCEINDEX = QnSy.SiparisGenel.Depo;
+            global::Logo.LogoSiparisToplam.SOURCECOSTGRP = QnSy.SiparisGenel.Depo;
+            global::Logo.LogoSiparisToplam.ADDDISCOUNTS = QnSy.SiparisGenel.TotToplamIndirim;
+            global::Logo.LogoSiparisToplam.TOTALDISCOUNTS = QnSy.SiparisGenel.TotToplamIndirim;
+            global::Logo.LogoSiparisToplam.TOTALDISCOUNTED = QnSy.SiparisGenel.TotStok;
+            global::Logo.LogoSiparisToplam.TOTALVAT = QnSy.SiparisGenel.TotKdv;
+            global::Logo.LogoSiparisToplam.GROSSTOTAL = QnSy.SiparisGenel.TotStok;
+            global::Logo.LogoSiparisToplam.NETTOTAL = QnSy.SiparisGenel.TotNet;
+            global::Logo.LogoSiparisToplam.TRNET = QnSy.SiparisGenel.TotNet;
         }
         public static void LoadSiparisInfoLogoTotal_ESKI()
         {
@@ -2826,28 +2826,28 @@ namespace TcpServerX
             tdy = tdy.Replace("-", "");
             string tme = GetCurTime();
             tme = tme.Replace("-", "");
-            Logo.LogoSiparisToplam.DATE_ = tdy;
-            tempInv = Logo.glblLogoSiparisToplam.GetMaxRecordNoOfSeri(QnSy.PropX.LogoFirmId);
-            Logo.LogoSiparisToplam.FICHENO = "F" + GetCurTime().Replace(":", "");
-            Logo.LogoSiparisToplam.CLIENTREF = QnSy.SiparisGenel.CariKodu;
-            Logo.LogoSiparisToplam.SOURCEINDEX = QnSy.SiparisGenel.Depo;
-            Logo.LogoSiparisToplam.SOURCECOSTGRP = QnSy.SiparisGenel.Depo;
-            Logo.LogoSiparisToplam.TOTALDISCOUNTS = QnSy.SiparisGenel.ToplamIndirimTutari;
+            global::Logo.LogoSiparisToplam.DATE_ = tdy;
+            tempInv = global::Logo.glblLogoSiparisToplam.GetMaxRecordNoOfSeri(QnSy.PropX.LogoFirmId);
+            global::Logo.LogoSiparisToplam.FICHENO = "F" + GetCurTime().Replace(":", "");
+            global::Logo.LogoSiparisToplam.CLIENTREF = QnSy.SiparisGenel.CariKodu;
+            global::Logo.LogoSiparisToplam.SOURCEINDEX = QnSy.SiparisGenel.Depo;
+            global::Logo.LogoSiparisToplam.SOURCECOSTGRP = QnSy.SiparisGenel.Depo;
+            global::Logo.LogoSiparisToplam.TOTALDISCOUNTS = QnSy.SiparisGenel.ToplamIndirimTutari;
             try
             {
                 genelToplamInt = Convert.ToDouble(QnSy.SiparisGenel.Tutar);
                 if (QnSy.SiparisGenel.ToplamIndirimTutari.Length > 0) totalDiscounts = Convert.ToDouble(QnSy.SiparisGenel.ToplamIndirimTutari);
                 tempCalc = genelToplamInt - totalDiscounts;
-                Logo.LogoSiparisToplam.TOTALDISCOUNTED = tempCalc.ToString("0.00");
+                global::Logo.LogoSiparisToplam.TOTALDISCOUNTED = tempCalc.ToString("0.00");
             }
             catch (Exception exx)
             {
                 string ex1122 = exx.Message;
             }
-            Logo.LogoSiparisToplam.TOTALVAT = "0" + QnSy.SiparisGenel.KdvTutar;
-            Logo.LogoSiparisToplam.GROSSTOTAL = "0" + QnSy.SiparisGenel.ToplamKdvli;
-            Logo.LogoSiparisToplam.NETTOTAL = "0" + QnSy.SiparisGenel.Tutar;
-            Logo.LogoSiparisToplam.TRNET = "0" + QnSy.SiparisGenel.Tutar;
+            global::Logo.LogoSiparisToplam.TOTALVAT = "0" + QnSy.SiparisGenel.KdvTutar;
+            global::Logo.LogoSiparisToplam.GROSSTOTAL = "0" + QnSy.SiparisGenel.ToplamKdvli;
+            global::Logo.LogoSiparisToplam.NETTOTAL = "0" + QnSy.SiparisGenel.Tutar;
+            global::Logo.LogoSiparisToplam.TRNET = "0" + QnSy.SiparisGenel.Tutar;
         }
         public static void LoadSiparisInfoLogoLines(int rowNo)
         {
@@ -2866,28 +2866,28 @@ namespace TcpServerX
             tdy = tdy.Replace("-", "");
             string tme = GetCurTime();
             tme = tme.Replace("-", "");
-            Logo.LogoSiparisSatir.ORDFICHEREF = Logo.LogoSiparisToplam.LOGICALREF;
-            Logo.LogoSiparisSatir.STOCKREF = QnSy.SiparisGenel.StokKodu;
-            Logo.LogoSiparisSatir.LINENO_ = rowNo.ToString();
-            Logo.LogoSiparisSatir.AMOUNT = QnSy.SiparisGenel.Miktar;
-            Logo.LogoSiparisSatir.PRICE = QnSy.SiparisGenel.BirimFiyat;
-            Logo.LogoSiparisSatir.TOTAL = QnSy.SiparisGenel.Tutar;
-            Logo.LogoSiparisSatir.VAT = QnSy.SiparisGenel.Vergi;
-            Logo.LogoSiparisSatir.VATAMNT = QnSy.SiparisGenel.KdvTutar;
-            Logo.LogoSiparisSatir.VATMATRAH = QnSy.SiparisGenel.Tutar;
-            Logo.LogoSiparisSatir.UOMREF = "23";
-            Logo.LogoSiparisSatir.USREF = "1";
-            Logo.LogoSiparisSatir.UINFO1 = "1";
-            Logo.LogoSiparisSatir.UINFO2 = "1";
-            Logo.LogoSiparisSatir.PRCURR = "160";
-            Logo.LogoSiparisSatir.PRPRICE = QnSy.SiparisGenel.BirimFiyat;
-            Logo.LogoSiparisSatir.LINENET = QnSy.SiparisGenel.Tutar;
+            global::Logo.LogoSiparisSatir.ORDFICHEREF = global::Logo.LogoSiparisToplam.LOGICALREF;
+            global::Logo.LogoSiparisSatir.STOCKREF = QnSy.SiparisGenel.StokKodu;
+            global::Logo.LogoSiparisSatir.LINENO_ = rowNo.ToString();
+            global::Logo.LogoSiparisSatir.AMOUNT = QnSy.SiparisGenel.Miktar;
+            global::Logo.LogoSiparisSatir.PRICE = QnSy.SiparisGenel.BirimFiyat;
+            global::Logo.LogoSiparisSatir.TOTAL = QnSy.SiparisGenel.Tutar;
+            global::Logo.LogoSiparisSatir.VAT = QnSy.SiparisGenel.Vergi;
+            global::Logo.LogoSiparisSatir.VATAMNT = QnSy.SiparisGenel.KdvTutar;
+            global::Logo.LogoSiparisSatir.VATMATRAH = QnSy.SiparisGenel.Tutar;
+            global::Logo.LogoSiparisSatir.UOMREF = "23";
+            global::Logo.LogoSiparisSatir.USREF = "1";
+            global::Logo.LogoSiparisSatir.UINFO1 = "1";
+            global::Logo.LogoSiparisSatir.UINFO2 = "1";
+            global::Logo.LogoSiparisSatir.PRCURR = "160";
+            global::Logo.LogoSiparisSatir.PRPRICE = QnSy.SiparisGenel.BirimFiyat;
+            global::Logo.LogoSiparisSatir.LINENET = QnSy.SiparisGenel.Tutar;
             try
             {
                 tutarPrev = Convert.ToDouble(QnSy.SiparisGenel.Tutar);
                 if (QnSy.SiparisGenel.ToplamIndirimTutari.Length > 0) indirimPrev = Convert.ToDouble(QnSy.SiparisGenel.SatirIndirimTutari);
                 tempCalc = tutarPrev - indirimPrev;
-                Logo.LogoSiparisSatir.LINENET = tempCalc.ToString("0.00");
+                global::Logo.LogoSiparisSatir.LINENET = tempCalc.ToString("0.00");
             }
             catch (Exception exx)
             {
@@ -2906,25 +2906,25 @@ namespace TcpServerX
                     tempCalcc = tutarLast - ((tutarLast / 100) * tempIndrm);
                     tempCalc = tutarPrev - ((tutarPrev / 100) * tempIndrm);
                     indirimPrev = (tutarPrev / 100) * tempIndrm;
-                    Logo.LogoSiparisSatir.VATAMNT = tempCalcc.ToString("0.00");
-                    Logo.LogoSiparisSatir.VATMATRAH = tempCalc.ToString("0.00");
-                    Logo.LogoSiparisSatir.LINENET = tempCalc.ToString("0.00");
-                    Logo.LogoSiparisSatir.DISTCOST = indirimPrev.ToString("0.00");
-                    Logo.LogoSiparisSatir.DISTDISC = indirimPrev.ToString("0.00");
+                    global::Logo.LogoSiparisSatir.VATAMNT = tempCalcc.ToString("0.00");
+                    global::Logo.LogoSiparisSatir.VATMATRAH = tempCalc.ToString("0.00");
+                    global::Logo.LogoSiparisSatir.LINENET = tempCalc.ToString("0.00");
+                    global::Logo.LogoSiparisSatir.DISTCOST = indirimPrev.ToString("0.00");
+                    global::Logo.LogoSiparisSatir.DISTDISC = indirimPrev.ToString("0.00");
                 }
             }
             catch (Exception exx)
             {
                 string ex1122 = exx.Message;
             }
-            Logo.LogoSiparisSatir.PRCLISTREF = rowNo.ToString();
-            Logo.LogoSiparisSatir.SOURCEINDEX = QnSy.SiparisGenel.Depo;
-            Logo.LogoSiparisSatir.SOURCECOSTGRP = QnSy.SiparisGenel.Depo;
+            global::Logo.LogoSiparisSatir.PRCLISTREF = rowNo.ToString();
+            global::Logo.LogoSiparisSatir.SOURCEINDEX = QnSy.SiparisGenel.Depo;
+            global::Logo.LogoSiparisSatir.SOURCECOSTGRP = QnSy.SiparisGenel.Depo;
 
             if (CheckLogoIndrim())
             {
-                Logo.LogoSiparisSatir.DISTCOST = QnSy.SiparisGenel.SatirIndirimTutari;
-                Logo.LogoSiparisSatir.DISTDISC = QnSy.SiparisGenel.SatirIndirimTutari;
+                global::Logo.LogoSiparisSatir.DISTCOST = QnSy.SiparisGenel.SatirIndirimTutari;
+                global::Logo.LogoSiparisSatir.DISTDISC = QnSy.SiparisGenel.SatirIndirimTutari;
             }
         }
         private static bool CheckLogoIndrim()
@@ -2961,30 +2961,30 @@ namespace TcpServerX
         private static String LogoGENELIndirim(int rowNo)
         {
             if (!CheckLogoGENELIndirim()) return "OK";
-            Logo.glblLogoSiparisSatir.ClearInfo();
+            global::Logo.glblLogoSiparisSatir.ClearInfo();
             LoadSiparisInfoLogoLines(rowNo);
 
-            Logo.LogoSiparisSatir.STOCKREF = "0";
-            Logo.LogoSiparisSatir.AMOUNT = "0";
-            Logo.LogoSiparisSatir.PRICE = "0";
-            Logo.LogoSiparisSatir.TOTAL = QnSy.SiparisGenel.TotToplamIndirim;
-            Logo.LogoSiparisSatir.LINETYPE = "2";
-            Logo.LogoSiparisSatir.UOMREF = "0";
-            Logo.LogoSiparisSatir.USREF = "5";
-            Logo.LogoSiparisSatir.UINFO1 = "0";
-            Logo.LogoSiparisSatir.UINFO2 = "0";
-            Logo.LogoSiparisSatir.PRCURR = "0";
-            Logo.LogoSiparisSatir.PRPRICE = "0";
-            Logo.LogoSiparisSatir.VAT = "0";
-            Logo.LogoSiparisSatir.VATAMNT = "0";
-            Logo.LogoSiparisSatir.VATMATRAH = "0";
-            Logo.LogoSiparisSatir.DISCPER = QnSy.SiparisGenel.GenelIndirimYuzdesi;
-            Logo.LogoSiparisSatir.DISTCOST = "0";
-            Logo.LogoSiparisSatir.DISTDISC = "0";
-            Logo.LogoSiparisSatir.LINENET = "0";
-            Logo.LogoSiparisSatir.PRCLISTREF = "0";
+            global::Logo.LogoSiparisSatir.STOCKREF = "0";
+            global::Logo.LogoSiparisSatir.AMOUNT = "0";
+            global::Logo.LogoSiparisSatir.PRICE = "0";
+            global::Logo.LogoSiparisSatir.TOTAL = QnSy.SiparisGenel.TotToplamIndirim;
+            global::Logo.LogoSiparisSatir.LINETYPE = "2";
+            global::Logo.LogoSiparisSatir.UOMREF = "0";
+            global::Logo.LogoSiparisSatir.USREF = "5";
+            global::Logo.LogoSiparisSatir.UINFO1 = "0";
+            global::Logo.LogoSiparisSatir.UINFO2 = "0";
+            global::Logo.LogoSiparisSatir.PRCURR = "0";
+            global::Logo.LogoSiparisSatir.PRPRICE = "0";
+            global::Logo.LogoSiparisSatir.VAT = "0";
+            global::Logo.LogoSiparisSatir.VATAMNT = "0";
+            global::Logo.LogoSiparisSatir.VATMATRAH = "0";
+            global::Logo.LogoSiparisSatir.DISCPER = QnSy.SiparisGenel.GenelIndirimYuzdesi;
+            global::Logo.LogoSiparisSatir.DISTCOST = "0";
+            global::Logo.LogoSiparisSatir.DISTDISC = "0";
+            global::Logo.LogoSiparisSatir.LINENET = "0";
+            global::Logo.LogoSiparisSatir.PRCLISTREF = "0";
 
-            if (Logo.glblLogoSiparisSatir.SaveInfo())
+            if (global::Logo.glblLogoSiparisSatir.SaveInfo())
             {
 
             }
@@ -2999,36 +2999,36 @@ namespace TcpServerX
         private static String LogoGENELIndirimForFatura(int rowNo)
         {
             if (!CheckLogoGENELIndirim()) return "OK";
-            Logo.glblLogoFaturaSatir.ClearInfo();
-            Logo.glblLogoFaturaSatir.LoadFaturaInfoLogoLines(rowNo);
+            global::Logo.glblLogoFaturaSatir.ClearInfo();
+            global::Logo.glblLogoFaturaSatir.LoadFaturaInfoLogoLines(rowNo);
             int rowNo2 = rowNo + 2;
-            Logo.LogoFaturaSatir.STOCKREF = "0";
-            Logo.LogoFaturaSatir.LINETYPE = "2";
-            Logo.LogoFaturaSatir.GLOBTRANS = "1";
-            Logo.LogoFaturaSatir.STFICHELNNO = "" + rowNo2 + "";
-            Logo.LogoFaturaSatir.INVOICEREF = "0";
-            Logo.LogoFaturaSatir.INVOICELNNO = "0";
-            Logo.LogoFaturaSatir.AMOUNT = "0";
-            Logo.LogoFaturaSatir.PRICE = "0";
-            Logo.LogoFaturaSatir.TOTAL = QnSy.SiparisGenel.TotToplamIndirim;
-            Logo.LogoFaturaSatir.PRCURR = "0";
-            Logo.LogoFaturaSatir.PRPRICE = "0";
-            Logo.LogoFaturaSatir.DISTCOST = "0";
-            Logo.LogoFaturaSatir.DISTDISC = "0";
-            Logo.LogoFaturaSatir.DISCPER = QnSy.SiparisGenel.GenelIndirimYuzdesi;
-            Logo.LogoFaturaSatir.UOMREF = "0";
-            Logo.LogoFaturaSatir.USREF = "0";
-            Logo.LogoFaturaSatir.UINFO1 = "0";
-            Logo.LogoFaturaSatir.UINFO2 = "0";
-            Logo.LogoFaturaSatir.VAT = "0";
-            Logo.LogoFaturaSatir.VATAMNT = "0";
-            Logo.LogoFaturaSatir.VATMATRAH = "0";
-            Logo.LogoFaturaSatir.BILLED = "1";
-            Logo.LogoFaturaSatir.LINENET = "0";
-            Logo.LogoFaturaSatir.PRCLISTREF = "0";
-            Logo.LogoFaturaSatir.AFFECTRISK = "1";
+            global::Logo.LogoFaturaSatir.STOCKREF = "0";
+            global::Logo.LogoFaturaSatir.LINETYPE = "2";
+            global::Logo.LogoFaturaSatir.GLOBTRANS = "1";
+            global::Logo.LogoFaturaSatir.STFICHELNNO = "" + rowNo2 + "";
+            global::Logo.LogoFaturaSatir.INVOICEREF = "0";
+            global::Logo.LogoFaturaSatir.INVOICELNNO = "0";
+            global::Logo.LogoFaturaSatir.AMOUNT = "0";
+            global::Logo.LogoFaturaSatir.PRICE = "0";
+            global::Logo.LogoFaturaSatir.TOTAL = QnSy.SiparisGenel.TotToplamIndirim;
+            global::Logo.LogoFaturaSatir.PRCURR = "0";
+            global::Logo.LogoFaturaSatir.PRPRICE = "0";
+            global::Logo.LogoFaturaSatir.DISTCOST = "0";
+            global::Logo.LogoFaturaSatir.DISTDISC = "0";
+            global::Logo.LogoFaturaSatir.DISCPER = QnSy.SiparisGenel.GenelIndirimYuzdesi;
+            global::Logo.LogoFaturaSatir.UOMREF = "0";
+            global::Logo.LogoFaturaSatir.USREF = "0";
+            global::Logo.LogoFaturaSatir.UINFO1 = "0";
+            global::Logo.LogoFaturaSatir.UINFO2 = "0";
+            global::Logo.LogoFaturaSatir.VAT = "0";
+            global::Logo.LogoFaturaSatir.VATAMNT = "0";
+            global::Logo.LogoFaturaSatir.VATMATRAH = "0";
+            global::Logo.LogoFaturaSatir.BILLED = "1";
+            global::Logo.LogoFaturaSatir.LINENET = "0";
+            global::Logo.LogoFaturaSatir.PRCLISTREF = "0";
+            global::Logo.LogoFaturaSatir.AFFECTRISK = "1";
 
-            if (Logo.glblLogoFaturaSatir.SaveInfo())
+            if (global::Logo.glblLogoFaturaSatir.SaveInfo())
             {
 
             }
@@ -3038,38 +3038,38 @@ namespace TcpServerX
                 return "FAIL_INSERT_LOGO_FATURA_LINES_GENEL_INDIRIM;";
             }
 
-            Logo.LogoFaturaSatir.FTIME = "0";
-            Logo.LogoFaturaSatir.IOCODE = "0";
-            Logo.LogoFaturaSatir.STFICHEREF = "0";
-            Logo.LogoFaturaSatir.STFICHELNNO = "0";
-            Logo.LogoFaturaSatir.INVOICEREF = LogoInvoice.LOGICALREF;
+            global::Logo.LogoFaturaSatir.FTIME = "0";
+            global::Logo.LogoFaturaSatir.IOCODE = "0";
+            global::Logo.LogoFaturaSatir.STFICHEREF = "0";
+            global::Logo.LogoFaturaSatir.STFICHELNNO = "0";
+            global::Logo.LogoFaturaSatir.INVOICEREF = LogoInvoice.LOGICALREF;
 
-            Logo.LogoFaturaSatir.INVOICELNNO = "" + rowNo2 + "";
-            Logo.LogoFaturaSatir.BILLED = "0";
-            Logo.LogoFaturaSatir.AFFECTRISK = "0";
+            global::Logo.LogoFaturaSatir.INVOICELNNO = "" + rowNo2 + "";
+            global::Logo.LogoFaturaSatir.BILLED = "0";
+            global::Logo.LogoFaturaSatir.AFFECTRISK = "0";
 
-            Logo.LogoFaturaSatir.STOCKREF = "0";
-            Logo.LogoFaturaSatir.LINETYPE = "2";
-            Logo.LogoFaturaSatir.GLOBTRANS = "1";
-            Logo.LogoFaturaSatir.AMOUNT = "0";
-            Logo.LogoFaturaSatir.PRICE = "0";
-            Logo.LogoFaturaSatir.TOTAL = QnSy.SiparisGenel.TotToplamIndirim;
-            Logo.LogoFaturaSatir.PRCURR = "0";
-            Logo.LogoFaturaSatir.PRPRICE = "0";
-            Logo.LogoFaturaSatir.DISTCOST = "0";
-            Logo.LogoFaturaSatir.DISTDISC = "0";
-            Logo.LogoFaturaSatir.DISCPER = QnSy.SiparisGenel.GenelIndirimYuzdesi;
-            Logo.LogoFaturaSatir.UOMREF = "0";
-            Logo.LogoFaturaSatir.USREF = "0";
-            Logo.LogoFaturaSatir.UINFO1 = "0";
-            Logo.LogoFaturaSatir.UINFO2 = "0";
-            Logo.LogoFaturaSatir.VAT = "0";
-            Logo.LogoFaturaSatir.VATAMNT = "0";
-            Logo.LogoFaturaSatir.VATMATRAH = "0";
-            Logo.LogoFaturaSatir.LINENET = "0";
-            Logo.LogoFaturaSatir.PRCLISTREF = "0";
+            global::Logo.LogoFaturaSatir.STOCKREF = "0";
+            global::Logo.LogoFaturaSatir.LINETYPE = "2";
+            global::Logo.LogoFaturaSatir.GLOBTRANS = "1";
+            global::Logo.LogoFaturaSatir.AMOUNT = "0";
+            global::Logo.LogoFaturaSatir.PRICE = "0";
+            global::Logo.LogoFaturaSatir.TOTAL = QnSy.SiparisGenel.TotToplamIndirim;
+            global::Logo.LogoFaturaSatir.PRCURR = "0";
+            global::Logo.LogoFaturaSatir.PRPRICE = "0";
+            global::Logo.LogoFaturaSatir.DISTCOST = "0";
+            global::Logo.LogoFaturaSatir.DISTDISC = "0";
+            global::Logo.LogoFaturaSatir.DISCPER = QnSy.SiparisGenel.GenelIndirimYuzdesi;
+            global::Logo.LogoFaturaSatir.UOMREF = "0";
+            global::Logo.LogoFaturaSatir.USREF = "0";
+            global::Logo.LogoFaturaSatir.UINFO1 = "0";
+            global::Logo.LogoFaturaSatir.UINFO2 = "0";
+            global::Logo.LogoFaturaSatir.VAT = "0";
+            global::Logo.LogoFaturaSatir.VATAMNT = "0";
+            global::Logo.LogoFaturaSatir.VATMATRAH = "0";
+            global::Logo.LogoFaturaSatir.LINENET = "0";
+            global::Logo.LogoFaturaSatir.PRCLISTREF = "0";
 
-            if (Logo.glblLogoFaturaSatir.SaveInfo())
+            if (global::Logo.glblLogoFaturaSatir.SaveInfo())
             {
 
             }

@@ -5,12 +5,6 @@ namespace TcpServerX
     using System.Windows.Forms;
 
     using QnSy;
-    using QnSy.Db;
-    using Serotonin.Db;
-    using Serotonin.Db.Db;
-    using Serotonin.Db.MetaData;
-    using Serotonin.SWF;
-    using Serotonin.SWF.Grd;
 
     using Genel;
     using QnSyMsg;
@@ -87,7 +81,7 @@ namespace TcpServerX
 
         private void ConnectToMsQDb()
         {
-           glblDbMsSQL.ConnectToTheFirmDatabase(PropX.DataSourceIpOrName, PropX.FirmName);
+           glblDbMsSQL.ConnectToTheFirmDatabase(PropX.FirmName);
         }
 
         #endregion

@@ -1408,8 +1408,8 @@ namespace TcpServerX
             txtAgirlikGRam.Text = "2000";
 
             txtTel.Text = "";
-            // The account number falls back to NorreRia.PropX.PostaCekiNo instead of being blanked.
-            txtPostaCekiNo.Text = NorreRia.PropX.PostaCekiNo;
+            // The account number falls back to QnSy.PropX.PostaCekiNo instead of being blanked.
+            txtPostaCekiNo.Text = QnSy.PropX.PostaCekiNo;
 
             txtIslemTarihi.Text = "";
 			txtIslemSaati.Text = "";
@@ -1639,7 +1639,7 @@ namespace TcpServerX
                     // here. The empty catch then skips the words line, leaving only the numeric
                     // amount on the slip.
                     double dblSira = Convert.ToDouble(txtOdemeSartliDegeri.Text);
-                    string oku = NorreRia.glblSayiOku.oku(txtOdemeSartliDegeri.Text);
+                    string oku = QnSy.glblSayiOku.oku(txtOdemeSartliDegeri.Text);
 
                     // A result of one character or fewer is not printed.
                     if (oku.Length > 1)

@@ -162,7 +162,7 @@ namespace TcpServerX
 		private void btnNew_Click(object sender, System.EventArgs e)
 		{
 			ClearForm();
-			NorreRia.glblFunc.SetButtonStatus(5,btnNew,btnSave,btnDelete,btnSearch);
+			QnSy.glblFunc.SetButtonStatus(5,btnNew,btnSave,btnDelete,btnSearch);
 			this.txtBirimId.Focus();
 		}
 
@@ -196,7 +196,7 @@ namespace TcpServerX
 			}
 
 			// Button state is reset whether or not the save succeeded.
-			NorreRia.glblFunc.SetButtonStatus(2,btnNew,btnSave,btnDelete,btnSearch);
+			QnSy.glblFunc.SetButtonStatus(2,btnNew,btnSave,btnDelete,btnSearch);
 		}
 
 		private void btnDelete_Click(object sender, System.EventArgs e)
@@ -301,8 +301,8 @@ namespace TcpServerX
 				UcretTarifesi.BirimBasiEklenecekFiyat = "0";
 			else
 				UcretTarifesi.BirimBasiEklenecekFiyat = this.txtBirimBasiEklenecekFiyat.Text;
-			UcretTarifesi.BaslangicTarihi = NorreRia.glblFunc.CDateToString(this.dtBaslangicTarihi.Text);
-			UcretTarifesi.BitisTarihi = NorreRia.glblFunc.CDateToString(this.dtBitisTarihi.Text);
+			UcretTarifesi.BaslangicTarihi = QnSy.glblFunc.CDateToString(this.dtBaslangicTarihi.Text);
+			UcretTarifesi.BitisTarihi = QnSy.glblFunc.CDateToString(this.dtBitisTarihi.Text);
 			UcretTarifesi.Ek1 = this.txtEk1.Text;
 			UcretTarifesi.Ek2 = this.txtEk2.Text;
 			UcretTarifesi.Ek3 = this.txtEk3.Text;

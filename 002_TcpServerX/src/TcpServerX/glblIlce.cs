@@ -1,5 +1,7 @@
 using System;
-using NorreRiaDBase;
+using System.Security;
+using QnSy;
+using QnSyDBase;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 
@@ -9,6 +11,14 @@ namespace TcpServerX
    
     public partial class glblIlce
     {
+		/// <summary>
+		/// Declared explicitly so new glblIlce() still compiles if other parts add constructors.
+		/// </summary>
+		public glblIlce()
+		{
+			
+		}
+
        public static string GetInfo(string Idd)
         {
             string sqlQry = "";

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 using System.Data.SqlClient;
 using Agency;
-using Serotonin;
 namespace TcpServerX
 {
     public class glblKargoAyar

@@ -4,11 +4,7 @@ namespace TcpServerX
     using System.Drawing;
     using System.Drawing.Printing;
    
-    using Serotonin.SWF;
-    using Serotonin;
-    using Serotonin.Db.MetaData;
     using QnSy;
-    using QnSy.BarcodeMailToProvider;
     
     /// <summary>
     /// Draws one cargo label page. Only the first fields are laid out at fixed heights; every line

@@ -1,4 +1,4 @@
-using NorreRia;
+using QnSy;
 
 namespace TcpServerX
 {

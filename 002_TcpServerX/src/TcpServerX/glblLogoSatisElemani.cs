@@ -183,7 +183,7 @@ namespace TcpServerX
             strCmd = strCmd + "(Idd,LOGICALREF,CODE,DEFINITION_,CARDTYPE,SPECODE,CYPHCODE,ACTIVE,SITEID,ORGLOGICREF,USERID,DEPTID,DIVISID,FIRMNR,RECSTATUS,TYP)";
             strCmd = strCmd + " VALUES(";
 
-            LogoSatisElemani.Idd = NorreRiaDBase.glblDbase.GetMaxIdd(LogoSatisElemani.TableName, "LOGICALREF").ToString();
+            LogoSatisElemani.Idd = QnSyDBase.glblDbase.GetMaxIdd(LogoSatisElemani.TableName, "LOGICALREF").ToString();
 
             strCmd = strCmd + Quote(LogoSatisElemani.Idd) + ",";
             strCmd = strCmd + Quote(LogoSatisElemani.LOGICALREF) + ",";

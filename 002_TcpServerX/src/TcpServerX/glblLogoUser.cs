@@ -4,7 +4,6 @@ using System.Data.SqlClient ;
 using System.Windows.Forms;
 using Agency;
 using QnSyDBase;
-using glbl;
 using QnSy;
 
 

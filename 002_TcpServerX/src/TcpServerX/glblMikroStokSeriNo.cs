@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using Agency;
-using QnSy.zForms;
 using QnSy;
 using QnSyDBase;
 

@@ -1,0 +1,19 @@
+#!/bin/bash
+# Starts the program: ./run.sh [FORM]
+# Builds if needed, starts the stand-ins that are not running, then runs TcpServerX under Mono
+# in the users' culture. FORM names a form class to open as the main window (e.g. frmServer).
+set -e
+cd "$(dirname "$0")"
+
+EXE=002_TcpServerX/bin/Debug/net48/TcpServerX.exe
+if [ ! -f "$EXE" ] || [ -n "$(find 002_TcpServerX/src 002_TcpServerX/App.config 002_TcpServerX/TcpServerX.csproj -newer "$EXE" 2>/dev/null | head -1)" ]; then
+    dotnet build 002_TcpServerX/TcpServerX.csproj -nologo -v q
+fi
+if [ ! -f "$EXE" ]; then
+    echo "TcpServerX does not build into a program yet (see the Remove list in 002_TcpServerX/TcpServerX.csproj)."
+    exit 1
+fi
+
+export LANG=tr_TR.UTF-8
+export MONO_IOMAP=all
+exec mono "$EXE" "$@"
