@@ -3,7 +3,6 @@ namespace TcpServerX
 	using System.Windows.Forms;
 	
 	using QnSyDBase;
-	using QnSyRegistry;
 	using Agency;
 	
 	/// <summary>

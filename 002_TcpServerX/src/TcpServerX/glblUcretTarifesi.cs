@@ -8,7 +8,6 @@ namespace TcpServerX
 	using Agency;
 
 	using QnSyDBase;
-	using QnSyRegistry;
 	using QnSy;
 
 	/// <summary>
