@@ -522,6 +522,25 @@ class Translator
             if ((leftText && rightText) || (leftText && right == null) || (rightText && left == null))
                 toks[i] = S("||");
         }
+        // SQLite compares a concatenation with BINARY; SQL Server keeps the column's case-insensitive collation.
+        for (int i = 0; i < toks.Count; i++)
+        {
+            if (!toks[i].IsSymbol("||")) continue;
+            int end = OperandEnd(toks, i + 1);
+            if (end + 1 < toks.Count && toks[end + 1].IsSymbol("||")) continue;   // the chain goes on
+            toks.Insert(end + 1, W("COLLATE"));
+            toks.Insert(end + 2, W("CI"));
+        }
+    }
+
+    /// <summary>The index of the last token of the operand that starts at j.</summary>
+    static int OperandEnd(List<Token> toks, int j)
+    {
+        while (j < toks.Count - 1 && (toks[j].IsSymbol("-") || toks[j].IsSymbol("+"))) j++;
+        if (toks[j].IsSymbol("(")) return MatchParen(toks, j);
+        if (toks[j].Kind == TokKind.Word && j + 1 < toks.Count && toks[j + 1].IsSymbol("(")) return MatchParen(toks, j + 1);
+        while (j + 2 < toks.Count && toks[j].IsName && toks[j + 1].IsSymbol(".")) j += 2;
+        return j;
     }
 
     ColClass? OperandBefore(List<Token> toks, int plus)
