@@ -1,5 +1,5 @@
 // SQL Server stand-in for this project (not a real server): a TDS endpoint on 127.0.0.1 whose catalogs are
-// SQLite files. Usage: SqlServerStub [port (1433)] [data folder (./data)]. Runs until killed.
+// SQLite files. Usage: SqlServerStub [port (1433)] [data folder (.data/sqlserver)]. Runs until killed.
 using System.Net;
 using System.Net.Sockets;
 
@@ -10,7 +10,7 @@ static class Program
     static void Main(string[] args)
     {
         int port = args.Length > 0 ? int.Parse(args[0]) : 1433;
-        string dataFolder = Path.GetFullPath(args.Length > 1 ? args[1] : "data");
+        string dataFolder = Path.GetFullPath(args.Length > 1 ? args[1] : Path.Combine(".data", "sqlserver"));
         Directory.CreateDirectory(dataFolder);
         var catalogs = new Catalogs(dataFolder, Path.Combine(AppContext.BaseDirectory, "hosts.sql"));
 
