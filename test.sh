@@ -4,23 +4,21 @@
 # and stops what it started.
 set -e
 cd "$(dirname "$0")"
+. ./stubs/stand-ins.sh
 
-PACKAGES="mono-devel xvfb xauth socat"
-missing=""
-for p in $PACKAGES; do
-    dpkg -s "$p" >/dev/null 2>&1 || missing="$missing $p"
-done
-if [ -n "$missing" ]; then
-    echo "Installing:$missing"
-    sudo_cmd=""; [ "$(id -u)" != "0" ] && sudo_cmd="sudo"
-    $sudo_cmd apt-get update -qq
-    DEBIAN_FRONTEND=noninteractive $sudo_cmd apt-get install -y -qq $missing >/dev/null
-fi
-
-export LANG=tr_TR.UTF-8
+install_packages
 
 dotnet build 001_QualaTro/QualaTro.csproj -nologo -v q
 dotnet build 001_QualaTro/example/QualaTroExample.csproj -nologo -v q
 dotnet build 002_TcpServerX/TcpServerX.csproj -nologo -v q
+dotnet build stubs/SqlServer/SqlServerStub.csproj -nologo -v q
+dotnet build tests/TcpServerX.Tests -nologo -v q
 
-dotnet test tests/QualaTro.Tests -nologo
+# The tests run against fresh catalogs, in the users' culture.
+rm -rf .data/test
+trap stop_started EXIT
+start_sqlserver .data/test/sqlserver
+
+export LANG=tr_TR.UTF-8
+dotnet test tests/QualaTro.Tests --no-build -nologo
+xvfb-run -a dotnet test tests/TcpServerX.Tests --no-build -nologo

@@ -1,0 +1,56 @@
+# Sourced by test.sh and run.sh: the Debian packages the program and its stand-ins need, and
+# starting/stopping the stand-ins. SQL_PORT runs the SQL Server stand-in on another port than the
+# one in 002_TcpServerX/App.config (the built config files are pointed at it).
+
+PACKAGES="mono-devel xvfb xauth socat gss-ntlmssp"
+
+install_packages() {
+    local missing="" p
+    for p in $PACKAGES; do
+        dpkg -s "$p" >/dev/null 2>&1 || missing="$missing $p"
+    done
+    if [ -n "$missing" ]; then
+        echo "Installing:$missing"
+        local sudo_cmd=""; [ "$(id -u)" != "0" ] && sudo_cmd="sudo"
+        $sudo_cmd apt-get update -qq
+        DEBIAN_FRONTEND=noninteractive $sudo_cmd apt-get install -y -qq $missing >/dev/null
+    fi
+}
+
+STARTED_PIDS=""
+
+stop_started() {
+    [ -n "$STARTED_PIDS" ] && kill $STARTED_PIDS 2>/dev/null || true
+    STARTED_PIDS=""
+}
+
+# The SQL Server stand-in: its port is the one of DataSourceIpOrName in App.config, or SQL_PORT.
+sqlserver_port() {
+    if [ -n "$SQL_PORT" ]; then echo "$SQL_PORT"; return; fi
+    sed -n 's/.*key="DataSourceIpOrName" value="[^,"]*,\([0-9]*\)".*/\1/p' 002_TcpServerX/App.config
+}
+
+# start_sqlserver DATAFOLDER: starts the stand-in unless one answers on its port already.
+start_sqlserver() {
+    local port; port=$(sqlserver_port)
+    export NTLM_USER_FILE="$PWD/.data/ntlm_user"
+    mkdir -p .data
+    echo "WORKGROUP:tcpserverx:tcpserverx" > "$NTLM_USER_FILE"
+    if [ -n "$SQL_PORT" ]; then
+        local f
+        for f in 002_TcpServerX/bin/Debug/net48/TcpServerX.exe.config tests/TcpServerX.Tests/bin/Debug/net48/TcpServerX.Tests.dll.config; do
+            [ -f "$f" ] && sed -i "s/\(key=\"DataSourceIpOrName\" value=\"[^,\"]*,\)[0-9]*\"/\1$SQL_PORT\"/" "$f"
+        done
+    fi
+    if (exec 3<>/dev/tcp/127.0.0.1/$port) 2>/dev/null; then return; fi
+    [ -f stubs/SqlServer/bin/Debug/net10.0/SqlServerStub.dll ] || dotnet build stubs/SqlServer/SqlServerStub.csproj -nologo -v q
+    mkdir -p "$1"
+    dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServerStub.dll "$port" "$1" > "$1.log" 2>&1 &
+    STARTED_PIDS="$STARTED_PIDS $!"
+    local i
+    for i in $(seq 1 100); do
+        grep -q listening "$1.log" 2>/dev/null && return
+        sleep 0.1
+    done
+    echo "The SQL Server stand-in did not start:"; cat "$1.log"; return 1
+}
