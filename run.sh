@@ -17,6 +17,7 @@ if [ ! -f "$EXE" ]; then
     exit 1
 fi
 start_sqlserver .data/sqlserver
+start_printer
 STARTED_PIDS=""
 
 export LANG=tr_TR.UTF-8

@@ -18,6 +18,7 @@ dotnet build tests/TcpServerX.Tests -nologo -v q
 rm -rf .data/test
 trap stop_started EXIT
 start_sqlserver .data/test/sqlserver
+start_printer
 
 export LANG=tr_TR.UTF-8
 dotnet test tests/QualaTro.Tests --no-build -nologo

@@ -2,7 +2,7 @@
 # starting/stopping the stand-ins. SQL_PORT runs the SQL Server stand-in on another port than the
 # one in 002_TcpServerX/App.config (the built config files are pointed at it).
 
-PACKAGES="mono-devel xvfb xauth socat gss-ntlmssp"
+PACKAGES="mono-devel xvfb xauth socat gss-ntlmssp cups cups-client printer-driver-cups-pdf poppler-utils"
 
 install_packages() {
     local missing="" p
@@ -53,4 +53,13 @@ start_sqlserver() {
         sleep 0.1
     done
     echo "The SQL Server stand-in did not start:"; cat "$1.log"; return 1
+}
+
+# The printer: a CUPS queue "PDF" that prints to PDF files in ~/PDF, the default printer.
+start_printer() {
+    pgrep -x cupsd >/dev/null || cupsd
+    local i
+    for i in $(seq 1 50); do lpstat -r 2>/dev/null | grep -q "is running" && break; sleep 0.1; done
+    lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -v cups-pdf:/ -E -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd 2>/dev/null
+    lpoptions -d PDF >/dev/null
 }

@@ -306,9 +306,9 @@ namespace TcpServerX
 
                         Agency.SearchHolder.FilterString = "";
 
-                        strReturn = Agency.glblIl.GetInfoList();
+                        strReturn = glblIl.GetInfoList();
 
-                        if (Agency.Il.ERROR_HOLDER.Length > 0)
+                        if (Il.ERROR_HOLDER.Length > 0)
                             return "FAIL_LIST_21";
 
                         if (strReturn.Length > 1)

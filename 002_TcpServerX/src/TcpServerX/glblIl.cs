@@ -463,5 +463,7 @@ namespace TcpServerX
 
             return sql;
         }
+			// PLACEHOLDER: written for real by its issue.
+		public static string GetInfoList() { throw new NotImplementedException(); }
 	}
 }

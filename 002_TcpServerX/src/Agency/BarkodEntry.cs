@@ -1,0 +1,7 @@
+namespace Agency
+{
+	public struct BarkodEntry
+	{
+		public enum BarkodTipi { Diger = 4, Palm = 8 }
+	}
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace Agency
+{
+	// PLACEHOLDER: written for real by its issue.
+	public struct IsEmri
+	{
+		public static string ERROR_HOLDER = "";
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Agency
+{
+	// PLACEHOLDER: written for real by its issue.
+	public struct MalTeslimiMuhur
+	{
+		public static string Idd = "";
+		public static string ERROR_HOLDER = "";
+	}
+}

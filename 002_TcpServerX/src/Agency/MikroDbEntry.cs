@@ -1,0 +1,7 @@
+namespace Agency
+{
+	public struct MikroDbEntry
+	{
+		public enum EvrakTipi { PerakendeSatisFaturasi = 6 }
+	}
+}

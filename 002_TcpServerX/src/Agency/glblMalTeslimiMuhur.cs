@@ -1,0 +1,13 @@
+using System;
+using System.Windows.Forms;
+
+namespace Agency
+{
+	// PLACEHOLDER: written for real by its issue.
+	public class glblMalTeslimiMuhur
+	{
+		public static void ClearInfo() { throw new NotImplementedException(); }
+		public static void SetObject(string[] fields, string belgeIdd, string belgeNo) { throw new NotImplementedException(); }
+		public static bool SaveInfo() { throw new NotImplementedException(); }
+	}
+}

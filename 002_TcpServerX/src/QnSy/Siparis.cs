@@ -1,0 +1,23 @@
+using System;
+
+namespace QnSy
+{
+	// PLACEHOLDER: written for real by its issue.
+	public struct Siparis
+	{
+		public static string Place = "";
+		public static string PlaceId = "";
+		public static string ProductId = "";
+		public static string ProductName = "";
+		public static string Unit = "";
+		public static string Alternatifler = "";
+		public static string UserId = "";
+		public static string FullName = "";
+		public static string DepartmanId = "";
+		public static string KisiSayisi = "";
+		public static string PayType = "";
+		public static string Indirim = "";
+		public static string Aciklama = "";
+		public static string SesId = "";
+	}
+}
