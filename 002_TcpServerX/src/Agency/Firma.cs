@@ -1,10 +1,14 @@
-using System;
-
 namespace Agency
 {
-	// PLACEHOLDER: written for real by its issue.
+	/// <summary>
+	/// Table firmalar: the customer firms (cari) the couriers serve, listed to the CIT couriers'
+	/// hand-helds.
+	/// </summary>
 	public struct Firma
 	{
+		public const string TableName = "firmalar";
+		public const string PrimaryCol = "Idd";
+
 		public static string ERROR_HOLDER = "";
 	}
 }

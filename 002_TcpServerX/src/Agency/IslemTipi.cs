@@ -1,10 +1,13 @@
-using System;
-
 namespace Agency
 {
-	// PLACEHOLDER: written for real by its issue.
+	/// <summary>
+	/// Table islemtipi: the transaction types, listed to the CIT couriers' hand-helds.
+	/// </summary>
 	public struct IslemTipi
 	{
+		public const string TableName = "islemtipi";
+		public const string PrimaryCol = "Idd";
+
 		public static string ERROR_HOLDER = "";
 	}
 }

@@ -1,10 +1,13 @@
-using System;
-
 namespace Agency
 {
-	// PLACEHOLDER: written for real by its issue.
+	/// <summary>
+	/// Table rota: the routes, listed to the CIT couriers' hand-helds.
+	/// </summary>
 	public struct Rota
 	{
+		public const string TableName = "rota";
+		public const string PrimaryCol = "Idd";
+
 		public static string ERROR_HOLDER = "";
 	}
 }

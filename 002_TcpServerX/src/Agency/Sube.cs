@@ -1,10 +1,13 @@
-using System;
-
 namespace Agency
 {
-	// PLACEHOLDER: written for real by its issue.
+	/// <summary>
+	/// Table sube: the branches, listed to the CIT couriers' hand-helds.
+	/// </summary>
 	public struct Sube
 	{
+		public const string TableName = "sube";
+		public const string PrimaryCol = "Idd";
+
 		public static string ERROR_HOLDER = "";
 	}
 }

@@ -1,10 +1,13 @@
-using System;
-
 namespace Agency
 {
-	// PLACEHOLDER: written for real by its issue.
+	/// <summary>
+	/// Table urungrup: the product groups, listed to the CIT couriers' hand-helds.
+	/// </summary>
 	public struct UrunGrup
 	{
+		public const string TableName = "urungrup";
+		public const string PrimaryCol = "Idd";
+
 		public static string ERROR_HOLDER = "";
 	}
 }

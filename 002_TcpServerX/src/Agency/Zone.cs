@@ -1,10 +1,13 @@
-using System;
-
 namespace Agency
 {
-	// PLACEHOLDER: written for real by its issue.
+	/// <summary>
+	/// Table zone: the zones, listed to the CIT couriers' hand-helds.
+	/// </summary>
 	public struct Zone
 	{
+		public const string TableName = "zone";
+		public const string PrimaryCol = "Idd";
+
 		public static string ERROR_HOLDER = "";
 	}
 }

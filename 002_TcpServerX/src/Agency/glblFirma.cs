@@ -1,11 +1,19 @@
-using System;
-using System.Windows.Forms;
-
 namespace Agency
 {
-	// PLACEHOLDER: written for real by its issue.
 	public class glblFirma
 	{
-		public static string GetOnlyCariList() { throw new NotImplementedException(); }
+		/// <summary>
+		/// SEROTONIN_GET_CARI_LIST: the firms, filtered by TakipKodu or KisaAd
+		/// (SearchHolder.FilterString), as glblTablo's list reply.
+		/// </summary>
+		public static string GetOnlyCariList()
+		{
+			return glblTablo.GetInfoList(Firma.TableName, CreateTable(), ref Firma.ERROR_HOLDER);
+		}
+
+		public static string CreateTable()
+		{
+			return "CREATE TABLE firmalar (Idd INTEGER NOT NULL, TakipKodu VARCHAR(30), KisaAd VARCHAR(100), CONSTRAINT NDX_Firma PRIMARY KEY (Idd))";
+		}
 	}
 }

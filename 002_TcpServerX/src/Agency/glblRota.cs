@@ -1,11 +1,18 @@
-using System;
-using System.Windows.Forms;
-
 namespace Agency
 {
-	// PLACEHOLDER: written for real by its issue.
 	public class glblRota
 	{
-		public static string GetInfoList() { throw new NotImplementedException(); }
+		/// <summary>
+		/// SEROTONIN_GET_ROTA_LIST: every route, as glblTablo's list reply.
+		/// </summary>
+		public static string GetInfoList()
+		{
+			return glblTablo.GetInfoList(Rota.TableName, CreateTable(), ref Rota.ERROR_HOLDER);
+		}
+
+		public static string CreateTable()
+		{
+			return "CREATE TABLE rota (Idd INTEGER NOT NULL, Adi VARCHAR(100), CONSTRAINT NDX_Rota PRIMARY KEY (Idd))";
+		}
 	}
 }

@@ -463,7 +463,13 @@ namespace TcpServerX
 
             return sql;
         }
-			// PLACEHOLDER: written for real by its issue.
-		public static string GetInfoList() { throw new NotImplementedException(); }
+
+        /// <summary>
+        /// SEROTONIN_GET_IL_LIST: every province, as glblTablo's list reply.
+        /// </summary>
+        public static string GetInfoList()
+        {
+            return glblTablo.GetInfoList("qnsy_Il", CreateTable(), ref Il.ERROR_HOLDER);
+        }
 	}
 }
