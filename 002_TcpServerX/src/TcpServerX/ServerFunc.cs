@@ -835,7 +835,7 @@ namespace TcpServerX
                             string[] pieces2 = sl[i].Split(';');
                             glblMikroStokSeriNo.ClearInfo();
                             glblMikroStokSeriNo.SetLineObjectForSale(pieces2);
-                            glblMikroStokSeriNo.LoadDateInfo();
+                            glblMikroStokSeriNo.LoadInfoById(MikroStokSeriNo.chz_st_cari_kodu, MikroStokSeriNo.chz_st_evr_seri, MikroStokSeriNo.chz_st_evr_sira, MikroStokSeriNo.chz_st_fiati_ana);
                             if (glblMikroStokSeriNo.UpdateInfo())
                             {
                             }

@@ -184,9 +184,9 @@ namespace TcpServerX
             strSQL += "chz_st_evr_seri ='" + SqlText(MikroStokSeriNo.chz_st_evr_seri) + "',";
             strSQL += "chz_st_evr_sira ='" + SqlText(MikroStokSeriNo.chz_st_evr_sira) + "',";
             strSQL += "chz_st_cari_kodu ='" + SqlText(MikroStokSeriNo.chz_st_cari_kodu) + "',";
-            strSQL += "chz_st_fiati_ana ='" + SqlText(MikroStokSeriNo.chz_st_fiati_ana) + "',";
-            strSQL += "chz_st_fiati_alt ='" + SqlText(MikroStokSeriNo.chz_st_fiati_alt) + "',";
-            strSQL += "chz_st_fiati_orj ='" + SqlText(MikroStokSeriNo.chz_st_fiati_orj) + "'";
+            strSQL += "chz_st_fiati_ana ='" + SqlText(glblStokHaraketleri.SayiDegeri(MikroStokSeriNo.chz_st_fiati_ana)) + "',";
+            strSQL += "chz_st_fiati_alt ='" + SqlText(glblStokHaraketleri.SayiDegeri(MikroStokSeriNo.chz_st_fiati_alt)) + "',";
+            strSQL += "chz_st_fiati_orj ='" + SqlText(glblStokHaraketleri.SayiDegeri(MikroStokSeriNo.chz_st_fiati_orj)) + "'";
             // Targets the row whose chz_RECno equals MikroStokSeriNo.Idd, so Idd must be set
             // first, as GetInfo and SaveInfo do. A blank Idd matches only rows with a blank
             // chz_RECno.
@@ -220,12 +220,12 @@ namespace TcpServerX
 
         /// <summary>
         /// strInfo must have at least eight items, and index 0 is not read. For example, {x, "12",
-        /// "A", "5", "C01", "ST1", "100", "SN9"} gives chz_RECno "12" and serial "SN9". Only
-        /// chz_RECno is set, not Idd, so UpdateInfo still targets whatever Idd already holds.
+        /// "A", "5", "C01", "ST1", "100", "SN9"} gives chz_RECno "12" and serial "SN9". Idd takes
+        /// chz_RECno too, so UpdateInfo targets that row.
         /// </summary>
         public static void SetLineObjectForSale(string[] strInfo)
         {
-            MikroStokSeriNo.chz_RECno = strInfo[1];
+            MikroStokSeriNo.Idd = MikroStokSeriNo.chz_RECno = strInfo[1];
 
             MikroStokSeriNo.chz_st_evr_seri = strInfo[2];
             MikroStokSeriNo.chz_st_evr_sira = strInfo[3];
@@ -314,7 +314,7 @@ namespace TcpServerX
                     // the last checked line's row, or the defaults if that lookup failed.
                     if (!GetInfo("", MikroFatura.SeriLot, MikroFatura.StokKodu))
                     {
-                        return "FAIL_GET_SERI_LOT_INFO;Seri:" + MikroFatura.SeriLot + ";Stok:" + StokHar.sth_stok_kod;
+                        return "FAIL_GET_SERI_LOT_INFO;Seri:" + MikroFatura.SeriLot + ";Stok:" + MikroFatura.StokKodu;
                     }
                 }
             }

@@ -712,11 +712,12 @@ namespace TcpServerX
 
         /// <summary>
         /// Values read from bit columns come back as "False" or "True". Only the exact text "False"
-        /// is turned into "0". Every other value, "True" included, passes unchanged.
+        /// is turned into "0". A number written in the users' culture ("12,5") gets SQL Server's
+        /// decimal point ("12.5"). Every other value, "True" included, passes unchanged.
         /// </summary>
-        private static string SayiDegeri(string deger)
+        internal static string SayiDegeri(string deger)
         {
-            return "False".Equals(deger) ? "0" : deger;
+            return "False".Equals(deger) ? "0" : deger == null ? null : deger.Replace(',', '.');
         }
 
         /// <summary>
