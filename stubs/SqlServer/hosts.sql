@@ -1992,9 +1992,10 @@ CREATE TABLE DEPOLAR (
 );
 
 -- The F10 choice views ServerFunc searches with SELECT TOP 200 * ... and reads by position.
--- CARI_HESAPLAR_CHOOSE_3A: 1 code, 2 title, 3 title 2, 4 balance (debit - credit of CARI_HESAP_HAREKETLERI).
+-- CARI_HESAPLAR_CHOOSE_3A: 1 title, 2 title 2 (the two filters), 3 code, 4 balance (debit - credit of
+-- CARI_HESAP_HAREKETLERI); GET_MIKRO_CARI_LIST answers code;title;title 2;balance like GET_MIKRO_CARI.
 CREATE VIEW CARI_HESAPLAR_CHOOSE_3A AS
-SELECT cari_RECno AS [msg_S_0088], cari_kod AS [msg_S_1032], cari_unvan1 AS [msg_S_1033], cari_unvan2 AS [msg_S_1034],
+SELECT cari_RECno AS [msg_S_0088], cari_unvan1 AS [msg_S_1032], cari_unvan2 AS [msg_S_1033], cari_kod AS [msg_S_0078],
        CAST(ISNULL((SELECT SUM(CASE WHEN cha_tip = 0 THEN cha_meblag ELSE -cha_meblag END)
                     FROM CARI_HESAP_HAREKETLERI WHERE cha_kod = cari_kod), 0) AS FLOAT) AS [msg_S_1530]
 FROM CARI_HESAPLAR;

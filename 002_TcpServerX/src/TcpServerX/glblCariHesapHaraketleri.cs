@@ -355,15 +355,22 @@ namespace TcpServerX
         /// </summary>
         static internal string GetMaxRecordNoOfSeri(string seriName, string islemId)
         {
-            string sqlString = "SELECT MAX(cha_evrakno_sira) AS Expr1 FROM CARI_HESAP_HAREKETLERI WITH (NOLOCK)";
-            sqlString += " WHERE cha_evrak_tip = @evrakTip AND cha_evrakno_seri = @seriName";
+            return GetNextNo("SELECT MAX(cha_evrakno_sira) FROM CARI_HESAP_HAREKETLERI WITH (NOLOCK)"
+                + " WHERE cha_evrak_tip = 63 AND cha_evrakno_seri = @seriName", seriName);
+        }//GetMaxRecordNo sonu
+
+        /// <summary>
+        /// Runs the MAX query of a document series (@seriName) and returns the number after it, or
+        /// "1" when the series has no document yet.
+        /// </summary>
+        static internal string GetNextNo(string sqlString, string seriName)
+        {
             SqlCommand cmFirma = new SqlCommand(sqlString, glblDbMsSQL.conDbFirm);
-            cmFirma.Parameters.AddWithValue("@evrakTip", 63);
             cmFirma.Parameters.AddWithValue("@seriName", (object)seriName ?? DBNull.Value);
             object maxNo = cmFirma.ExecuteScalar();
             if (maxNo == null || maxNo is DBNull)
                 return "1";
             return (Convert.ToInt32(maxNo) + 1).ToString();
-        }//GetMaxRecordNo sonu
+        }
     }
 }

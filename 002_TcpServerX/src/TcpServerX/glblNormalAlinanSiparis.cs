@@ -296,14 +296,8 @@ namespace TcpServerX
         /// </summary>
         static internal string GetMaxRecordNoOfSeri(string seriName, string islemId)
         {
-            string sqlString = "SELECT MAX(sip_evrakno_sira) AS Expr1 FROM SIPARISLER WITH (NOLOCK)";
-            sqlString += " WHERE sip_tip = 0 AND sip_evrakno_seri = @seriName";
-            SqlCommand cmFirma = new SqlCommand(sqlString, glblDbMsSQL.conDbFirm);
-            cmFirma.Parameters.AddWithValue("@seriName", (object)seriName ?? DBNull.Value);
-            object maxNo = cmFirma.ExecuteScalar();
-            if (maxNo == null || maxNo is DBNull)
-                return "1";
-            return (Convert.ToInt32(maxNo) + 1).ToString();
+            return glblCariHesapHaraketleri.GetNextNo("SELECT MAX(sip_evrakno_sira) FROM SIPARISLER WITH (NOLOCK)"
+                + " WHERE sip_tip = 0 AND sip_evrakno_seri = @seriName", seriName);
         }//GetMaxRecordNo sonu
     }
 }
