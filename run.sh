@@ -8,6 +8,7 @@ cd "$(dirname "$0")"
 . ./stubs/stand-ins.sh
 
 install_packages
+install_font
 EXE=002_TcpServerX/bin/Debug/net48/TcpServerX.exe
 if [ ! -f "$EXE" ] || [ -n "$(find 002_TcpServerX/src 002_TcpServerX/App.config 002_TcpServerX/TcpServerX.csproj -newer "$EXE" 2>/dev/null | head -1)" ]; then
     dotnet build 002_TcpServerX/TcpServerX.csproj -nologo -v q
@@ -18,6 +19,7 @@ if [ ! -f "$EXE" ]; then
 fi
 start_sqlserver .data/sqlserver
 start_printer
+start_webshop .data/webshop.log
 STARTED_PIDS=""
 
 export LANG=tr_TR.UTF-8

@@ -7,6 +7,7 @@ cd "$(dirname "$0")"
 . ./stubs/stand-ins.sh
 
 install_packages
+install_font
 
 dotnet build 001_QualaTro/QualaTro.csproj -nologo -v q
 dotnet build 001_QualaTro/example/QualaTroExample.csproj -nologo -v q
@@ -19,7 +20,9 @@ rm -rf .data/test
 trap stop_started EXIT
 start_sqlserver .data/test/sqlserver
 start_printer
+start_webshop .data/test/webshop.log
 
 export LANG=tr_TR.UTF-8
+export MONO_IOMAP=all
 dotnet test tests/QualaTro.Tests --no-build -nologo
 xvfb-run -a dotnet test tests/TcpServerX.Tests --no-build -nologo

@@ -85,7 +85,7 @@ namespace TcpServerX
 		private System.Windows.Forms.Label label1;
 		private System.Windows.Forms.Label label2;
 		private System.Windows.Forms.Label label3;
-		private System.Windows.Forms.ListView lstSearch;
+		protected System.Windows.Forms.ListView lstSearch;
 		private System.Windows.Forms.Button btnParse;
 		private System.Windows.Forms.Button btnSaveInfo;
 		private System.Windows.Forms.Button btnDeselectAll;
@@ -387,6 +387,8 @@ namespace TcpServerX
 				glblKargoGonderisi.CheckAyniKayitAktarilmisMi(KargoGonderisi.LogoInvId);
 				bSaved							= true;
 
+			LoadFaturaInfo(rowNo);
+
 			
 			if(glblKargoGonderisi.SaveInfo())
 			{
@@ -540,6 +542,9 @@ namespace TcpServerX
 							}
 							OrderCount++;
 							break; 						
+						default	:
+							ReadFaturaInfo(sElementName, reader);
+							break;
 					}
 				}
 			}
@@ -620,6 +625,23 @@ namespace TcpServerX
 			lstSearch.Items[iNextIndex].SubItems.Add(KargoGonderisi.Yukseklik);
 			lstSearch.Items[iNextIndex].SubItems.Add(KargoGonderisi.Desi);
 			lstSearch.Items[iNextIndex].SubItems.Add(KargoGonderisi.SiparisTarihi);
+			AddFaturaInfo(iNextIndex);
+		}
+
+		/// <summary>
+		/// The invoice data of an order: nothing here; frmSoapAppFatura reads, lists and saves it
+		/// through these three.
+		/// </summary>
+		protected virtual void ReadFaturaInfo(string elementName, XmlTextReader reader)
+		{
+		}
+
+		protected virtual void AddFaturaInfo(int rowNo)
+		{
+		}
+
+		protected virtual void LoadFaturaInfo(int rowNo)
+		{
 		}
 
 

@@ -122,7 +122,7 @@ namespace TcpServerX
 			//Font
 			PrivateFontCollection privateFontsCollection = new PrivateFontCollection();
         	string fontFileNM = "Code39AzaleaRegular2.ttf";
-        	string fontFilePath = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + "\\" + fontFileNM;
+        	string fontFilePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, fontFileNM);
         	if (!File.Exists(fontFilePath))
         	{
         		MessageBox.Show("Font Bulunamadı [" + fontFileNM + "]");
@@ -136,7 +136,9 @@ namespace TcpServerX
 			try
 			{
 				//Fonts
-				ff = new FontFamily("Code39AzaleaRegular2", privateFontsCollection);
+				// libgdiplus (with Pango) draws no glyphs from a private collection, so the family is
+				// taken from the installed fonts, where run.sh and test.sh install this same file.
+				ff = new FontFamily("Code39AzaleaRegular2");
 				barcodeFont = new Font(ff, 30);
 				digitsFont = new Font("Arial", 10);
 				

@@ -216,7 +216,6 @@ namespace TcpServerX
 
             // The label is always a single page.
             ev.HasMorePages = false;
-            ev.Graphics.Dispose();
         }
 
         /// <summary>
