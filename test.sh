@@ -9,10 +9,10 @@ cd "$(dirname "$0")"
 install_packages
 install_font
 
-dotnet build 001_QualaTro/QualaTro.csproj -nologo -v q
 dotnet build 001_QualaTro/example/QualaTroExample.csproj -nologo -v q
 dotnet build 002_TcpServerX/TcpServerX.csproj -nologo -v q
 dotnet build stubs/SqlServer/SqlServerStub.csproj -nologo -v q
+dotnet build tests/QualaTro.Tests -nologo -v q
 dotnet build tests/TcpServerX.Tests -nologo -v q
 
 # The tests run against fresh catalogs, in the users' culture.
