@@ -297,7 +297,7 @@ namespace Genel
 			strQ += "Adi VARCHAR(255),";
 			strQ += "Soyadi VARCHAR(255),";
 			strQ += "Kategori VARCHAR(255),";
-			strQ += "INDEX(Idd)";
+			strQ += "CONSTRAINT NDX_KullaniciGenel PRIMARY KEY (Idd)";
 			strQ += ");";
 
 			strQ += "INSERT INTO norreria_KullaniciGenel (Idd,Kodu,KullaniciAdi,Sifre,Adi,Kategori) VALUES (1,'1','jallenor','CHANGE_ME','JalleNor','1');";
