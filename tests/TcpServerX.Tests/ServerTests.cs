@@ -66,14 +66,18 @@ namespace TcpServerX.Tests
         public void HandShakeAndACommandAreAnsweredOverTcp()
         {
             Assert.Equal("OK_SHAKE\n", Exchange("HAND_SHAKE\n", false));
-            Assert.Equal("FAIL2\n", Exchange("NO_SUCH_COMMAND;1\n", false));
+            string list = Exchange("SEROTONIN_GET_IL_LIST;x\n", false);
+            Assert.StartsWith("OK_MULTI_LIST|", list);
+            Assert.Contains(";ADANA;", list);
+            Assert.EndsWith("|\n", list);
             Assert.Contains("> HAND_SHAKE", (string)form.Invoke(new Func<string>(() => form.Controls["txtConsole"].Text)));
         }
 
         [Fact]
-        public void OnlySerotoninRequestsGoToTheSerotoninParser()
+        public void RequestsWithoutTheSerotoninPrefixGoToParseInfoAll()
         {
-            // GET_YER_STATUS is known only to ParseInfo_ALL; ParseInfoSerotonin would answer FAIL2.
+            // GET_YER_STATUS is known only to ParseInfo_ALL; ParseInfoSerotonin would answer FAIL2
+            // (and ParseInfo_ALL answers the SEROTONIN_ list of the test above with FAIL2).
             Assert.Equal("EMPTY_LIST\n", Exchange("GET_YER_STATUS\n", false));
         }
 
