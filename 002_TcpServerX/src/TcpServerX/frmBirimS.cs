@@ -8,7 +8,7 @@ namespace TcpServerX
     using System.Windows.Forms;
 
     /// <summary>
-    /// Search dialog over qnsy_Birim rows with Goster = '1'. Choosing a row copies its Idd, Kodu
+    /// Search dialog over norreria_Birim rows with Goster = '1'. Choosing a row copies its Idd, Kodu
     /// and Adi into the static Birim fields. Which caller's flags are then raised depends on
     /// Birim.CalledFrom2.
     /// </summary>
@@ -65,7 +65,7 @@ namespace TcpServerX
             // filter and lists every shown unit.
             this.Cursor = Cursors.WaitCursor;
             string sqql = "";
-            sqql = "SELECT * FROM qnsy_Birim WHERE 1=1";
+            sqql = "SELECT * FROM norreria_Birim WHERE 1=1";
             if (this.txtBirim.Text.Length > 0)
             {
                 sqql = sqql + " AND Adi LIKE @Adi";

@@ -80,7 +80,7 @@ namespace TcpServerX
 			
 			string srcCommand = "";
 			
-			srcCommand = "SELECT * FROM norreria_KargoAyar WHERE 1=1";
+			srcCommand = "SELECT * FROM qnsy_KargoAyar WHERE 1=1";
 			
 			// This clause and the parameter below rest on the same test and must change together.
 			// The trailing "%" makes the filter a prefix match on the start code.

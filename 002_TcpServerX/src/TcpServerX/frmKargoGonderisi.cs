@@ -192,20 +192,20 @@ namespace TcpServerX
             if (!glblDbMsSQL.CheckToCreateTable("qnsy_Il", glblIl.CreateTable(), 0))
                 this.Close();
 
-            //Create table for Ilce - qnsy_Ilce
-            if (!glblDbMsSQL.CheckToCreateTable("qnsy_Ilce", glblIlce.CreateTable(), 0))
+            //Create table for Ilce - norreria_Ilce
+            if (!glblDbMsSQL.CheckToCreateTable("norreria_Ilce", glblIlce.CreateTable(), 0))
                 this.Close();
 
             //Create table for UcretTarifesi - qnsy_UcretTarifesi
             if (!glblDbMsSQL.CheckToCreateTable("qnsy_UcretTarifesi", glblUcretTarifesi.CreateTable(), 0))
                 this.Close();
 
-            //Create table for Birim - qnsy_Birim
-            if (!glblDbMsSQL.CheckToCreateTable("qnsy_Birim", glblBirim.CreateTable(), 0))
+            //Create table for Birim - norreria_Birim
+            if (!glblDbMsSQL.CheckToCreateTable("norreria_Birim", glblBirim.CreateTable(), 0))
                 this.Close();
 
-            // qnsy_KullaniciGenel
-            if (!glblDbMsSQL.CheckToCreateTable("qnsy_KullaniciGenel", Genel.glblUserGenel.CreateTable(), 0))
+            // norreria_KullaniciGenel
+            if (!glblDbMsSQL.CheckToCreateTable("norreria_KullaniciGenel", Genel.glblUserGenel.CreateTable(), 0))
                 this.Close();
 
             // MsQSts
@@ -279,10 +279,9 @@ namespace TcpServerX
                 if (txtIdd.Text.Length < 1)
                 {
 
-                    // This checks the text in txtBarkod. For a new record the barcode passed to
-                    // SaveInfo was taken from the counter in LoadInfo, and the box only receives
-                    // that value after saving.
-                    if (glblKargoGonderisi.CheckAyniBarkodKullanilmisMi(txtBarkod.Text))
+                    // For a new record the barcode passed to SaveInfo was taken from the counter
+                    // in LoadInfo; the box only receives that value after saving.
+                    if (glblKargoGonderisi.CheckAyniBarkodKullanilmisMi(KargoGonderisi.Barkod))
                     {
                         MessageBox.Show("Aynı barkod daha önce kullanılmş; Lütfen bilgiyi düzeltiniz",
                             "HATA", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);

@@ -333,7 +333,7 @@ namespace TcpServerX
 				lstSearch.Items[i].SubItems.Add(sqlDataCommand["Ucret"].ToString());
                 lstSearch.Items[i].SubItems.Add(sqlDataCommand["ToplamAdet"].ToString());
 				lstSearch.Items[i].SubItems.Add(sqlDataCommand["ToplamUcret"].ToString());
-				lstSearch.Items[i].SubItems.Add(sqlDataCommand["Ek1"].ToString());
+				lstSearch.Items[i].SubItems.Add(sqlDataCommand["OdemeSekli"].ToString());
 				lstSearch.Items[i].SubItems.Add(sqlDataCommand["UrunAdi"].ToString());
 				lstSearch.Items[i].SubItems.Add(sqlDataCommand["AgirlikGram"].ToString());
 				lstSearch.Items[i].SubItems.Add(sqlDataCommand["PostaCekiNo"].ToString());

@@ -492,6 +492,26 @@ namespace TcpServerX
        }
 
        /// <summary>
+       /// The CREATE text of the district table the reads and writes above use. IlId holds the
+       /// province code (Il.IlKodu), Goster "1"/"0". Districts are entered with frmIlce.
+       /// </summary>
+       public static string CreateTable()
+       {
+           string sqlQry = "";
+           sqlQry += "CREATE TABLE norreria_Ilce (";
+           sqlQry += "Iddx INTEGER IDENTITY NOT NULL,";
+           sqlQry += "Idd INTEGER NOT NULL,";
+           sqlQry += "UlkeId VARCHAR(30),";
+           sqlQry += "IlId VARCHAR(30),";
+           sqlQry += "IlceKodu VARCHAR(30),";
+           sqlQry += "Adi VARCHAR(255) NOT NULL,";
+           sqlQry += "Goster VARCHAR(10),";
+           sqlQry += "CONSTRAINT NDX_Ilce PRIMARY KEY (Iddx)";
+           sqlQry += ");";
+           return sqlQry;
+       }
+
+       /// <summary>
        /// Doubles each single quote so the value can sit inside a quoted SQL literal, e.g. "a'b"
        /// becomes "a''b". A null comes back as null, and the concatenation around it then writes an
        /// empty literal ''.

@@ -178,11 +178,12 @@ namespace TcpServerX
 
 		/// <summary>
 		/// Nulls become empty strings because a parameter added with a null value is treated as not
-		/// supplied and the command fails.
+		/// supplied and the command fails. The text "NULL" (an empty amount bound of the entry form)
+		/// is stored as SQL NULL.
 		/// </summary>
 		private static void AddParam(SqlCommand sqlcmd, string name, string value)
 		{
-			sqlcmd.Parameters.AddWithValue(name, value ?? "");
+			sqlcmd.Parameters.AddWithValue(name, value == "NULL" ? (object)DBNull.Value : value ?? "");
 		}
 
 		private static void AddFieldParams(SqlCommand sqlcmd)
