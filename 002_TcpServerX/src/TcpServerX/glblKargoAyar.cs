@@ -163,7 +163,8 @@ namespace TcpServerX
 
         public static bool SaveInfo()
         {
-            string SqlStr = "INSERT INTO qnsy_KargoAyar";
+            // Idd is an IDENTITY column, so the explicit key needs IDENTITY_INSERT.
+            string SqlStr = "SET IDENTITY_INSERT qnsy_KargoAyar ON;INSERT INTO qnsy_KargoAyar";
             SqlStr = SqlStr + "(Idd,BarkodBaslangic,BarkodBitis,SonKullanilanBarkod";
             SqlStr = SqlStr + ",Ek1,Ek2,Ek3,Ek4,GuncellemedeBarkodAta";
             SqlStr = SqlStr + ",MusteriNo,AdUnvan,PostaCekiNo,Il,Ilce,Adres1,Adres2,Adres3,IlKodu,IlceKodu";
@@ -192,7 +193,7 @@ namespace TcpServerX
             SqlStr = SqlStr + "'" + SqlText(KargoAyar.Adres3) + "',";
             SqlStr = SqlStr + "'" + SqlText(KargoAyar.IlKodu) + "',";
             SqlStr = SqlStr + "'" + SqlText(KargoAyar.IlceKodu) + "'";
-            SqlStr = SqlStr + ");";
+            SqlStr = SqlStr + ");SET IDENTITY_INSERT qnsy_KargoAyar OFF;";
 
             // The result counts as success only when it equals "OK". Any other text is taken as
             // the error message.
