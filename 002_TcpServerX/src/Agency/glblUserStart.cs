@@ -35,6 +35,9 @@ namespace Agency
 			PropX.TestFile = GetSetting("TestFile", PropX.TestFile);
 			PropX.DefaultGram = GetSetting("DefaultGram", PropX.DefaultGram);
 			PropX.DefaultDesi = GetSetting("DefaultDesi", PropX.DefaultDesi);
+
+			// The Logo firm and period just read name the Logo tables, for the server and the forms.
+			TcpServerX.glblLogo.SetTableNames();
 		}
 
 		private static string GetSetting(string name, string defaultValue)

@@ -48,5 +48,6 @@ namespace Logo
         public static string PRCLISTREF;
         public static string SOURCEINDEX;
         public static string SOURCECOSTGRP;
+        public static string CLOSED;
     }
 }

@@ -1684,6 +1684,23 @@ namespace  Logo  {
 		}
 		
 		
+		/// <summary>
+		/// The next number of the series GetRefInfo finds: the last assigned one (LASTASGND) with its
+		/// trailing digits counted up in the same width ("00000009" gives "00000010"), or FIRSTNUM
+		/// when none is assigned yet. "" when the firm has no such series.
+		/// </summary>
+		public static string GetNextFisNo ( string islemTuru, string date )  {
+			if (!GetRefInfo ( islemTuru, QnSy.PropX.LogoFirmNo, date )) return "";
+			string last = LogoHelpTable2.LASTASGND;
+			if (last.Length < 1) return LogoHelpTable2.FIRSTNUM;
+			int i = last.Length;
+			while (i > 0 && char.IsDigit ( last[i - 1] )) i--;
+			string digits = last.Substring ( i );
+			long next = (digits.Length > 0 ? Convert.ToInt64 ( digits ) : 0) + 1;
+			return last.Substring ( 0, i ) + next.ToString ().PadLeft ( digits.Length, '0' );
+		}
+		
+		
 		public static bool  UpdateLastFisNo ( string  islemTuru, string  lastFisNo, string  date )  {
 			if (GetRefInfo ( islemTuru, QnSy.PropX.LogoFirmNo, date ))
 			{

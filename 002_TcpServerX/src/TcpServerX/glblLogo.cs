@@ -1,3 +1,5 @@
+using System;
+using System.Data.SqlClient;
 using QnSy;
 
 namespace TcpServerX
@@ -73,6 +75,40 @@ namespace TcpServerX
                 return false;
             }
             return true;
+        }
+
+        /// <summary>
+        /// Runs one statement on the Logo database with its values as parameters (paramNames[i] gets
+        /// values[i], null as NULL). "OK" and the number of rows it changed, or the error message.
+        /// </summary>
+        public static string ExecuteSql(string sql, string[] paramNames, string[] values, out int rows)
+        {
+            rows = 0;
+            try
+            {
+                SqlCommand cmd = new SqlCommand(sql, glblDbMsSQL.conDbFirm);
+                for (int i = 0; i < paramNames.Length; i++)
+                    cmd.Parameters.AddWithValue(paramNames[i], (object)values[i] ?? DBNull.Value);
+                rows = cmd.ExecuteNonQuery();
+            }
+            catch (Exception ex)
+            {
+                return ex.Message;
+            }
+            return "OK";
+        }
+
+        /// <summary>
+        /// Inserts one row: column colNames[i] gets values[i]. "OK", or the error message.
+        /// </summary>
+        public static string InsertRow(string tableName, string[] colNames, string[] values)
+        {
+            string sql = "INSERT INTO " + tableName + " (" + string.Join(",", colNames) + ") VALUES (@" + string.Join(",@", colNames) + ")";
+            string[] paramNames = new string[colNames.Length];
+            for (int i = 0; i < colNames.Length; i++)
+                paramNames[i] = "@" + colNames[i];
+            int rows;
+            return ExecuteSql(sql, paramNames, values, out rows);
         }
     }
 }
