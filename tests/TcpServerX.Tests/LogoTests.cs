@@ -90,6 +90,24 @@ namespace TcpServerX.Tests
         }
 
         [Fact]
+        public void OrderIsListedShownAndClosedWhenDispatched()
+        {
+            string lineRef = Ref(ServerFunc.ParseInfo_ALL(Rec("INSERT_LOGO_SIPARIS", "7201", 2) + "|" + Rec("", "7202", 1) + "|"), "OK_INSERT;");
+
+            string order = Db.Scalar("SELECT ORDFICHEREF FROM LG_001_01_ORFLINE WHERE LOGICALREF = " + lineRef);
+            Assert.Equal("7101|3|118", Rows("SELECT CLIENTREF, SOURCEINDEX, NETTOTAL FROM LG_001_01_ORFICHE WHERE LOGICALREF = " + order));
+            Assert.Contains("|" + order + ";" + DateTime.Now.ToString("yyyy-MM-dd") + ";F", ServerFunc.ParseInfo_ALL("GET_LOGO_SIPARIS_LIST;7101;"));
+            string lines = ServerFunc.ParseInfo_ALL("GET_LOGO_SIPARIS_INFO;" + order);
+            Assert.StartsWith("OK_MULTI_LIST|", lines);
+            Assert.Contains(";7201;M7201;CAY 1 KG;2;50;100;18;18;100;0|", lines);
+            Assert.Contains(";7202;M7202;CAY 2 KG;1;50;50;18;9;50;0|", lines);
+
+            Assert.Equal("OK_UPDATE", ServerFunc.ParseInfo_ALL("UPDATE_LOGO_SIPARIS_TO_IRSALIYE;" + order));
+            Assert.DoesNotContain("|" + order + ";", ServerFunc.ParseInfo_ALL("GET_LOGO_SIPARIS_LIST;7101;"));
+            Assert.Equal("FAIL_UPDATE", ServerFunc.ParseInfo_ALL("UPDATE_LOGO_SIPARIS_TO_IRSALIYE;99999"));
+        }
+
+        [Fact]
         public void DispatchNoteWritesSlipAndLinesUnderTheNextNumber()
         {
             string lineRef = Ref(ServerFunc.ParseInfo_ALL(Rec("INSERT_LOGO_IRSALIYE", "7201", 2) + "|"), "OK_INSERT;");
@@ -164,7 +182,7 @@ namespace TcpServerX.Tests
         }
 
         [Fact]
-        public void GeneralDiscountAddsItsLinesToTheSlipAndTheInvoice()
+        public void GeneralDiscountAddsItsLines()
         {
             string lineRef = Ref(ServerFunc.ParseInfo_ALL(Rec("INSERT_LOGO_FATURA", "7201", 4, "10", "20") + "|"), "OK_INSERT;");
 
@@ -172,6 +190,11 @@ namespace TcpServerX.Tests
             string invoice = Db.Scalar("SELECT INVOICEREF FROM LG_001_01_STLINE WHERE LOGICALREF = " + lineRef);
             Assert.Equal("20|10|0", Rows("SELECT TOTAL, DISCPER, INVOICEREF FROM LG_001_01_STLINE WHERE LINETYPE = 2 AND STFICHEREF = " + slip));
             Assert.Equal("20|10|0", Rows("SELECT TOTAL, DISCPER, STFICHEREF FROM LG_001_01_STLINE WHERE LINETYPE = 2 AND INVOICEREF = " + invoice));
+
+            lineRef = Ref(ServerFunc.ParseInfo_ALL(Rec("INSERT_LOGO_SIPARIS", "7201", 4, "10", "20") + "|"), "OK_INSERT;");
+            string order = Db.Scalar("SELECT ORDFICHEREF FROM LG_001_01_ORFLINE WHERE LOGICALREF = " + lineRef);
+            Assert.Equal("180|20|32,4", Rows("SELECT LINENET, DISTDISC, VATAMNT FROM LG_001_01_ORFLINE WHERE LOGICALREF = " + lineRef));
+            Assert.Equal("20|10|0", Rows("SELECT TOTAL, DISCPER, STOCKREF FROM LG_001_01_ORFLINE WHERE LINETYPE = 2 AND ORDFICHEREF = " + order));
         }
 
         [Fact]
