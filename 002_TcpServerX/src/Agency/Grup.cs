@@ -1,12 +1,19 @@
-using System;
-
 namespace Agency
 {
-	// PLACEHOLDER: written for real by its issue.
+	/// <summary>
+	/// A product group of the grup table: Yazdirilabilir "0" keeps its products off the order
+	/// ticket; PrinterName is the ticket's printer ("" the default printer).
+	/// </summary>
 	public struct Grup
 	{
-		public static string PrinterName = "";
+		public const string TableName = "grup";
+		public const string PrimaryCol = "Idd";
+
+		public static string Idd = "";
+		public static string Adi = "";
 		public static string Yazdirilabilir = "";
+		public static string PrinterName = "";
+
 		public static string ERROR_HOLDER = "";
 	}
 }

@@ -1,6 +1,9 @@
 namespace Agency
 {
-	// PLACEHOLDER: written for real by its issue.
+	/// <summary>
+	/// holderx[0] carries the Idd of the operation row ServerFunc.LoadTheHoldersNEW builds in
+	/// Operations; the older LoadTheHolders fills all 26 slots.
+	/// </summary>
 	public struct KX
 	{
 		public static string[] holderx = new string[26];

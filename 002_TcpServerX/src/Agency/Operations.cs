@@ -1,10 +1,16 @@
-using System;
-
 namespace Agency
 {
-	// PLACEHOLDER: written for real by its issue.
+	/// <summary>
+	/// One row of the operations table: an order line (IslemTuru "Satis", sts 19) or a payment or
+	/// discount (IslemTuru "Odeme", sts 49) of a place (YerKisiAdi). A place's rows with Durum "1"
+	/// are its open bill, all under one SesId; closing the place sets their Durum to "0". Built by
+	/// ServerFunc.LoadTheHoldersNEW, the Idd in KX.holderx[0], saved by glblOperatios.SaveInfo.
+	/// </summary>
 	public struct Operations
 	{
+		public const string TableName = "operations";
+		public const string PrimaryCol = "Idd";
+
 		public static string ERROR_HOLDER = "";
 		public static string YerKisiId = "";
 		public static string YerKisiAdi = "";

@@ -1,10 +1,12 @@
-using System;
-
 namespace QnSy
 {
-	// PLACEHOLDER: written for real by its issue.
+	/// <summary>
+	/// One table-service request from a hand-held (an order line, a payment, a discount, a cover
+	/// count or a label), read by the glblSiparis.Set…Info parsers.
+	/// </summary>
 	public struct Siparis
 	{
+		public static string Action = "";
 		public static string Place = "";
 		public static string PlaceId = "";
 		public static string ProductId = "";

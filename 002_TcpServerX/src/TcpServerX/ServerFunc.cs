@@ -32,14 +32,17 @@ namespace TcpServerX
         #region ParseInfo
         public static string GetYer()
         {
+            Agency.glblYerKisi.SetYerToplu();
             return Agency.Yer.YerToplu;
         }
         public static string GetUrun()
         {
+            Agency.glblUrun.SetUrunToplu();
             return Urun.UrunToplu + "|" + Urun.UrunTopluSatisFiyati + "|" + Urun.UrunKisaYol +"|" + Urun.UrunTopluGrupAdlari +"|" + Urun.UrunIdToplu;
         }
         public static string GetAlternatif()
         {
+            Agency.glblYerKisi.SetYerToplu();
             if (Alternatifler.AlternatifToplu.Length < 1) Alternatifler.AlternatifToplu = ";";
             return Alternatifler.AlternatifToplu;
         }
@@ -1924,6 +1927,7 @@ namespace TcpServerX
         static System.Drawing.Printing.PrintDocument printDoc = new System.Drawing.Printing.PrintDocument();
         public static void PrintBill()
         {
+            printDoc.PrintPage -= new System.Drawing.Printing.PrintPageEventHandler(printDoc_PrintPage);
             printDoc.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(printDoc_PrintPage);
             
 
@@ -1945,6 +1949,7 @@ namespace TcpServerX
         }
         public static void PrintInfoFromMultiPrinter(System.Collections.ArrayList printerList, ref string[, ,] prntLinesMultiPrinter)
         {
+            printDoc.PrintPage -= new System.Drawing.Printing.PrintPageEventHandler(printDoc_PrintPage);
             printDoc.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(printDoc_PrintPage);
             for (int k = 0; k < printerList.Count; k++)
             {
