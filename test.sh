@@ -18,7 +18,7 @@ dotnet build tests/TcpServerX.Tests -nologo -v q
 # The tests run against fresh catalogs, in the users' culture.
 rm -rf .data/test
 trap stop_started EXIT
-start_sqlserver .data/test/sqlserver
+start_sqlserver .data/test/sqlserver fresh
 start_printer
 start_webshop .data/test/webshop.log
 

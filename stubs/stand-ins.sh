@@ -31,14 +31,18 @@ sqlserver_port() {
     sed -n 's/.*key="DataSourceIpOrName" value="[^,"]*,\([0-9]*\)".*/\1/p' 002_TcpServerX/App.config
 }
 
-# start_sqlserver DATAFOLDER: starts the stand-in unless one answers on its port already.
+# start_sqlserver DATAFOLDER [fresh]: starts the stand-in unless one answers on its port already;
+# with "fresh" (the tests) a stand-in already on the port is an error, since its data is not fresh.
 start_sqlserver() {
     local port; port=$(sqlserver_port)
     export NTLM_USER_FILE="$PWD/.data/ntlm_user"
     mkdir -p .data
     echo "WORKGROUP:tcpserverx:tcpserverx" > "$NTLM_USER_FILE"
     [ -n "$SQL_PORT" ] && point_built_configs "s/\(key=\"DataSourceIpOrName\" value=\"[^,\"]*,\)[0-9]*\"/\1$SQL_PORT\"/"
-    if (exec 3<>/dev/tcp/127.0.0.1/$port) 2>/dev/null; then return; fi
+    if (exec 3<>/dev/tcp/127.0.0.1/$port) 2>/dev/null; then
+        [ "$2" = fresh ] || return 0
+        echo "Port $port is taken (a SQL Server stand-in left by ./run.sh?): stop it or set SQL_PORT."; return 1
+    fi
     [ -f stubs/SqlServer/bin/Debug/net10.0/SqlServerStub.dll ] || dotnet build stubs/SqlServer/SqlServerStub.csproj -nologo -v q
     mkdir -p "$1"
     dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServerStub.dll "$port" "$1" > "$1.log" 2>&1 &
