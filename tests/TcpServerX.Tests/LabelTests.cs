@@ -28,7 +28,8 @@ namespace TcpServerX.Tests
             Db.Start();
             Db.CreateTable("qnsy_KargoGonderisi", glblKargoGonderisi.CreateTable());
             Db.CreateTable("qnsy_KargoAyar", glblKargoAyar.CreateTable());
-            // A message box the forms show is read and closed, as a user would click it away.
+            // A message box the forms show is read and closed, and a print dialog is answered with
+            // OK (the default printer), as a user would.
             closer.Interval = 200;
             closer.Tick += (s, e) =>
             {
@@ -39,6 +40,8 @@ namespace TcpServerX.Tests
                         messages.Add(text != null ? (string)text.GetValue(f) : f.Text);
                         f.Close();
                     }
+                    else if (f.GetType().Name == "DialogForm")
+                        f.AcceptButton.PerformClick();
             };
             closer.Start();
         }
@@ -87,6 +90,7 @@ namespace TcpServerX.Tests
 
         private static string SaveShipment(string barkod, string tel, string odemeSartliDegeri)
         {
+            glblKargoGonderisi.SetGlobalVars();
             glblKargoGonderisi.ClearInfo();
             KargoGonderisi.AliciAdSoyadUnvan = "Elif Yıldız (Kitap)";
             KargoGonderisi.AliciIl = "ANKARA";
@@ -103,7 +107,6 @@ namespace TcpServerX.Tests
         [Fact]
         public void ReaderTypesTheIddAndTheLabelIsPrintedWithTheBarcodeAndItsCheckDigit()
         {
-            glblKargoGonderisi.SetGlobalVars();
             string idd = SaveShipment("1000123", "05550004711", "");
             DateTime since = DateTime.Now;
             using (frmEtiketPrint form = new frmEtiketPrint())
@@ -122,6 +125,23 @@ namespace TcpServerX.Tests
             Run("pdftoppm", "-r 150 -png -singlefile \"" + pdf + "\" \"" + png + "\"");
             Assert.Equal("CODE-39:10001233", Run("zbarimg", "-q \"" + png + ".png\"").Trim());
             File.Delete(png + ".png");
+        }
+
+        [Fact]
+        public void PaymentSlipIsPrintedWithTheAmountInWords()
+        {
+            string idd = SaveShipment("1000124", "05550004712", "1250,50");
+            DateTime since = DateTime.Now;
+            using (frmPostaCeki form = new frmPostaCeki())
+            {
+                form.Idd = idd;
+                form.Show();
+                Handler(form, "btnPrint_Click", null, EventArgs.Empty);
+            }
+
+            string text = Run("pdftotext", "\"" + PrintedPdf(since, "1250,50 TL") + "\" -");
+            Assert.Contains("YALNIZ BİNİKİYÜZELLİ VİRGÜL ELLİ TL", text);
+            Assert.Contains("Elif Yıldız", text);
         }
 
         [Fact]
