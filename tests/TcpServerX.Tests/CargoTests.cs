@@ -26,6 +26,168 @@ namespace TcpServerX.Tests
             return s + DateTime.Now.Ticks % 1000000;
         }
 
+        static T C<T>(Form frm, string name)
+        {
+            return Ui.Get<T>(frm, name);
+        }
+
+        static void Recipient(frmKargoGonderisi frm, string alici)
+        {
+            C<TextBox>(frm, "txtAliciAdSoyadUnvan").Text = alici;
+            C<ComboBox>(frm, "cmbAliciIl").SelectedItem = "ANKARA";
+            C<ComboBox>(frm, "cmbAliciIlce").Text = "ÇANKAYA";
+            C<TextBox>(frm, "txtAgirlik").Text = "2";
+        }
+
+        [Fact]
+        public void ShipmentIsSavedFoundAndDeleted()
+        {
+            string alici = Unique("KARGO ALICI ");
+            using (frmKargoGonderisi frm = new frmKargoGonderisi())
+            using (Ui ui = new Ui(
+                Ui.Ok,                                            // KAYIT YAPILDI
+                f => Ui.Pick(f, 1, alici),                        // Ara: frmKargoGonderisiS
+                Ui.Yes,                                           // Silmek istediğinizden emin misiniz?
+                Ui.Ok))                                           // Kayıt Silindi
+            {
+                frm.Show();
+                string barkod = glblKargoAyar.GetYeniKullanilacakBarkod();
+                Recipient(frm, alici);
+                Ui.Call(frm, "btnSave_Click");
+                string idd = C<TextBox>(frm, "txtIdd").Text;
+                Assert.Equal(barkod, C<TextBox>(frm, "txtBarkod").Text);
+
+                Ui.Call(frm, "btnNew_Click");
+                Ui.Call(frm, "btnSearch_Click");
+                Assert.Equal(idd, C<TextBox>(frm, "txtIdd").Text);
+                Assert.Equal(alici, C<TextBox>(frm, "txtAliciAdSoyadUnvan").Text);
+                Assert.Equal("ANKARA", C<ComboBox>(frm, "cmbAliciIl").Text);
+                Assert.Equal("ÇANKAYA", C<ComboBox>(frm, "cmbAliciIlce").Text);
+                Assert.Equal(barkod, C<TextBox>(frm, "txtBarkod").Text);
+
+                Ui.Key(frm, Keys.F6);
+                Assert.Equal(new[] { "KAYIT YAPILDI", "Silmek istediğinizden emin misiniz?", "Kayıt Silindi" },
+                    ui.Messages.Where(m => !m.Contains("Tablo")).ToArray());
+                Assert.Equal("0", Db.Scalar("SELECT COUNT(*) FROM qnsy_KargoGonderisi WHERE Idd = " + idd));
+            }
+        }
+
+        /// <summary>
+        /// The price comes from the tariff row of the unit and the service conditions whose range
+        /// holds the amount: kilograms, or desi (size) when that is over 10 and over the weight.
+        /// </summary>
+        [Fact]
+        public void PriceComesFromTheTariffByKgOrByDesi()
+        {
+            glblUcretTarifesi.ClearInfo();
+            UcretTarifesi.Kosul1 = "2"; UcretTarifesi.Kosul2 = "1"; UcretTarifesi.Kosul3 = "1";
+            UcretTarifesi.BirimId = "1"; UcretTarifesi.MiktarBaslangic = "0"; UcretTarifesi.MiktarBitis = "5";
+            UcretTarifesi.Fiyat = "11"; UcretTarifesi.BirimBasiEklenecekFiyat = "2";
+            Assert.True(glblUcretTarifesi.SaveInfo());
+            UcretTarifesi.BirimId = "10"; UcretTarifesi.MiktarBaslangic = "10"; UcretTarifesi.MiktarBitis = "50";
+            UcretTarifesi.Fiyat = "30"; UcretTarifesi.BirimBasiEklenecekFiyat = "1";
+            Assert.True(glblUcretTarifesi.SaveInfo());
+
+            using (frmKargoGonderisi frm = new frmKargoGonderisi())
+            using (Ui ui = new Ui())
+            {
+                frm.Show();
+                C<RadioButton>(frm, "rdVipKargo").Checked = true;
+                C<CheckBox>(frm, "chkSehirIciTeslim").Checked = true;
+                C<CheckBox>(frm, "chkIsYerindeTeslimTel").Checked = true;
+                C<TextBox>(frm, "txtAgirlik").Text = "2,5";
+                Assert.Equal("16,00", C<TextBox>(frm, "txtUcret").Text);       // 11 + 2,5 x 2
+
+                C<TextBox>(frm, "txtEn").Text = "50";
+                C<TextBox>(frm, "txtBoy").Text = "30";
+                C<TextBox>(frm, "txtYukseklik").Text = "25";                   // 12,5 desi
+                Assert.Equal("32,50", C<TextBox>(frm, "txtUcret").Text);       // 30 + 2,5 x 1
+
+                C<TextBox>(frm, "txtAgirlik").Text = "4";                       // 12,5 desi > 10 still wins
+                Assert.Equal("32,50", C<TextBox>(frm, "txtUcret").Text);
+                C<TextBox>(frm, "txtDesi").Text = "8";                          // under 10: by weight
+                Assert.Equal("19,00", C<TextBox>(frm, "txtUcret").Text);
+            }
+        }
+
+        [Fact]
+        public void EachNewShipmentTakesTheNextBarcode()
+        {
+            using (frmKargoGonderisi frm = new frmKargoGonderisi())
+            using (Ui ui = new Ui(Ui.Ok, Ui.Ok))
+            {
+                frm.Show();
+                Recipient(frm, Unique("BARKOD A "));
+                Ui.Call(frm, "btnSave_Click");
+                long first = Convert.ToInt64(C<TextBox>(frm, "txtBarkod").Text);
+
+                Ui.Call(frm, "btnNew_Click");
+                Recipient(frm, Unique("BARKOD B "));
+                Ui.Call(frm, "btnSave_Click");
+                Assert.Equal((first + 1).ToString(), C<TextBox>(frm, "txtBarkod").Text);
+                Assert.Equal((first + 2).ToString(), glblKargoAyar.GetYeniKullanilacakBarkod());
+            }
+        }
+
+        /// <summary>
+        /// A payment-conditional parcel needs the amount (a number), the postal cheque number and
+        /// the weight; without them nothing is saved.
+        /// </summary>
+        [Fact]
+        public void PaymentConditionalParcelNeedsAmountChequeNumberAndWeight()
+        {
+            string alici = Unique("ODEME SARTLI ");
+            using (frmKargoGonderisi frm = new frmKargoGonderisi())
+            using (Ui ui = new Ui(Ui.Ok, Ui.Ok, Ui.Ok, Ui.Ok))
+            {
+                frm.Show();
+                Recipient(frm, alici);
+                C<CheckBox>(frm, "chkOdemeSartli").Checked = true;
+                Ui.Call(frm, "btnSave_Click");
+                C<TextBox>(frm, "txtOdemeSartliDegeri").Text = "yüz";
+                Ui.Call(frm, "btnSave_Click");
+                C<TextBox>(frm, "txtOdemeSartliDegeri").Text = "100";
+                C<TextBox>(frm, "txtPostaCekiNo").Text = "22";
+                Ui.Call(frm, "btnSave_Click");
+                C<TextBox>(frm, "txtPostaCekiNo").Text = "2222222";
+                C<TextBox>(frm, "txtAgirlik").Text = "";
+                Ui.Call(frm, "btnSave_Click");
+
+                string[] m = ui.Messages.Where(x => !x.Contains("Tablo")).ToArray();
+                Assert.Equal(4, m.Length);
+                Assert.Contains("'Ödenecek Tutar' bilgisini girmeniz zorunludur", m[0]);
+                Assert.Contains("Tutar bilgisi yanlış girilmiş", m[1]);
+                Assert.Contains("'Posta Çeki No' bilgisini girmeniz zorunludur", m[2]);
+                Assert.Contains("ağırlığını giriniz", m[3]);
+                Assert.Equal("", C<TextBox>(frm, "txtIdd").Text);
+                Assert.Equal("0", Db.Scalar("SELECT COUNT(*) FROM qnsy_KargoGonderisi WHERE AliciAdSoyadUnvan = '" + alici + "'"));
+            }
+        }
+
+        [Fact]
+        public void DemoCapRefusesTheSave()
+        {
+            string alici = Unique("DEMO ");
+            int cap = Agency.DemoX.MaxOperationsCnt;
+            using (frmKargoGonderisi frm = new frmKargoGonderisi())
+            using (Ui ui = new Ui(Ui.Ok))
+            {
+                frm.Show();
+                Agency.DemoX.MaxOperationsCnt = Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM qnsy_KargoGonderisi"));
+                try
+                {
+                    Recipient(frm, alici);
+                    Ui.Call(frm, "btnSave_Click");
+                }
+                finally
+                {
+                    Agency.DemoX.MaxOperationsCnt = cap;
+                }
+                Assert.StartsWith("Bu program demodur", ui.Messages.Last());
+                Assert.Equal("0", Db.Scalar("SELECT COUNT(*) FROM qnsy_KargoGonderisi WHERE AliciAdSoyadUnvan = '" + alici + "'"));
+            }
+        }
+
         [Fact]
         public void ReportFindsShipmentsAndExportsTheList()
         {

@@ -287,7 +287,8 @@ namespace TcpServerX
 			// All eight parameters are always added. SQL Server ignores those the built WHERE
 			// clause does not use.
 			sqlcmd.Parameters.AddWithValue("@birimId", birimId);
-			sqlcmd.Parameters.AddWithValue("@miktar", miktar);
+			// The amount goes as a number: its text is written in the user's culture ("12,5").
+			sqlcmd.Parameters.AddWithValue("@miktar", miktar.Length > 0 ? (object)Convert.ToDouble(miktar) : miktar);
 			sqlcmd.Parameters.AddWithValue("@kosul1", kosul1);
 			sqlcmd.Parameters.AddWithValue("@kosul2", kosul2);
 			sqlcmd.Parameters.AddWithValue("@kosul3", kosul3);
