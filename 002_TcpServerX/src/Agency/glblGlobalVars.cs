@@ -41,8 +41,7 @@ namespace Agency
 			GlobalVars.ERROR_HOLDER = "";
 			try
 			{
-				if (!glblDbMsSQL.CheckForTableGlobal(GlobalVars.TableName, 0))
-					glblDbMsSQL.ExecuteSql(0, CreateTable());
+				glblTablo.CheckTable(GlobalVars.TableName, CreateTable());
 				SqlCommand cmd = new SqlCommand(sql, glblDbMsSQL.conDbFirm);
 				cmd.Parameters.AddWithValue("@Adi", adi);
 				cmd.Parameters.AddWithValue("@Deger1", deger1);

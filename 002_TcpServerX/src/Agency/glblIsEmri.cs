@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data.SqlClient;
 using QnSy;
 using QnSyDBase;
@@ -22,7 +21,7 @@ namespace Agency
 		/// </summary>
 		public static string GetInfoList(string kayitDurumlariIdd)
 		{
-			return GetMultiList(GetRowsBy("KayitDurumlariIdd", kayitDurumlariIdd, "[HATA IsEmri-LST-1] : "));
+			return glblTablo.GetInfoList(IsEmri.TableName, CreateTable(), ref IsEmri.ERROR_HOLDER, "KayitDurumlariIdd", kayitDurumlariIdd);
 		}
 
 		/// <summary>
@@ -31,30 +30,7 @@ namespace Agency
 		/// </summary>
 		public static string GetInfoStr(string isEmriIdd)
 		{
-			List<string> rows = GetRowsBy("Idd", isEmriIdd, "[HATA IsEmri-GET-1] : ");
-			return rows.Count > 0 ? "OK_LIST;" + rows[0] : "";
-		}
-
-		/// <summary>
-		/// The firm catalog's work orders whose column holds the value, as GetRows gives them; none
-		/// when the query fails.
-		/// </summary>
-		private static List<string> GetRowsBy(string column, string value, string errorCode)
-		{
-			IsEmri.ERROR_HOLDER = "";
-			string sql = "SELECT " + IsEmri.Columns + " FROM " + IsEmri.TableName + " WHERE " + column + "=@Value ORDER BY Idd";
-			try
-			{
-				CheckTable(glblDbMsSQL.conDbFirm);
-				SqlCommand cmd = new SqlCommand(sql, glblDbMsSQL.conDbFirm);
-				cmd.Parameters.AddWithValue("@Value", value);
-				return GetRows(cmd);
-			}
-			catch (Exception ex)
-			{
-				SetError(errorCode, ex, sql);
-				return new List<string>();
-			}
+			return glblTablo.GetInfoStr(IsEmri.TableName, CreateTable(), ref IsEmri.ERROR_HOLDER, isEmriIdd);
 		}
 
 		/// <summary>
@@ -70,7 +46,7 @@ namespace Agency
 			try
 			{
 				CheckTable(glblDbase.conDbWeb);
-				CheckTable(glblDbMsSQL.conDbFirm);
+				glblTablo.CheckTable(IsEmri.TableName, CreateTable());
 				dr = new SqlCommand(sql, glblDbase.conDbWeb).ExecuteReader();
 				while (dr.Read())
 				{
@@ -138,42 +114,6 @@ namespace Agency
 				SetError("[HATA IsEmri-UPD-1] : ", ex, sql);
 				return false;
 			}
-		}
-
-		/// <summary>
-		/// The rows as a hand-held list: "OK_MULTI_LIST|" and "f1;f2;...;|" a row, or "" when
-		/// there is no row.
-		/// </summary>
-		internal static string GetMultiList(List<string> rows)
-		{
-			string str = "";
-			foreach (string row in rows)
-				str += row + ";|";
-			return str.Length > 0 ? "OK_MULTI_LIST|" + str : "";
-		}
-
-		/// <summary>
-		/// Each row of the command as its fields joined by ';'.
-		/// </summary>
-		internal static List<string> GetRows(SqlCommand cmd)
-		{
-			List<string> rows = new List<string>();
-			SqlDataReader dr = cmd.ExecuteReader();
-			try
-			{
-				while (dr.Read())
-				{
-					string[] fields = new string[dr.FieldCount];
-					for (int i = 0; i < dr.FieldCount; i++)
-						fields[i] = dr[i].ToString();
-					rows.Add(string.Join(";", fields));
-				}
-			}
-			finally
-			{
-				dr.Close();
-			}
-			return rows;
 		}
 
 		/// <summary>

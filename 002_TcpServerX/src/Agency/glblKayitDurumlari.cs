@@ -1,32 +1,16 @@
 using System;
-using System.Data.SqlClient;
-using TcpServerX;
 
 namespace Agency
 {
 	public class glblKayitDurumlari
 	{
 		/// <summary>
-		/// The statuses for the hand-held: "OK_MULTI_LIST|" and one "Idd;Adi;|" a status, or ""
-		/// on failure (KayitDurumlari.ERROR_HOLDER tells why). The table is created and seeded when
-		/// it is missing.
+		/// The statuses for the hand-held, as glblTablo's list reply: one "Idd;Adi;|" a status. The
+		/// table is created and seeded when it is missing.
 		/// </summary>
 		public static string GetInfoList()
 		{
-			KayitDurumlari.ERROR_HOLDER = "";
-			string sql = "SELECT Idd,Adi FROM " + KayitDurumlari.TableName + " ORDER BY Idd";
-			try
-			{
-				if (!glblDbMsSQL.CheckForTableGlobal(KayitDurumlari.TableName, 0))
-					glblDbMsSQL.ExecuteSql(0, CreateTable());
-				return glblIsEmri.GetMultiList(glblIsEmri.GetRows(new SqlCommand(sql, glblDbMsSQL.conDbFirm)));
-			}
-			catch (Exception ex)
-			{
-				KayitDurumlari.ERROR_HOLDER = "[HATA KayitDurumlari-LST-1] : " + ex.Message + " SQL : " + sql;
-				GlblFuncs.SaveToErrorLog(KayitDurumlari.ERROR_HOLDER);
-				return "";
-			}
+			return glblTablo.GetInfoList(KayitDurumlari.TableName, CreateTable(), ref KayitDurumlari.ERROR_HOLDER);
 		}
 
 		/// <summary>
