@@ -1097,7 +1097,6 @@ namespace TcpServerX
             this.btnPostaCeki.Name = "btnPostaCeki";
             this.btnPostaCeki.Size = new System.Drawing.Size(61, 22);
             this.btnPostaCeki.Text = "Posta Çeki";
-            this.btnPostaCeki.Visible = false;
             this.btnPostaCeki.Click += new System.EventHandler(this.btnPostaCeki_Click);
             // 
             // toolStripSeparator3
