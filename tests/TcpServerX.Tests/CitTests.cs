@@ -1,5 +1,8 @@
 using System;
+using System.Data.SqlClient;
 using Agency;
+using QnSy;
+using QnSyDBase;
 using TcpServerX;
 using Xunit;
 
@@ -49,6 +52,34 @@ namespace TcpServerX.Tests
                 + (int)KayitDurumlari.kayitDurumlari1.OdendiTamamlanmis + ";";
             Assert.Contains("|" + row, SerotoninServer.ParseInfoSerotonin("SEROTONIN_GET_MALTESLIMI_IRSALIYE_LIST;x"));
             Assert.StartsWith("OK_LIST;" + row, SerotoninServer.ParseInfoSerotonin("SEROTONIN_GET_MALTESLIMI_IRSALIYE_INFO;x;" + belge));
+        }
+
+        [Fact]
+        public void DeliveryClosesTheDocumentAndBothStepsSetTheWorkOrdersStatusInBothCatalogs()
+        {
+            Assert.Equal("OK", glblDbase.ConnectToTheWebDatabase());
+            Db.CreateTable(IsEmri.TableName, glblIsEmri.CreateTable());
+            if (new SqlCommand("SELECT name FROM sysobjects WHERE name='qnsy_IsEmri'", glblDbase.conDbWeb).ExecuteScalar() == null)
+                new SqlCommand(glblIsEmri.CreateTable(), glblDbase.conDbWeb).ExecuteNonQuery();
+            string workOrder = "INSERT INTO qnsy_IsEmri (Idd, Tarih, Aciklama) VALUES (8801, '2025-02-01', 'ATM dolum')";
+            Db.Execute(workOrder);
+            new SqlCommand(workOrder, glblDbase.conDbWeb).ExecuteNonQuery();
+            Func<string> status = () => Db.Scalar("SELECT KayitDurumlariIdd FROM qnsy_IsEmri WHERE Idd = 8801") + "/"
+                + new SqlCommand("SELECT KayitDurumlariIdd FROM qnsy_IsEmri WHERE Idd = 8801", glblDbase.conDbWeb).ExecuteScalar();
+            PropX.WebDbBaglandi = false;    // the hand-held server opens only the firm catalog
+
+            string belge = Belge(Pickup("B-1006", "8801", "801", "5000", "5000", ":OBJECT::MUHUR:;M-7"));
+            Assert.Equal("2/2", status());
+
+            string info = SerotoninServer.ParseInfoSerotonin("SEROTONIN_GET_MALTESLIMI_IRSALIYE_INFO;x;" + belge);
+            Assert.Equal("OK_INSERT;-1", SerotoninServer.ParseInfoSerotonin("SEROTONIN_UPDATE_CIT_TESLIM_ALMA" + info.Substring("OK_LIST".Length)));
+            Assert.Equal("3/3", status());
+            Assert.Equal("3", Db.Scalar("SELECT KayitDurumlariIdd FROM malteslimi WHERE Idd = " + belge));
+            Assert.Equal(glblFunc.GetCurrentDate(), Db.Scalar("SELECT TeslimEtmeTarihi FROM malteslimi WHERE Idd = " + belge).Substring(0, 10));
+            Assert.DoesNotContain("|" + belge + ";", SerotoninServer.ParseInfoSerotonin("SEROTONIN_GET_MALTESLIMI_IRSALIYE_LIST;x"));
+
+            Assert.Equal("FAIL_SEROTONIN_UPDATE_CIT_TESLIM_ALMA;", SerotoninServer.ParseInfoSerotonin("SEROTONIN_UPDATE_CIT_TESLIM_ALMA;99999"
+                + info.Substring(("OK_LIST;" + belge).Length)));
         }
 
         [Fact]
