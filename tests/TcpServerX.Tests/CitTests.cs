@@ -114,6 +114,7 @@ namespace TcpServerX.Tests
             Db.Execute("INSERT INTO firmalar (Idd, TakipKodu, KisaAd) VALUES (902, 'C902', 'BEYAZ MARKET')");
 
             Assert.Equal("OK_MULTI_LIST|902;C902;BEYAZ MARKET;|", SerotoninServer.ParseInfoSerotonin("SEROTONIN_GET_CARI_LIST;;BEY;"));
+            Assert.Equal("OK_MULTI_LIST|902;C902;BEYAZ MARKET;|", SerotoninServer.ParseInfoSerotonin("SEROTONIN_GET_CARI_LIST;;BEY"));
             Assert.Equal("OK_MULTI_LIST|901;C901;AYDIN KUYUMCULUK;|", SerotoninServer.ParseInfoSerotonin("SEROTONIN_GET_CARI_LIST;;;C901"));
             Assert.Equal("EMPTY_LIST", SerotoninServer.ParseInfoSerotonin("SEROTONIN_GET_CARI_LIST;;ZZZ;"));
             Assert.Equal("", SearchHolder.FilterString);

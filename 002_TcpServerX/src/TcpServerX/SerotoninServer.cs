@@ -119,11 +119,11 @@ namespace TcpServerX
                         strInfoValue8 = "";
                         strInfoValue9 = "";
 
-                        if (arr.Length > 0)
-                            strInfoValue7 = arr[1];
                         if (arr.Length > 1)
-                            strInfoValue8 = arr[2];
+                            strInfoValue7 = arr[1];
                         if (arr.Length > 2)
+                            strInfoValue8 = arr[2];
+                        if (arr.Length > 3)
                             strInfoValue9 = arr[3];
                         Agency.SearchHolder.SqlViewName = "firmalar";
 
@@ -151,11 +151,11 @@ namespace TcpServerX
                         strReturn = "";
                         Agency.SearchHolder.FilterString = "";
 
-                        if (arr.Length > 0)
-                            strInfoValue = arr[1];//0 i standart olarak action atıyor onuda boz
                         if (arr.Length > 1)
-                            strInfoValue10 = arr[2];
+                            strInfoValue = arr[1];//0 i standart olarak action atıyor onuda boz
                         if (arr.Length > 2)
+                            strInfoValue10 = arr[2];
+                        if (arr.Length > 3)
                             strInfoValue12 = arr[3];
 
                         if (strInfoValue10.Length > 0)
@@ -190,12 +190,12 @@ namespace TcpServerX
                         strReturn = "";
                         Agency.SearchHolder.FilterString = "";
 
-                        if (arr.Length > 0)
-                            strInfoValue = arr[1];//0 i standart olarak action atıyor onuda boz
                         if (arr.Length > 1)
+                            strInfoValue = arr[1];//0 i standart olarak action atıyor onuda boz
+                        if (arr.Length > 2)
                             strInfoValue11 = arr[2];
 
-                        if (arr.Length > 2)
+                        if (arr.Length > 3)
                             strInfoValue12 = arr[3];
 
                         if (strInfoValue11.Length > 0)
@@ -216,7 +216,7 @@ namespace TcpServerX
                     case "SEROTONIN_GET_BEKLEME_NEDENI_LIST":
                         strReturn = "";
 
-                        if (arr.Length > 0)
+                        if (arr.Length > 1)
                             strInfoValue = arr[1];//0 i standart olarak action atıyor onuda boz
 
                         strReturn = Agency.glblBeklemeNedeni.GetInfoList();
@@ -245,7 +245,7 @@ namespace TcpServerX
                     case "SEROTONIN_GET_ZONE_LIST":
                         strReturn = "";
 
-                        if (arr.Length > 0)
+                        if (arr.Length > 1)
                             strInfoValue = arr[1];//0 i standart olarak action atıyor onuda boz
 
                         strReturn = Agency.glblZone.GetInfoList();
@@ -261,10 +261,10 @@ namespace TcpServerX
                     case "SEROTONIN_GET_CIT_OPERASYON_TURU_LIST":
                         strReturn = "";
 
-                        if (arr.Length > 0)
+                        if (arr.Length > 1)
                             strInfoValue = arr[1];//0 i standart olarak action atıyor onuda boz
 
-                        if (arr.Length > 1)
+                        if (arr.Length > 2)
                             strInfoValue3 = arr[2];
 
                         if (strInfoValue3.Length > 0)
@@ -283,7 +283,7 @@ namespace TcpServerX
                     case "SEROTONIN_GET_URUN_GRUP":
                         strReturn = "";
 
-                        if (arr.Length > 0)
+                        if (arr.Length > 1)
                             strInfoValue = arr[1];//0 i standart olarak action atıyor onuda boz
 
                         Agency.SearchHolder.FilterString = "";
@@ -301,7 +301,7 @@ namespace TcpServerX
                     case "SEROTONIN_GET_IL_LIST":
                         strReturn = "";
 
-                        if (arr.Length > 0)
+                        if (arr.Length > 1)
                             strInfoValue = arr[1];//0 i standart olarak action atıyor onuda boz
 
                         Agency.SearchHolder.FilterString = "";
@@ -319,7 +319,7 @@ namespace TcpServerX
                     case "SEROTONIN_GET_ISLEM_TIPI":
                         strReturn = "";
 
-                        if (arr.Length > 0)
+                        if (arr.Length > 1)
                             strInfoValue = arr[1];//0 i standart olarak action atıyor onuda boz
 
                         Agency.SearchHolder.FilterString = "";
@@ -337,7 +337,7 @@ namespace TcpServerX
                     case "SEROTONIN_GET_KAYIT_DURUMLARI":
                         strReturn = "";
 
-                        if (arr.Length > 0)
+                        if (arr.Length > 1)
                             strInfoValue = arr[1];//0 i standart olarak action atıyor onuda boz
 
                         Agency.SearchHolder.FilterString = "";
@@ -355,7 +355,7 @@ namespace TcpServerX
                     case "SEROTONIN_GET_DOVIZ_CINSLERI":
                         strReturn = "";
 
-                        if (arr.Length > 0)
+                        if (arr.Length > 1)
                             strInfoValue = arr[1];//0 i standart olarak action atıyor onuda boz
 
                         Agency.SearchHolder.FilterString = "";
@@ -389,7 +389,7 @@ namespace TcpServerX
                         strReturn = "";
                         Agency.SearchHolder.FilterString = "";
 
-                        if (arr.Length > 0)
+                        if (arr.Length > 1)
                             strInfoValue = arr[1];//0 i standart olarak action atıyor onuda boz
 
                         if (arr.Length > 2)
@@ -426,7 +426,7 @@ namespace TcpServerX
                         strReturn = "";
                         Agency.SearchHolder.FilterString = "";
 
-                        if (arr.Length > 0)
+                        if (arr.Length > 1)
                             strInfoValue = arr[1];//0 i standart olarak action atıyor onuda boz
 
                         if (arr.Length > 2)
