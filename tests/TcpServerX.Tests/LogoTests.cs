@@ -35,12 +35,13 @@ namespace TcpServerX.Tests
 
         /// <summary>
         /// One hand-held record (glblSiparisGenel's layout) of customer 7101, warehouse 3 (to 4):
-        /// quantity units of the item at 50 with 18% VAT, and the document's totals.
+        /// quantity units of the item at price with 18% VAT, and the document's totals; numbers as the
+        /// hand-held writes them (tr-TR: "1,5").
         /// </summary>
-        private static string Rec(string action, string item, int quantity, string genelIndirim = "0", string totIndirim = "0")
+        private static string Rec(string action, string item, double quantity, string genelIndirim = "0", string totIndirim = "0", double price = 50)
         {
-            string tutar = (50 * quantity).ToString(), kdv = (9 * quantity).ToString(), kdvli = (59 * quantity).ToString();
-            return string.Join(";", new string[] { action, item, "3", "4", "", "7101", "50", quantity.ToString(), tutar, "test satırı",
+            string tutar = (price * quantity).ToString(), kdv = (price * quantity * 18 / 100).ToString(), kdvli = (price * quantity * 118 / 100).ToString();
+            return string.Join(";", new string[] { action, item, "3", "4", "", "7101", price.ToString(), quantity.ToString(), tutar, "test satırı",
                 "0", "18", "0", "ÇAY", "ÖZGÜR TİCARET", "0", "0", kdvli, totIndirim, tutar, kdv, kdvli, "0", kdv, kdvli, "0", genelIndirim, "0" });
         }
 
@@ -92,7 +93,7 @@ namespace TcpServerX.Tests
         [Fact]
         public void OrderIsListedShownAndClosedWhenDispatched()
         {
-            string lineRef = Ref(ServerFunc.ParseInfo_ALL(Rec("INSERT_LOGO_SIPARIS", "7201", 2) + "|" + Rec("", "7202", 1) + "|"), "OK_INSERT;");
+            string lineRef = Ref(ServerFunc.ParseInfo_ALL(Rec("INSERT_LOGO_SIPARIS", "7201", 2) + "|" + Rec("", "7202", 1.5, price: 12.5) + "|"), "OK_INSERT;");
 
             string order = Db.Scalar("SELECT ORDFICHEREF FROM LG_001_01_ORFLINE WHERE LOGICALREF = " + lineRef);
             Assert.Equal("7101|3|118", Rows("SELECT CLIENTREF, SOURCEINDEX, NETTOTAL FROM LG_001_01_ORFICHE WHERE LOGICALREF = " + order));
@@ -100,7 +101,7 @@ namespace TcpServerX.Tests
             string lines = ServerFunc.ParseInfo_ALL("GET_LOGO_SIPARIS_INFO;" + order);
             Assert.StartsWith("OK_MULTI_LIST|", lines);
             Assert.Contains(";7201;M7201;CAY 1 KG;2;50;100;18;18;100;0|", lines);
-            Assert.Contains(";7202;M7202;CAY 2 KG;1;50;50;18;9;50;0|", lines);
+            Assert.Contains(";7202;M7202;CAY 2 KG;1,5;12,5;18,75;18;3,375;18,75;0|", lines);
 
             Assert.Equal("OK_UPDATE", ServerFunc.ParseInfo_ALL("UPDATE_LOGO_SIPARIS_TO_IRSALIYE;" + order));
             Assert.DoesNotContain("|" + order + ";", ServerFunc.ParseInfo_ALL("GET_LOGO_SIPARIS_LIST;7101;"));
@@ -110,20 +111,20 @@ namespace TcpServerX.Tests
         [Fact]
         public void DispatchNoteWritesSlipAndLinesUnderTheNextNumber()
         {
-            string lineRef = Ref(ServerFunc.ParseInfo_ALL(Rec("INSERT_LOGO_IRSALIYE", "7201", 2) + "|"), "OK_INSERT;");
+            string lineRef = Ref(ServerFunc.ParseInfo_ALL(Rec("INSERT_LOGO_IRSALIYE", "7201", 2.5) + "|"), "OK_INSERT;");
 
             string slip = Db.Scalar("SELECT STFICHEREF FROM LG_001_01_STLINE WHERE LOGICALREF = " + lineRef);
             Assert.Equal("8", Db.Scalar("SELECT TRCODE FROM LG_001_01_STFICHE WHERE LOGICALREF = " + slip));
             Assert.Equal("7101", Db.Scalar("SELECT CLIENTREF FROM LG_001_01_STFICHE WHERE LOGICALREF = " + slip));
-            Assert.Equal("118", Db.Scalar("SELECT NETTOTAL FROM LG_001_01_STFICHE WHERE LOGICALREF = " + slip));
-            Assert.Equal("7201|2|100|3|4", Rows("SELECT STOCKREF, AMOUNT, TOTAL, SOURCEINDEX, IOCODE FROM LG_001_01_STLINE WHERE LOGICALREF = " + lineRef));
+            Assert.Equal("147,5", Db.Scalar("SELECT NETTOTAL FROM LG_001_01_STFICHE WHERE LOGICALREF = " + slip));
+            Assert.Equal("7201|2,5|125|3|4", Rows("SELECT STOCKREF, AMOUNT, TOTAL, SOURCEINDEX, IOCODE FROM LG_001_01_STLINE WHERE LOGICALREF = " + lineRef));
             Assert.Equal(LastAssigned(1), Db.Scalar("SELECT FICHENO FROM LG_001_01_STFICHE WHERE LOGICALREF = " + slip));
         }
 
         [Fact]
         public void TransferTakesTheItemOutOfOneWarehouseAndIntoTheOther()
         {
-            string lineRef = Ref(ServerFunc.ParseInfo_ALL(Rec("INSERT_LOGO_DEPO_SEVK", "7201", 5) + "|"), "OK_INSERT;");
+            string lineRef = Ref(ServerFunc.ParseInfo_ALL(Rec("INSERT_LOGO_DEPO_SEVK", "7201", 2.5) + "|"), "OK_INSERT;");
 
             string slip = Db.Scalar("SELECT STFICHEREF FROM LG_001_01_STLINE WHERE LOGICALREF = " + lineRef);
             Assert.Equal("25|3|4", Rows("SELECT TRCODE, SOURCEINDEX, DESTINDEX FROM LG_001_01_STFICHE WHERE LOGICALREF = " + slip));
@@ -171,14 +172,14 @@ namespace TcpServerX.Tests
         public void InvoicesMoveTheStockTotals()
         {
             Ref(ServerFunc.ParseInfo_ALL(Rec("INSERT_LOGO_FATURA", "7202", 3) + "|"), "OK_INSERT;");
-            Ref(ServerFunc.ParseInfo_ALL(Rec("INSERT_LOGO_FATURA", "7202", 2) + "|"), "OK_INSERT;");
+            Ref(ServerFunc.ParseInfo_ALL(Rec("INSERT_LOGO_FATURA", "7202", 1.5, price: 12.5) + "|"), "OK_INSERT;");
 
-            Assert.Equal("95|5|250", Rows("SELECT ONHAND, SALAMNT, SALCASH FROM LG_001_01_GNTOTST WHERE STOCKREF = 7202 AND INVENNO = -1"));
-            Assert.Equal("-5|5", Rows("SELECT ONHAND, SALAMNT FROM LG_001_01_GNTOTST WHERE STOCKREF = 7202 AND INVENNO = 3"));
-            Assert.Equal("5|250", Rows("SELECT SALES_AMOUNT, SALES_CASHAMNT FROM LG_001_01_STINVENS WHERE STOCKREF = 7202 AND INVENNO = -1 AND YEAR_ = " + DateTime.Now.Year + " AND MONTH_ = " + DateTime.Now.Month));
-            Assert.Equal("5", Db.Scalar("SELECT SALES_AMOUNT FROM LG_001_01_STINVENS WHERE STOCKREF = 7202 AND INVENNO = 3"));
+            Assert.Equal("95,5|4,5|168,75", Rows("SELECT ONHAND, SALAMNT, SALCASH FROM LG_001_01_GNTOTST WHERE STOCKREF = 7202 AND INVENNO = -1"));
+            Assert.Equal("-4,5|4,5", Rows("SELECT ONHAND, SALAMNT FROM LG_001_01_GNTOTST WHERE STOCKREF = 7202 AND INVENNO = 3"));
+            Assert.Equal("4,5|168,75", Rows("SELECT SALES_AMOUNT, SALES_CASHAMNT FROM LG_001_01_STINVENS WHERE STOCKREF = 7202 AND INVENNO = -1 AND YEAR_ = " + DateTime.Now.Year + " AND MONTH_ = " + DateTime.Now.Month));
+            Assert.Equal("4,5", Db.Scalar("SELECT SALES_AMOUNT FROM LG_001_01_STINVENS WHERE STOCKREF = 7202 AND INVENNO = 3"));
             Assert.Equal("2", Db.Scalar("SELECT COUNT(*) FROM LG_001_01_STINVTOT WHERE STOCKREF = 7202 AND INVENNO IN (0, -1) AND DATE_ = '" + DateTime.Now.ToString("yyyyMMdd") + "'"));
-            Assert.Equal("OK_LIST;50;18;TL;7202;CAY 2 KG;95;75;ADET;723", ServerFunc.ParseInfo_ALL("GET_LOGO_STOK;8690000007202"));
+            Assert.Equal("OK_LIST;50;18;TL;7202;CAY 2 KG;95,5;75;ADET;723", ServerFunc.ParseInfo_ALL("GET_LOGO_STOK;8690000007202"));
         }
 
         [Fact]

@@ -51,7 +51,9 @@ namespace Logo
 
         /// <summary>
         /// Line rowNo of a sales invoice: the item StokKodu leaves SiparisGenel.Depo on the slip
-        /// (LogoFisToplam) and the invoice (LogoInvoice) glblLogoFisToplam and glblLogoInvoice saved.
+        /// (LogoFisToplam) and the invoice (LogoInvoice) glblLogoFisToplam and glblLogoInvoice saved. Its
+        /// quantity and amount are held as the database takes them ("1.5"): glblLogoGnTotSt writes them
+        /// into its SQL.
         /// </summary>
         public static void LoadFaturaInfoLogoLines(int rowNo)
         {
@@ -66,9 +68,9 @@ namespace Logo
             LogoFaturaSatir.INVOICEREF = TcpServerX.LogoInvoice.LOGICALREF;
             LogoFaturaSatir.INVOICELNNO = (rowNo + 1).ToString();
             LogoFaturaSatir.CLIENTREF = TcpServerX.LogoFisToplam.CLIENTREF;
-            LogoFaturaSatir.AMOUNT = QnSy.SiparisGenel.Miktar;
+            LogoFaturaSatir.AMOUNT = TcpServerX.glblDbMsSQL.MsSQLDouble(QnSy.SiparisGenel.Miktar);
             LogoFaturaSatir.PRICE = QnSy.SiparisGenel.BirimFiyat;
-            LogoFaturaSatir.TOTAL = QnSy.SiparisGenel.Tutar;
+            LogoFaturaSatir.TOTAL = TcpServerX.glblDbMsSQL.MsSQLDouble(QnSy.SiparisGenel.Tutar);
             LogoFaturaSatir.PRCURR = "160";
             LogoFaturaSatir.PRPRICE = QnSy.SiparisGenel.BirimFiyat;
             LogoFaturaSatir.DISTDISC = QnSy.SiparisGenel.SatirIndirimTutari;

@@ -2892,7 +2892,7 @@ namespace TcpServerX
                 tutarPrev = Convert.ToDouble(QnSy.SiparisGenel.Tutar);
                 if (QnSy.SiparisGenel.ToplamIndirimTutari.Length > 0) indirimPrev = Convert.ToDouble(QnSy.SiparisGenel.SatirIndirimTutari);
                 tempCalc = tutarPrev - indirimPrev;
-                global::Logo.LogoSiparisSatir.LINENET = tempCalc.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
+                global::Logo.LogoSiparisSatir.LINENET = tempCalc.ToString("0.00");
             }
             catch (Exception exx)
             {
@@ -2911,11 +2911,11 @@ namespace TcpServerX
                     tempCalcc = tutarLast - ((tutarLast / 100) * tempIndrm);
                     tempCalc = tutarPrev - ((tutarPrev / 100) * tempIndrm);
                     indirimPrev = (tutarPrev / 100) * tempIndrm;
-                    global::Logo.LogoSiparisSatir.VATAMNT = tempCalcc.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
-                    global::Logo.LogoSiparisSatir.VATMATRAH = tempCalc.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
-                    global::Logo.LogoSiparisSatir.LINENET = tempCalc.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
-                    global::Logo.LogoSiparisSatir.DISTCOST = indirimPrev.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
-                    global::Logo.LogoSiparisSatir.DISTDISC = indirimPrev.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
+                    global::Logo.LogoSiparisSatir.VATAMNT = tempCalcc.ToString("0.00");
+                    global::Logo.LogoSiparisSatir.VATMATRAH = tempCalc.ToString("0.00");
+                    global::Logo.LogoSiparisSatir.LINENET = tempCalc.ToString("0.00");
+                    global::Logo.LogoSiparisSatir.DISTCOST = indirimPrev.ToString("0.00");
+                    global::Logo.LogoSiparisSatir.DISTDISC = indirimPrev.ToString("0.00");
                 }
             }
             catch (Exception exx)

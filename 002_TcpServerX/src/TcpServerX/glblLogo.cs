@@ -1,5 +1,6 @@
 using System;
 using System.Data.SqlClient;
+using System.Text.RegularExpressions;
 using QnSy;
 
 namespace TcpServerX
@@ -79,7 +80,8 @@ namespace TcpServerX
 
         /// <summary>
         /// Runs one statement on the Logo database with its values as parameters (paramNames[i] gets
-        /// values[i], null as NULL). "OK" and the number of rows it changed, or the error message.
+        /// values[i], null as NULL; a number as tr-TR writes it, "12,5", as the database takes it,
+        /// "12.5"). "OK" and the number of rows it changed, or the error message.
         /// </summary>
         public static string ExecuteSql(string sql, string[] paramNames, string[] values, out int rows)
         {
@@ -88,7 +90,8 @@ namespace TcpServerX
             {
                 SqlCommand cmd = new SqlCommand(sql, glblDbMsSQL.conDbFirm);
                 for (int i = 0; i < paramNames.Length; i++)
-                    cmd.Parameters.AddWithValue(paramNames[i], (object)values[i] ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue(paramNames[i], values[i] == null ? (object)DBNull.Value
+                        : Regex.IsMatch(values[i], @"^\d+,\d+$") ? glblDbMsSQL.MsSQLDouble(values[i]) : values[i]);
                 rows = cmd.ExecuteNonQuery();
             }
             catch (Exception ex)

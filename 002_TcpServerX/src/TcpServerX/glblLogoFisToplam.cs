@@ -5,7 +5,8 @@ namespace TcpServerX
     /// <summary>
     /// Writes the slip (STFICHE) of a sales invoice from the hand-held's first record
     /// (QnSy.SiparisGenel): its number is the next one of the dispatch-note series, and the number of
-    /// the invoice it belongs to (INVNO) the next one of the invoice series.
+    /// the invoice it belongs to (INVNO) the next one of the invoice series. Its net total is held as the
+    /// database takes it ("12.5"): glblLogoClfLine and glblLogoPayTrans write it into their SQL.
     /// </summary>
     internal class glblLogoFisToplam
     {
@@ -62,9 +63,9 @@ namespace TcpServerX
             LogoFisToplam.TOTALDISCOUNTED = QnSy.SiparisGenel.TotStok;
             LogoFisToplam.TOTALVAT = QnSy.SiparisGenel.TotKdv;
             LogoFisToplam.GROSSTOTAL = QnSy.SiparisGenel.TotStok;
-            LogoFisToplam.NETTOTAL = QnSy.SiparisGenel.TotNet;
-            LogoFisToplam.TRNET = QnSy.SiparisGenel.TotNet;
-            LogoFisToplam.REPORTNET = QnSy.SiparisGenel.TotNet;
+            LogoFisToplam.NETTOTAL = glblDbMsSQL.MsSQLDouble(QnSy.SiparisGenel.TotNet);
+            LogoFisToplam.TRNET = glblDbMsSQL.MsSQLDouble(QnSy.SiparisGenel.TotNet);
+            LogoFisToplam.REPORTNET = glblDbMsSQL.MsSQLDouble(QnSy.SiparisGenel.TotNet);
 
             LogoFisToplam.FICHENO = global::Logo.glblLogoHelpTable2.GetNextFisNo("GenelFis", LogoFisToplam.DATE_);
             LogoFisToplam.INVNO = global::Logo.glblLogoHelpTable2.GetNextFisNo("SatisFaturasi", LogoFisToplam.DATE_);
