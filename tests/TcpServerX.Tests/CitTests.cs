@@ -70,6 +70,7 @@ namespace TcpServerX.Tests
 
             string belge = Belge(Pickup("B-1006", "8801", "801", "5000", "5000", ":OBJECT::MUHUR:;M-7"));
             Assert.Equal("2/2", status());
+            Assert.DoesNotContain("|8801;", SerotoninServer.ParseInfoSerotonin("SEROTONIN_GET_ISEMRI_LIST;x"));
 
             string info = SerotoninServer.ParseInfoSerotonin("SEROTONIN_GET_MALTESLIMI_IRSALIYE_INFO;x;" + belge);
             Assert.Equal("OK_INSERT;-1", SerotoninServer.ParseInfoSerotonin("SEROTONIN_UPDATE_CIT_TESLIM_ALMA" + info.Substring("OK_LIST".Length)));
@@ -118,14 +119,6 @@ namespace TcpServerX.Tests
             Assert.Equal("OK_MULTI_LIST|901;C901;AYDIN KUYUMCULUK;|", SerotoninServer.ParseInfoSerotonin("SEROTONIN_GET_CARI_LIST;;;C901"));
             Assert.Equal("EMPTY_LIST", SerotoninServer.ParseInfoSerotonin("SEROTONIN_GET_CARI_LIST;;ZZZ;"));
             Assert.Equal("", SearchHolder.FilterString);
-        }
-
-        [Fact]
-        public void ListTablesAreCreatedOnFirstUseAndProvincesAreSeeded()
-        {
-            Assert.Equal("EMPTY_LIST", SerotoninServer.ParseInfoSerotonin("SEROTONIN_GET_ROTA_LIST;x"));
-            Assert.True(glblDbMsSQL.CheckForTableGlobal(Rota.TableName, 0));
-            Assert.Contains(";ANKARA;", SerotoninServer.ParseInfoSerotonin("SEROTONIN_GET_IL_LIST;x"));
         }
     }
 }

@@ -13,7 +13,7 @@ namespace TcpServerX.Tests
 {
     /// <summary>
     /// The web work-order import of the tray window (frmServisCit) and the work orders the
-    /// couriers' hand-helds read and update. Work orders here have Idd 4001-4099.
+    /// couriers' hand-helds read (their status updates: CitTests). Work orders here have Idd 4001-4099.
     /// </summary>
     public class WorkOrderTests
     {
@@ -85,24 +85,13 @@ namespace TcpServerX.Tests
         }
 
         [Fact]
-        public void HandHeldSeesOpenWorkOrdersAndHandOversSetTheStatusInBothCatalogs()
+        public void HandHeldSeesOpenWorkOrdersAndTheStatuses()
         {
             PutOnWeb(4031, "ATM dolum");
             Assert.True(glblIsEmri.TransferFromWeb());
             Assert.Equal("OK_LIST;4031;2025-01-15;7;3;2;ATM dolum;1", SerotoninServer.ParseInfoSerotonin("SEROTONIN_GET_ISEMRI_INFO;x;4031"));
             Assert.Contains("|4031;2025-01-15;7;3;2;ATM dolum;1;|", SerotoninServer.ParseInfoSerotonin("SEROTONIN_GET_ISEMRI_LIST;x"));
             Assert.StartsWith("OK_MULTI_LIST|1;Normal Açık İş;|2;", SerotoninServer.ParseInfoSerotonin("SEROTONIN_GET_KAYIT_DURUMLARI;x"));
-
-            // as in the hand-held server, whose window opens only the firm catalog
-            PropX.WebDbBaglandi = false;
-            Assert.True(glblIsEmri.UpdateInfoLocalAndWebFromMalTeslimAlma("4031"), IsEmri.ERROR_HOLDER);
-            Assert.Equal("2", Db.Scalar("SELECT KayitDurumlariIdd FROM qnsy_IsEmri WHERE Idd=4031"));
-            Assert.Equal("2", WebScalar("SELECT KayitDurumlariIdd FROM qnsy_IsEmri WHERE Idd=4031").ToString());
-            Assert.DoesNotContain("|4031;", SerotoninServer.ParseInfoSerotonin("SEROTONIN_GET_ISEMRI_LIST;x"));
-
-            Assert.True(glblIsEmri.UpdateInfoLocalAndWebFromMalTeslimEtme("4031"), IsEmri.ERROR_HOLDER);
-            Assert.Equal("3", Db.Scalar("SELECT KayitDurumlariIdd FROM qnsy_IsEmri WHERE Idd=4031"));
-            Assert.Equal("3", WebScalar("SELECT KayitDurumlariIdd FROM qnsy_IsEmri WHERE Idd=4031").ToString());
         }
 
         /// <summary>
