@@ -23,7 +23,7 @@ namespace TcpServerX.Tests
             Db.Execute("INSERT INTO L_CAPIWHOUSE (LOGICALREF, FIRMNR, NR, NAME) VALUES (704, 1, 4, 'ŞUBE DEPO')");
             Db.Execute("INSERT INTO LG_001_CLCARD (LOGICALREF, CARDTYPE, CODE, DEFINITION_, CITY, DISCRATE, PAYMENTREF) VALUES (7101, 3, 'C7101', 'ÖZGÜR TİCARET', 'İZMİR', 0, 0)");
             Db.Execute("INSERT INTO LG_001_UNITSETL (LOGICALREF, CODE, NAME, UNITSETREF, LINENR) VALUES (723, 'ADET', 'Adet', 75, 1)");
-            for (int i = 1; i <= 3; i++)
+            for (int i = 1; i <= 4; i++)
             {
                 string item = "720" + i;
                 Db.Execute("INSERT INTO LG_001_ITEMS (LOGICALREF, CODE, NAME, VAT, UNITSETREF) VALUES (" + item + ", 'M" + item + "', 'ÇAY " + i + " KG', 18, 75)");
@@ -218,6 +218,47 @@ namespace TcpServerX.Tests
                 Assert.Equal("150,00", Control("txtTotTutar", form).Text);
                 Assert.Equal("27,00", Control("txtTotKdv", form).Text);
                 Assert.Equal("3,00", Control("txtTotAdet", form).Text);
+            }
+        }
+
+        [Fact]
+        public void InvoiceFormSavesAnInvoiceAndFindsItAgain()
+        {
+            using (global::Logo.frmLogoSatisFaturasi frm = new global::Logo.frmLogoSatisFaturasi())
+            {
+                frm.Show();
+                string faturaNo;
+                using (Ui ui = new Ui(f => Ui.Pick(f, 2, "C7101")))    // "?": the customer picker
+                {
+                    Ui.Get<TextBox>(frm, "txtCariKodu").Text = "C71";
+                    Ui.Call(frm, "btnGetCari_Click");
+                    Ui.Get<TextBox>(frm, "txtBarkod").Text = "8690000007204";
+                    Ui.Call(frm, "txtBarkod_KeyDown", new KeyEventArgs(Keys.Enter));
+                    DataGridViewRow row = Ui.Get<DataGridView>(frm, "grdSatir").Rows[0];
+                    row.Cells["Miktar"].Value = "1,5";
+                    row.Cells["BirimFiyat"].Value = "12,5";
+                    Ui.Call(frm, "grdSatir_CellEndEdit", new DataGridViewCellEventArgs(row.Cells["BirimFiyat"].ColumnIndex, 0));
+                    Ui.Call(frm, "btnSave_Click");
+                    Assert.Empty(ui.Messages);
+                    faturaNo = Ui.Get<TextBox>(frm, "txtFaturaNo").Text;
+                }
+                Assert.Equal(LastAssigned(2), faturaNo);
+                Assert.Equal("7101|22,13", Rows("SELECT CLIENTREF, NETTOTAL FROM LG_001_01_INVOICE WHERE FICHENO = '" + faturaNo + "'"));
+
+                using (Ui ui = new Ui(f =>                              // Ara: the invoice search
+                {
+                    Ui.Get<TextBox>(f, "txtBelgeNo").Text = faturaNo;
+                    Ui.Call(f, "btnSearch_Click");
+                    Ui.Pick(f, 2, faturaNo);
+                }))
+                {
+                    Ui.Call(frm, "btnNew_Click");
+                    Ui.Call(frm, "btnSearch_Click");
+                }
+                Assert.Equal(faturaNo, Ui.Get<TextBox>(frm, "txtFaturaNo").Text);
+                Assert.Equal("C7101", Ui.Get<TextBox>(frm, "txtCariKodu").Text);
+                Assert.Equal("1,5", Ui.Get<DataGridView>(frm, "grdSatir").Rows[0].Cells["Miktar"].Value);
+                Assert.Equal("22,13", Ui.Get<TextBox>(frm, "txtTotNet").Text);
             }
         }
 
