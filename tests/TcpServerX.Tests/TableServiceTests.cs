@@ -1,4 +1,5 @@
 using System;
+using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -118,6 +119,52 @@ namespace TcpServerX.Tests
 
             Assert.Equal("49,5", glblOperatios.GetBakiyeForPlace("T5 Masa 4", ""));
             Assert.Equal("0", glblOperatios.GetBakiyeForPlace("T5 Boş Masa", ""));
+        }
+
+        [Fact]
+        public void ProductsPlacesAndLabelsAreListedFromTheirTables()
+        {
+            Db.Execute("INSERT INTO yerkisi (Idd,Adi,Etiket) VALUES (506,'T5 Bahçe 6','')");
+            Assert.Equal("OK_UPDATE", ServerFunc.ParseInfo_ALL("SERATONIN_ETIKET_DEGISTIR;T5 Bahçe 6;Demir ailesi"));
+
+            string[] urun = ServerFunc.ParseInfo_ALL("GET_URUN").Split('|');
+            int i = Array.IndexOf(urun[0].Split(';'), "Çay");
+            Assert.Equal("7,5 C Bar 502", urun[1].Split(';')[i] + " " + urun[2].Split(';')[i] + " " + urun[3].Split(';')[i] + " " + urun[4].Split(';')[i]);
+            string[] yer = ServerFunc.ParseInfo_ALL("GET_YER").Split('|');
+            Assert.Equal("Demir ailesi", yer[1].Split(';')[Array.IndexOf(yer[0].Split(';'), "T5 Bahçe 6")]);
+            Assert.Contains("Demir ailesi;", ServerFunc.ParseInfo_ALL("GET_ALTERNATIF"));
+        }
+
+        [Fact]
+        public void GuestCountClosingAndDeletingActOnThePlacesOpenBill()
+        {
+            ServerFunc.ParseInfo_ALL(Order("T5 Masa 7", "Çay", "502", "1"));
+            string sesId = Db.Scalar("SELECT SesId FROM operations WHERE YerKisiAdi = 'T5 Masa 7'");
+            Assert.Equal("OK_UPDATE", ServerFunc.ParseInfo_ALL("UPDATE_KISI;" + sesId + ";1;4"));
+            Assert.EndsWith(";" + sesId + ";4|", ServerFunc.ParseInfo_ALL("LIST;x;x;x;T5 Masa 7"));
+            Assert.Equal("OK_CLOSE", ServerFunc.ParseInfo_ALL("CLOSE_PLACE;T5 Masa 7;Ali Yılmaz"));
+
+            ServerFunc.ParseInfo_ALL(Order("T5 Masa 7", "Çay", "502", "1"));
+            Assert.Equal("OK_DELETE", ServerFunc.ParseInfo_ALL("DELETE_BY_PLACE;x;x;x;T5 Masa 7"));
+            Assert.Equal("EMPTY_LIST", ServerFunc.ParseInfo_ALL("LIST;x;x;x;T5 Masa 7"));
+            // the closed bill stays
+            Assert.Equal("0", Db.Scalar("SELECT Durum FROM operations WHERE YerKisiAdi = 'T5 Masa 7'"));
+        }
+
+        [Fact]
+        public void PaymentIsTakenOnAFirmCatalogWithoutTheTablesYet()
+        {
+            SqlConnection firm = glblDbMsSQL.conDbFirm;
+            try
+            {
+                Assert.Equal("OK", glblDbMsSQL.ConnectToTheFirmDatabase(QnSy.PropX.FirmName + "_T5YENI"));
+                Assert.StartsWith("OK_INSERT;", ServerFunc.ParseInfo_ALL("INSERT_ODEME;x;501;Ali Yılmaz;T5 Masa 8;Nakit;20;Nakit"));
+            }
+            finally
+            {
+                glblDbMsSQL.conDbFirm.Close();
+                glblDbMsSQL.conDbFirm = firm;
+            }
         }
 
         [Fact]

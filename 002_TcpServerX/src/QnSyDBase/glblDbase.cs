@@ -57,10 +57,12 @@ namespace QnSyDBase
 		}
 
 		/// <summary>
-		/// The next Idd of the table (its largest Idd plus one, "1" when empty).
+		/// The next Idd of the table (its largest Idd plus one, "1" when empty). The table service
+		/// asks it for the operations table first thing, so its tables are made here when missing.
 		/// </summary>
 		public static string GetMaxId(string tableName)
 		{
+			glblOperatios.CheckTables();
 			return glblDbMsSQL.GetMaxRecordNo("Idd", tableName, 0);
 		}
 
