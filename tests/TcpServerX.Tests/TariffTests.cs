@@ -42,7 +42,7 @@ namespace TcpServerX.Tests
                 Assert.Equal("Kilogram", Ui.Get<TextBox>(frm, "txtBirimIdAdi").Text);
                 Ui.Get<TextBox>(frm, "txtMiktarBaslangic").Text = "0";
                 Ui.Get<TextBox>(frm, "txtMiktarBitis").Text = "5";
-                Ui.Get<TextBox>(frm, "txtFiyat").Text = "7";
+                Ui.Get<TextBox>(frm, "txtFiyat").Text = "12,50";            // as a Turkish user types it
                 Ui.Call(frm, "btnSave_Click");
                 string idd = Ui.Get<TextBox>(frm, "txtIdd").Text;
                 Assert.NotEqual("", idd);
@@ -52,14 +52,14 @@ namespace TcpServerX.Tests
                 Assert.Equal(idd, Ui.Get<TextBox>(frm, "txtIdd").Text);
                 Assert.Equal("Kilogram", Ui.Get<TextBox>(frm, "txtBirimIdAdi").Text);
                 Assert.Equal("5", Ui.Get<TextBox>(frm, "txtMiktarBitis").Text);
-                Assert.Equal("7", Ui.Get<TextBox>(frm, "txtFiyat").Text);
+                Assert.Equal("12,5", Ui.Get<TextBox>(frm, "txtFiyat").Text);
 
                 Ui.Call(frm, "btnCopy_Click");
                 Ui.Call(frm, "btnSave_Click");
                 Assert.Equal(new[] { "KAYIT YAPILDI", "KAYIT YAPILDI" }, ui.Messages.ToArray());
                 string copy = Ui.Get<TextBox>(frm, "txtIdd").Text;
                 Assert.NotEqual(idd, copy);
-                Assert.Equal("7", Db.Scalar("SELECT Fiyat FROM qnsy_UcretTarifesi WHERE Idd = " + copy));
+                Assert.Equal("12,5", Db.Scalar("SELECT Fiyat FROM qnsy_UcretTarifesi WHERE Idd = " + copy));
             }
         }
 
@@ -76,6 +76,34 @@ namespace TcpServerX.Tests
                 string idd = Ui.Get<TextBox>(frm, "txtIdd").Text;
                 Assert.Equal("1", Db.Scalar("SELECT COUNT(*) FROM qnsy_UcretTarifesi WHERE Idd = " + idd +
                     " AND MiktarBaslangic IS NULL AND MiktarBitis IS NULL"));
+            }
+        }
+
+        /// <summary>
+        /// The tariff list's F2 opens the plain editor frmUcretTarifesi; the row it saves is in the
+        /// list when the editor closes.
+        /// </summary>
+        [Fact]
+        public void RowSavedInThePlainEditorShowsInTheTariffList()
+        {
+            using (frmUcretTarifesiS frm = new frmUcretTarifesiS())
+            using (Ui ui = new Ui(
+                f =>
+                {                                          // frmUcretTarifesi
+                    Ui.Get<TextBox>(f, "txtBirimId").Text = "10";
+                    Ui.Get<TextBox>(f, "txtMiktarBaslangic").Text = "10";
+                    Ui.Get<TextBox>(f, "txtMiktarBitis").Text = "50";
+                    Ui.Get<TextBox>(f, "txtKosul1").Text = "1";
+                    Ui.Get<TextBox>(f, "txtFiyat").Text = "30";
+                    Ui.Call(f, "btnSave_Click");
+                    f.Close();
+                },
+                Ui.Ok))                                    // KAYIT YAPILDI
+            {
+                frm.Show();
+                Ui.Key(frm, Keys.F2);
+                Assert.Equal(new[] { "KAYIT YAPILDI" }, ui.Messages.ToArray());
+                Assert.True(Ui.Lists(frm, 0, UcretTarifesi.Idd));
             }
         }
 

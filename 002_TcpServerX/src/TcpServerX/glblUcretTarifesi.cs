@@ -2,6 +2,7 @@ namespace TcpServerX
 {
 	using System;
 	using System.Data.SqlClient;
+	using System.Globalization;
 	using System.Data.SqlTypes;
 	using System.Windows.Forms;
 
@@ -92,8 +93,8 @@ namespace TcpServerX
 			
 			SqlCommand sqlcmd = new SqlCommand(strSql,glblDbMsSQL.conDbFirm);
 			AddParam(sqlcmd, "@Idd", UcretTarifesi.Idd);
-			// Every value is sent as a string. The server converts it to the INT or FLOAT column
-			// type, and text that does not convert fails through RunCommand.
+			// Every value but the amounts and prices is sent as a string. The server converts it to
+			// the INT column type, and text that does not convert fails through RunCommand.
 			AddFieldParams(sqlcmd);
 			
 			string strErrorText = RunCommand(sqlcmd);
@@ -186,19 +187,32 @@ namespace TcpServerX
 			sqlcmd.Parameters.AddWithValue(name, value == "NULL" ? (object)DBNull.Value : value ?? "");
 		}
 
+		/// <summary>
+		/// The FLOAT columns: text written in the user's culture ("12,50") goes as a number; any
+		/// other text goes as it is, for the server to convert ("12.5") or refuse.
+		/// </summary>
+		private static void AddNumberParam(SqlCommand sqlcmd, string name, string value)
+		{
+			double number;
+			if (double.TryParse(value, NumberStyles.Float, CultureInfo.CurrentCulture, out number))
+				sqlcmd.Parameters.AddWithValue(name, number);
+			else
+				AddParam(sqlcmd, name, value);
+		}
+
 		private static void AddFieldParams(SqlCommand sqlcmd)
 		{
 			AddParam(sqlcmd, "@BirimId", UcretTarifesi.BirimId);
-			AddParam(sqlcmd, "@MiktarBaslangic", UcretTarifesi.MiktarBaslangic);
-			AddParam(sqlcmd, "@MiktarBitis", UcretTarifesi.MiktarBitis);
+			AddNumberParam(sqlcmd, "@MiktarBaslangic", UcretTarifesi.MiktarBaslangic);
+			AddNumberParam(sqlcmd, "@MiktarBitis", UcretTarifesi.MiktarBitis);
 			AddParam(sqlcmd, "@Kosul1", UcretTarifesi.Kosul1);
 			AddParam(sqlcmd, "@Kosul2", UcretTarifesi.Kosul2);
 			AddParam(sqlcmd, "@Kosul3", UcretTarifesi.Kosul3);
 			AddParam(sqlcmd, "@Kosul4", UcretTarifesi.Kosul4);
 			AddParam(sqlcmd, "@Kosul5", UcretTarifesi.Kosul5);
 			AddParam(sqlcmd, "@Kosul6", UcretTarifesi.Kosul6);
-			AddParam(sqlcmd, "@Fiyat", UcretTarifesi.Fiyat);
-			AddParam(sqlcmd, "@BirimBasiEklenecekFiyat", UcretTarifesi.BirimBasiEklenecekFiyat);
+			AddNumberParam(sqlcmd, "@Fiyat", UcretTarifesi.Fiyat);
+			AddNumberParam(sqlcmd, "@BirimBasiEklenecekFiyat", UcretTarifesi.BirimBasiEklenecekFiyat);
 			AddParam(sqlcmd, "@BaslangicTarihi", UcretTarifesi.BaslangicTarihi);
 			AddParam(sqlcmd, "@BitisTarihi", UcretTarifesi.BitisTarihi);
 			AddParam(sqlcmd, "@Ek1", UcretTarifesi.Ek1);
