@@ -164,15 +164,29 @@ namespace TcpServerX.Tests
             }
         }
 
+        /// <summary>
+        /// The program stays a demo: "Demoyu Aktifle" refuses the key typed, and past the demo's
+        /// record cap a save is refused.
+        /// </summary>
         [Fact]
-        public void DemoCapRefusesTheSave()
+        public void LicenceKeyIsRefusedAndTheDemoCapRefusesTheSave()
         {
             string alici = Unique("DEMO ");
             int cap = Agency.DemoX.MaxOperationsCnt;
             using (frmKargoGonderisi frm = new frmKargoGonderisi())
-            using (Ui ui = new Ui(Ui.Ok))
+            using (Ui ui = new Ui(
+                f =>
+                {                                                 // the register dialog
+                    f.Controls.OfType<TextBox>().Single().Text = "ABCD-1234-EFGH-5678";
+                    f.DialogResult = DialogResult.OK;
+                },
+                Ui.Ok,                                            // the key is not valid
+                Ui.Ok))                                           // Bu program demodur
             {
                 frm.Show();
+                Ui.Call(frm, "btnRegister_Click");
+                Assert.Contains("geçerli değil", ui.Messages.Last());
+                Assert.True(Agency.GlblFuncs.CheckIsDemoProgram());
                 Agency.DemoX.MaxOperationsCnt = Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM qnsy_KargoGonderisi"));
                 try
                 {
@@ -185,6 +199,74 @@ namespace TcpServerX.Tests
                 }
                 Assert.StartsWith("Bu program demodur", ui.Messages.Last());
                 Assert.Equal("0", Db.Scalar("SELECT COUNT(*) FROM qnsy_KargoGonderisi WHERE AliciAdSoyadUnvan = '" + alici + "'"));
+            }
+        }
+
+        /// <summary>
+        /// "Ayarlar" opens the settings row; the sender saved there is the one the next shipment
+        /// form shows.
+        /// </summary>
+        [Fact]
+        public void SenderSavedInTheSettingsShowsOnTheNextShipmentForm()
+        {
+            using (frmKargoAyar frm = new frmKargoAyar())
+            using (Ui ui = new Ui(Ui.Ok, Ui.Ok))
+            {
+                frm.Show();
+                TextBox adUnvan = C<TextBox>(frm, "txtAdUnvan");
+                string eski = adUnvan.Text;
+                Assert.NotEqual("", eski);
+                adUnvan.Text = "Çiçek Ticaret Ltd. Şti.";
+                Ui.Call(frm, "btnSave_Click");
+                try
+                {
+                    using (frmKargoGonderisi next = new frmKargoGonderisi())
+                    {
+                        next.Show();
+                        Assert.Equal("Çiçek Ticaret Ltd. Şti.", C<TextBox>(next, "txtGonAdSoyadUnvan").Text);
+                    }
+                }
+                finally
+                {
+                    adUnvan.Text = eski;
+                    Ui.Call(frm, "btnSave_Click");
+                }
+                Assert.Equal(new[] { "KAYIT YAPILDI", "KAYIT YAPILDI" }, ui.Messages.Where(m => !m.Contains("Tablo")).ToArray());
+            }
+        }
+
+        /// <summary>
+        /// A second settings row gets its key (an IDENTITY column), is found through the picker
+        /// frmKargoAyarS and deleted.
+        /// </summary>
+        [Fact]
+        public void NewSettingsRowIsSavedPickedAndDeleted()
+        {
+            string musteriNo = Unique("M");
+            using (frmKargoAyar frm = new frmKargoAyar())
+            using (Ui ui = new Ui(
+                Ui.Ok,                                            // KAYIT YAPILDI
+                f => Ui.Pick(f, 0, KargoAyar.Idd),                // Ara: frmKargoAyarS
+                Ui.Yes,                                           // Silmek istediğinizden emin misiniz?
+                Ui.Ok))                                           // Kayıt Silindi
+            {
+                frm.Show();
+                Ui.Call(frm, "btnNew_Click");
+                C<TextBox>(frm, "txtBarkodBaslangic").Text = "5000000";
+                C<TextBox>(frm, "txtBarkodBitis").Text = "5999999";
+                C<TextBox>(frm, "txtMusteriNo").Text = musteriNo;
+                Ui.Call(frm, "btnSave_Click");
+                Assert.Equal("KAYIT YAPILDI", ui.Messages[0]);
+                string idd = C<TextBox>(frm, "txtIdd").Text;
+                Assert.Equal(musteriNo, Db.Scalar("SELECT MusteriNo FROM qnsy_KargoAyar WHERE Idd = " + idd));
+
+                Ui.Call(frm, "btnNew_Click");
+                Ui.Call(frm, "btnSearch_Click");
+                Assert.Equal(idd, C<TextBox>(frm, "txtIdd").Text);
+                Assert.Equal(musteriNo, C<TextBox>(frm, "txtMusteriNo").Text);
+
+                Ui.Call(frm, "btnDelete_Click");
+                Assert.Equal("0", Db.Scalar("SELECT COUNT(*) FROM qnsy_KargoAyar WHERE Idd = " + idd));
             }
         }
 
