@@ -25,4 +25,5 @@ start_webshop .data/test/webshop.log
 export LANG=tr_TR.UTF-8
 export MONO_IOMAP=all
 dotnet test tests/QualaTro.Tests --no-build -nologo
-xvfb-run -a dotnet test tests/TcpServerX.Tests --no-build -nologo
+# A test stuck on a dialog fails the run instead of holding it.
+timeout 30m xvfb-run -a dotnet test tests/TcpServerX.Tests --no-build -nologo

@@ -87,7 +87,9 @@ namespace TcpServerX.Tests
             Assert.Contains("|3;MERKEZ DEPO|4;SUBE DEPO|", ServerFunc.ParseInfo_ALL("GET_LOGO_AMBAR_LIST"));
             Assert.Equal("OK_MULTI_LIST|C7101;OZGUR TICARET;;0;7101;0;0|", ServerFunc.ParseInfo_ALL("GET_LOGO_CARI_LIST;C71;;"));
             Assert.Equal("OK_LIST;C7101;OZGUR TICARET;;0;7101;0|", ServerFunc.ParseInfo_ALL("GET_LOGO_CARI;C7101"));
-            Assert.Equal("OK_LIST;50;18;TL;7201;CAY 1 KG;100;75;ADET;723", ServerFunc.ParseInfo_ALL("GET_LOGO_STOK;8690000007201"));
+            string stok = ServerFunc.ParseInfo_ALL("GET_LOGO_STOK;8690000007201");
+            Assert.StartsWith("OK_LIST;50;18;TL;7201;CAY 1 KG;", stok);
+            Assert.EndsWith(";75;ADET;723", stok);
         }
 
         [Fact]

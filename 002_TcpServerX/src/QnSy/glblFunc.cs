@@ -97,15 +97,16 @@ namespace QnSy
 		}
 
 		/// <summary>
-		/// Toolbar state of an entry form. 5: a new, empty record (nothing to delete yet);
-		/// 2: a saved record (every button usable).
+		/// Toolbar state of an entry form, set after Yeni (5) and after Kaydet (2). Both leave every
+		/// button usable: the forms don't set it again when Ara loads a record, which Sil must then
+		/// be able to delete.
 		/// </summary>
 		public static void SetButtonStatus(int mode, ToolStripButton btnNew, ToolStripButton btnSave, ToolStripButton btnDelete, ToolStripButton btnSearch)
 		{
 			btnNew.Enabled = true;
 			btnSave.Enabled = true;
+			btnDelete.Enabled = true;
 			btnSearch.Enabled = true;
-			btnDelete.Enabled = mode != 5;
 		}
 
 		/// <summary>
