@@ -4,6 +4,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using QnSy;
 using TcpServerX;
@@ -87,6 +88,20 @@ namespace TcpServerX.Tests
             Assert.Equal("OK_SHAKE\n", Exchange("HAND_SHAKE\r\n", false));
             Assert.Equal("OK_SHAKE\n", Exchange("HAND_SHAKE", true));
             Assert.Equal("FAIL\n", Exchange("\n", false));
+        }
+
+        [Fact]
+        public void ASilentClientIsClosedAndKeepsNoOtherWaiting()
+        {
+            using (TcpClient silent = new TcpClient())
+            {
+                silent.Connect(IPAddress.Loopback, PropX.ServerPort);
+                Thread.Sleep(500);
+                Task<string> answer = Task.Run(() => Exchange("HAND_SHAKE\n", false));
+                Assert.True(answer.Wait(30000));
+                Assert.Equal("OK_SHAKE\n", answer.Result);
+                Assert.Equal(0, silent.GetStream().Read(new byte[1], 0, 1));
+            }
         }
     }
 }

@@ -13,7 +13,8 @@ using QnSyDBase;
 namespace TcpServerX
 {
 	/// <summary>
-	/// The hand-held terminals' server window. On load it listens on 127.0.0.1 at PropX.ServerPort.
+	/// The hand-held terminals' server window. On load it listens on every address of the machine at
+	/// PropX.ServerPort; a client that sends nothing for ten seconds is logged and closed.
 	/// Each connection carries one request line (UTF-8, ended by a newline or by the client closing
 	/// its side); the line goes to ParseInfoSerotonin when it starts with SEROTONIN_, else to
 	/// ParseInfo_ALL, and the reply goes back with a newline before the connection is closed.
@@ -118,7 +119,7 @@ namespace TcpServerX
 			this.Text = "TcpServerX : [" + Application.ProductVersion + "]";
 			try
 			{
-				listener = new TcpListener(IPAddress.Loopback, PropX.ServerPort);
+				listener = new TcpListener(IPAddress.Any, PropX.ServerPort);
 				listener.Start();
 			}
 			catch (Exception exception)
@@ -127,7 +128,7 @@ namespace TcpServerX
 				GlblFuncs.SaveToErrorLog(lblSts.Text);
 				return;
 			}
-			lblSts.Text = "Dinleniyor : 127.0.0.1:" + PropX.ServerPort;
+			lblSts.Text = "Dinleniyor : port " + PropX.ServerPort;
 
 			Thread thread = new Thread(Listen);
 			thread.IsBackground = true;
@@ -159,6 +160,7 @@ namespace TcpServerX
 				}
 				try
 				{
+					client.ReceiveTimeout = 10000;
 					NetworkStream stream = client.GetStream();
 					string request = ReadLine(stream);
 					string reply = (string)this.Invoke(new Func<string, string>(Answer), request);

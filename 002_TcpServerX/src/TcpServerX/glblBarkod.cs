@@ -137,8 +137,10 @@ namespace TcpServerX
 			{
 				//Fonts
 				// libgdiplus (with Pango) draws no glyphs from a private collection, so the family is
-				// taken from the installed fonts, where run.sh and test.sh install this same file.
-				ff = new FontFamily("Code39AzaleaRegular2");
+				// taken from the installed fonts, where run.sh and test.sh install this same file; where
+				// it is not installed (Windows: the file lies beside the program), the private one.
+				try { ff = new FontFamily("Code39AzaleaRegular2"); }
+				catch (ArgumentException) { ff = new FontFamily("Code39AzaleaRegular2", privateFontsCollection); }
 				barcodeFont = new Font(ff, 30);
 				digitsFont = new Font("Arial", 10);
 				
