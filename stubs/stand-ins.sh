@@ -3,7 +3,7 @@
 # one in 002_TcpServerX/App.config, SOAP_PORT the web shop's (the built config files are pointed at
 # them).
 
-PACKAGES="mono-devel xvfb xauth socat gss-ntlmssp cups cups-client printer-driver-cups-pdf poppler-utils fontforge-nox zbar-tools"
+PACKAGES="mono-devel xvfb xauth socat gss-ntlmssp cups cups-client printer-driver-cups-pdf poppler-utils fontforge-nox zbar-tools netcat-openbsd"
 
 install_packages() {
     local missing="" p
