@@ -19,6 +19,7 @@ namespace TcpServerX
 
         bool FlgChangeDesi = true;
         bool FlgChangeEnBoyYukseklik = true;
+        bool FlgLoadInfoOk = true;
 
            
         private TextBox txtIslemTarihi;
@@ -258,7 +259,9 @@ namespace TcpServerX
             // before LoadInfo fills it from the form.
             glblKargoGonderisi.ClearInfo();
 
+            FlgLoadInfoOk = true;
             LoadInfo();
+            if (!FlgLoadInfoOk) return;
 
             // A non-empty Idd means the form holds a stored record, so it is updated. An empty Idd
             // means a new insert.
@@ -590,6 +593,7 @@ namespace TcpServerX
                 if (!glblKargoAyar.UpdateSonKullanilanBarkod(KargoGonderisi.Barkod))
                 {
                     MessageBox.Show(KargoAyar.ERROR_HOLDER,"HATA",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
+                    FlgLoadInfoOk = false;
                     return;
                 }
                     
