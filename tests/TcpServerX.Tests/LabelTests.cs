@@ -152,18 +152,24 @@ namespace TcpServerX.Tests
             using (frmSoapApp form = new frmSoapApp())
             {
                 form.Show();
+                form.Controls["txtSoapUrl"].Text = "http://127.0.0.1:1/";     // the shop is down
+                ((Button)form.Controls["btnGetInfo"]).PerformClick();
+                Assert.Contains(messages, m => m.StartsWith("HATA [H-01-02]"));
+                Assert.Equal(Cursors.Default, form.Cursor);
+
+                form.Controls["txtSoapUrl"].Text = PropX.SoapUrl;
                 ((Button)form.Controls["btnGetInfo"]).PerformClick();
                 Assert.Contains("İşlem Tamamlandı", messages);
                 Assert.Contains("<Code>t7002</Code>", form.Controls["txtInfoReceive"].Text);
 
                 ((Button)form.Controls["btnParse"]).PerformClick();
                 ListView list = (ListView)form.Controls["lstSearch"];
-                // t7001 is older than the asked date, t7003 is paid by Havale.
+                // t7001 is older than today, the asked date; t7003 is paid by Havale.
                 Assert.Equal(2, list.Items.Count);
                 Assert.Equal("7002", list.Items[0].SubItems[47].Text);
                 Assert.Equal("Ayşe Kaya", list.Items[0].SubItems[1].Text);
                 Assert.Equal("Pamuklu Tişört [Mavi]", list.Items[0].SubItems[42].Text);
-                Assert.Equal("11.02.2013", list.Items[0].SubItems[52].Text);
+                Assert.Equal("11.02.2099", list.Items[0].SubItems[52].Text);
                 Assert.Equal("7004", list.Items[1].SubItems[47].Text);
                 Assert.Equal("Seramik Vazo - Masa Örtüsü [Beyaz]", list.Items[1].SubItems[42].Text);
 

@@ -119,7 +119,7 @@ namespace TcpServerX
 			txtInfoSend.Text += "<soapenv:Header/>";
 			txtInfoSend.Text += "<soapenv:Body>";
 			txtInfoSend.Text += "<tem:authkey>201112081400</tem:authkey>";
-			txtInfoSend.Text += "<tem:datetime>2012-" + DateTime.Now.Month + "-" + DateTime.Now.Day + "</tem:datetime>";
+			txtInfoSend.Text += "<tem:datetime>" + DateTime.Now.Year + "-" + DateTime.Now.Month + "-" + DateTime.Now.Day + "</tem:datetime>";
 			txtInfoSend.Text += "</soapenv:Body>";
 			txtInfoSend.Text += "</soapenv:Envelope>";
 		}
@@ -649,14 +649,21 @@ namespace TcpServerX
 		private void btnGetInfo_Click(object sender, System.EventArgs e)
 		{
 			
-			// The wait cursor is restored only if the request returns normally.
+			// The wait cursor is restored whether or not the request returns normally.
 			this.Cursor				= Cursors.WaitCursor;
 			
-			HttpSOAPRequest_Test("","");
+			try
+			{
+				HttpSOAPRequest_Test("","");
 
 
 
-			MessageBox.Show("İşlem Tamamlandı");
+				MessageBox.Show("İşlem Tamamlandı");
+			}
+			catch(Exception ex)
+			{
+				MessageBox.Show("HATA [H-01-02] : " + ex.InnerException.Message);
+			}
 			this.Cursor				= Cursors.Default;
 		}
 		/// <summary>
