@@ -108,6 +108,24 @@ namespace TcpServerX.Tests
         }
 
         [Fact]
+        public void PlainEditorsAraLoadsThePickedRow()
+        {
+            using (frmUcretTarifesi frm = new frmUcretTarifesi())
+            using (Ui ui = new Ui(Ui.Ok, f => Ui.Pick(f, 0, UcretTarifesi.Idd)))
+            {
+                frm.Show();
+                Ui.Get<TextBox>(frm, "txtFiyat").Text = "30";
+                Ui.Call(frm, "btnSave_Click");
+                string idd = Ui.Get<TextBox>(frm, "txtIdd").Text;
+
+                Ui.Call(frm, "btnNew_Click");
+                Ui.Call(frm, "btnSearch_Click");
+                Assert.Equal(idd, Ui.Get<TextBox>(frm, "txtIdd").Text);
+                Assert.Equal("30", Ui.Get<TextBox>(frm, "txtFiyat").Text);
+            }
+        }
+
+        [Fact]
         public void UnitMadeInThePickerIsPickedBackByTheTariff()
         {
             string adi = Unique("Torba");

@@ -222,6 +222,12 @@ namespace TcpServerX
 			UcretTarifesi.Flg = false;
 			frmUcretTarifesiS Fs = new frmUcretTarifesiS();
 			Fs.ShowDialog();
+			if (UcretTarifesi.Flg)
+			{
+				this.txtIdd.Text = UcretTarifesi.Idd;
+				glblUcretTarifesi.GetInfo(txtIdd.Text);
+				SetInfo();
+			}
 		}
 
 		private void ClearForm()
@@ -330,8 +336,8 @@ namespace TcpServerX
 			this.txtKosul6.Text = UcretTarifesi.Kosul6;
 			this.txtFiyat.Text = UcretTarifesi.Fiyat;
 			this.txtBirimBasiEklenecekFiyat.Text = UcretTarifesi.BirimBasiEklenecekFiyat;
-			this.dtBaslangicTarihi.Text = UcretTarifesi.BaslangicTarihi;
-			this.dtBitisTarihi.Text = UcretTarifesi.BitisTarihi;
+			this.dtBaslangicTarihi.Text = QnSy.glblFunc.CDateToStringTR(UcretTarifesi.BaslangicTarihi);
+			this.dtBitisTarihi.Text = QnSy.glblFunc.CDateToStringTR(UcretTarifesi.BitisTarihi);
 			this.txtEk1.Text = UcretTarifesi.Ek1;
 			this.txtEk2.Text = UcretTarifesi.Ek2;
 			this.txtEk3.Text = UcretTarifesi.Ek3;
