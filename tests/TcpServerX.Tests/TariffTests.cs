@@ -43,6 +43,7 @@ namespace TcpServerX.Tests
                 Ui.Get<TextBox>(frm, "txtMiktarBaslangic").Text = "0";
                 Ui.Get<TextBox>(frm, "txtMiktarBitis").Text = "5";
                 Ui.Get<TextBox>(frm, "txtFiyat").Text = "12,50";            // as a Turkish user types it
+                Ui.Get<RadioButton>(frm, "rdSecimKargo").Checked = true;
                 Ui.Call(frm, "btnSave_Click");
                 string idd = Ui.Get<TextBox>(frm, "txtIdd").Text;
                 Assert.NotEqual("", idd);
@@ -53,6 +54,7 @@ namespace TcpServerX.Tests
                 Assert.Equal("Kilogram", Ui.Get<TextBox>(frm, "txtBirimIdAdi").Text);
                 Assert.Equal("5", Ui.Get<TextBox>(frm, "txtMiktarBitis").Text);
                 Assert.Equal("12,5", Ui.Get<TextBox>(frm, "txtFiyat").Text);
+                Assert.True(Ui.Get<RadioButton>(frm, "rdSecimKargo").Checked);
 
                 Ui.Call(frm, "btnCopy_Click");
                 Ui.Call(frm, "btnSave_Click");

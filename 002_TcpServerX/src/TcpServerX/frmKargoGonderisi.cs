@@ -806,14 +806,14 @@ namespace TcpServerX
             }
 
 
-            // Kargo maps to "1". Vip and Seçim both map to "2". "0" is used only when no radio
-            // button is checked.
+            // Kargo maps to "1", Vip to "2" and Seçim to "3", as frmUcretTarifesiPtt stores them.
+            // "0" is used only when no radio button is checked.
             if (rdKargo.Checked)
                 GonKgType = "1";
             else if (rdVipKargo.Checked)
                 GonKgType = "2";
             else if (rdSecimKargo.Checked)
-                GonKgType = "2";
+                GonKgType = "3";
             else
                 GonKgType = "0";
 

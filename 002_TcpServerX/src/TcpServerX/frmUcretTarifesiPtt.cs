@@ -286,7 +286,7 @@ namespace TcpServerX
             UcretTarifesi.MiktarBitis = txtMiktarBitis.Text;
             if (this.rdKargo.Checked) UcretTarifesi.Kosul1 = "1";
             else if (this.rdVipKargo.Checked) UcretTarifesi.Kosul1 = "2";
-            else if (this.rdSecimKargo.Checked) UcretTarifesi.Kosul1 = "2";
+            else if (this.rdSecimKargo.Checked) UcretTarifesi.Kosul1 = "3";
             else UcretTarifesi.Kosul1 = "0";
 
 
@@ -352,10 +352,10 @@ namespace TcpServerX
             txtKosul1.Text = UcretTarifesi.Kosul1;
             txtKosul2.Text = UcretTarifesi.Kosul2;
             txtKosul3.Text = UcretTarifesi.Kosul3;
-            // A Kosul1 other than "1" or "2" leaves the radio selection as it was.
+            // A Kosul1 other than "1", "2" or "3" leaves the radio selection as it was.
             if (UcretTarifesi.Kosul1 == "1") this.rdKargo.Checked = true;
             else if (UcretTarifesi.Kosul1 == "2") this.rdVipKargo.Checked = true;
-            else if (UcretTarifesi.Kosul1 == "2") this.rdSecimKargo.Checked = true;
+            else if (UcretTarifesi.Kosul1 == "3") this.rdSecimKargo.Checked = true;
 
             if (UcretTarifesi.Kosul2 == "1") this.chkSehirIciTeslim.Checked = true;
             else this.chkSehirIciTeslim.Checked = false;
