@@ -210,7 +210,7 @@ namespace TcpServerX
                 string key = cmbBirim.Items[i].ToString();
                 string[] sp = key.Split(';');
 
-                if (sp[1].Equals(infoAdi))
+                if (sp[sp.Length - 1].Equals(infoAdi))
                 {
                     cmbBirim.SelectedIndex = i;
                     return;
