@@ -216,8 +216,7 @@ namespace TcpServerX
 		}
 
 		/// <summary>
-		/// Every item up to the match must contain a ';'. An item without one makes [1] throw
-		/// IndexOutOfRangeException.
+		/// Compares the part after the last ';', or the whole item when it has none.
 		/// </summary>
 		public static void SetInfoAdi(ref System.Windows.Forms.ComboBox cmbIl, String infoAdi)
 		{
@@ -225,7 +224,7 @@ namespace TcpServerX
 			{
 				String[] infoId_Adi = cmbIl.Items[i].ToString().Split(';');
 
-				if (infoId_Adi[1].Equals(infoAdi))
+				if (infoId_Adi[infoId_Adi.Length - 1].Equals(infoAdi))
 				{
 					cmbIl.SelectedIndex = i;
 					return;

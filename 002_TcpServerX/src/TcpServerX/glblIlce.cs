@@ -362,9 +362,8 @@ namespace TcpServerX
             {
                 string selectedInfo = cmbIlce.Items[i].ToString();
                 string[] strInfo = selectedInfo.Split(';');
-                // Each item checked before a match needs a ';'. Without one, strInfo[1] throws
-                // IndexOutOfRangeException.
-                if (strInfo[1].Equals(infoAdi))
+                // Compares the part after the last ';', or the whole item when it has none.
+                if (strInfo[strInfo.Length - 1].Equals(infoAdi))
                 {
                     cmbIlce.SelectedIndex = i;
                     return;
