@@ -74,17 +74,23 @@ namespace TcpServerX
             Agency.SearchHolder.Results = null;
             Agency.SearchHolder.Results = new string[200, 200];
 
-            while (reader.Read())
+            try
             {
-                for (int count = 0; count < reader.FieldCount; count++)
+                while (reader.Read())
                 {
-                    str += reader[count].ToString() + ";";
-                    Agency.SearchHolder.Results[iRow, count] = reader[count].ToString();
+                    for (int count = 0; count < reader.FieldCount; count++)
+                    {
+                        str += reader[count].ToString() + ";";
+                        Agency.SearchHolder.Results[iRow, count] = reader[count].ToString();
+                    }
+                    str += "|";
+                    iRow++;
                 }
-                str += "|";
-                iRow++;
             }
-            glblDbMsSQL.CloseReader(reader);
+            finally
+            {
+                glblDbMsSQL.CloseReader(reader);
+            }
 
             return str;
         }
