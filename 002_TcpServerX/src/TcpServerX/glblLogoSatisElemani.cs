@@ -20,6 +20,7 @@ namespace TcpServerX
             String SqlCmd = "";
 
 
+            if (pass.Length == 0) return flg;
             SqlCmd = "SELECT * FROM " + LogoSatisElemani.TableName;
             SqlCmd += " WHERE 1=1";
             if (userName.Length > 0) SqlCmd += " AND DEFINITION_ = @userName";
@@ -325,8 +326,8 @@ namespace TcpServerX
             strCmd = strCmd + "CREATE TABLE " + LogoSatisElemani.TableName + " (";
             strCmd = strCmd + "Idd  integer NOT NULL,";
             strCmd = strCmd + "LOGICALREF int,";
-            strCmd = strCmd + "CODE SMALLINT(2),";
-            strCmd = strCmd + "DEFINITION_ SMALLINT(2),";
+            strCmd = strCmd + "CODE VARCHAR(255),";
+            strCmd = strCmd + "DEFINITION_ VARCHAR(255),";
             strCmd = strCmd + "CARDTYPE int,";
             strCmd = strCmd + "SPECODE int,";
             strCmd = strCmd + "CYPHCODE int,";
@@ -340,7 +341,6 @@ namespace TcpServerX
             strCmd = strCmd + "RECSTATUS VARCHAR(255),";
             strCmd = strCmd + "TYP int,";
             strCmd = strCmd + "CONSTRAINT NDX_LogoSatisElemani_IDD PRIMARY KEY (Idd) )";
-            strCmd = strCmd + ")";
 
             return strCmd;
 
