@@ -115,6 +115,7 @@ namespace TcpServerX
                 // rather than null. Each column name must exist in the result set, or the indexer
                 // throws.
                 LogoUser.LOGICALREF = instance_RDR["LOGICALREF"].ToString();
+                LogoUser.Idd = LogoUser.LOGICALREF;
                 LogoUser.NR = instance_RDR["NR"].ToString();
                 LogoUser.NAME = instance_RDR["NAME"].ToString();
                 LogoUser.KEY_ = instance_RDR["KEY_"].ToString();
@@ -291,9 +292,10 @@ namespace TcpServerX
             SqlCmd = SqlCmd + "(Idd,LOGICALREF,NR,NAME,KEY_,GROUPS1,GROUPS2,GROUPS3,GROUPS4,GROUPS5,GROUPS6,GROUPS7,GROUPS8,GROUPS9,GROUPS10,GROUPS11,GROUPS12,GROUPS13,GROUPS14,GROUPS15,GROUPS16,GROUPS17,GROUPS18,GROUPS19,GROUPS20,GROUPS21,GROUPS22,GROUPS23,GROUPS24,GROUPS25,GROUPS26,GROUPS27,GROUPS28,GROUPS29,GROUPS30,GROUPS31,GROUPS32,GROUPS33,GROUPS34,GROUPS35,GROUPS36,GROUPS37,GROUPS38,GROUPS39,GROUPS40,GROUPS41,GROUPS42,GROUPS43,GROUPS44,GROUPS45,GROUPS46,GROUPS47,GROUPS48,GROUPS49,GROUPS50,GROUPS51,GROUPS52,GROUPS53,GROUPS54,GROUPS55,GROUPS56,GROUPS57,GROUPS58,GROUPS59,GROUPS60,GROUPS61,GROUPS62,GROUPS63,GROUPS64,GROUPS65,GROUPS66,GROUPS67,GROUPS68,GROUPS69,GROUPS70,GROUPS71,GROUPS72,GROUPS73,GROUPS74,GROUPS75,GROUPS76,GROUPS77,GROUPS78,GROUPS79,GROUPS80,GROUPS81,GROUPS82,GROUPS83,GROUPS84,GROUPS85,GROUPS86,GROUPS87,GROUPS88,GROUPS89,GROUPS90,GROUPS91,GROUPS92,GROUPS93,GROUPS94,GROUPS95,GROUPS96,GROUPS97,GROUPS98,GROUPS99,GROUPS100,FIRMNR,LANG,OPTIONS,BLOCKED,LOGFLAG,INTFRES,EMAILA,DEFROLE,ROLES1,ROLES2,ROLES3,ROLES4,ROLES5,USEREXT,UNIFLOG,DMCONN,WEBCONN,EXTROLES1,EXTROLES2,EXTROLES3,EXTROLES4,EXTROLES5,SELLER,SPECODE,CYPHCODE,DIVNR,DEPTNR,WHNR,KEYCDATE,DISABLED,PRCLIMITGRP,BUDGETADMIN,PREVKEY1,PREVKEY2,FOCUSADMIN,BLOCKEDTHEME,FACTNR,ACTIVEDIRECTORYUSER,ADUSERCANNOTMODIFY,SINGLESIGNON,WORKSPACE,LOCALCALDR,FORCERELOGIN,FAILEDLOGINS)";
             SqlCmd = SqlCmd + " VALUES(";
             // The new Idd is taken from GetMaxIdd over the LOGICALREF column and stored in
-            // LogoUser.Idd before the statement runs. Idd therefore holds this value after the
-            // call, whether or not the insert succeeds.
+            // LogoUser.Idd and LogoUser.LOGICALREF before the statement runs. Both therefore hold
+            // this value after the call, whether or not the insert succeeds.
             LogoUser.Idd = glblDbase.GetMaxIdd(LogoUser .TableName, "LOGICALREF").ToString();
+            LogoUser.LOGICALREF = LogoUser.Idd;
             // Every value, numeric columns included, is sent as a quoted string literal, so SQL
             // Server converts it to the column type. An empty field sent as '' becomes 0 in an
             // integer column. Text that is not a number makes the whole statement fail.
@@ -625,8 +627,8 @@ namespace TcpServerX
             SqlCmd = SqlCmd + "FAILEDLOGINS ='" + SqlText(LogoUser.FAILEDLOGINS) + "'";
             // The row is found by comparing LOGICALREF with LogoUser.Idd, not with
             // LogoUser.LOGICALREF. CheckLogin fills Idd from the LOGICALREF column, so calling
-            // CheckLogin first makes the two agree. GetInfo and ClearInfo leave Idd untouched, so
-            // it keeps whatever an earlier call put there.
+            // CheckLogin first makes the two agree. GetInfo and SaveInfo also set Idd to the
+            // row's LOGICALREF; ClearInfo leaves Idd untouched.
             SqlCmd = SqlCmd + " WHERE LOGICALREF='" + SqlText(LogoUser.Idd) + "'";
             String SqlRetVal = glblDbMsSQL.ExecuteSql(0, SqlCmd);
             if (!SqlRetVal.Equals("OK"))
