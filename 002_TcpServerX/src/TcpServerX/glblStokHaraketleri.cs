@@ -416,9 +416,16 @@ namespace TcpServerX
                     if (StokHar.sth_vergi_pntr.Length < 1)
                         StokHar.sth_vergi_pntr = "1";
                     // Convert.ToInt16 throws on non-numeric text, and the indexer throws when the
-                    // pointer lies outside KdvYuzdesi. Either way the catch logs the error and the
-                    // row keeps only the columns added so far.
-                    KdvYuzde = KdvYuzdeleri.KdvYuzdesi[Convert.ToInt16(StokHar.sth_vergi_pntr)];
+                    // pointer lies outside KdvYuzdesi. Either way the error is logged and the VAT
+                    // column is left empty, so the later columns keep their places.
+                    try
+                    {
+                        KdvYuzde = KdvYuzdeleri.KdvYuzdesi[Convert.ToInt16(StokHar.sth_vergi_pntr)];
+                    }
+                    catch (Exception ex)
+                    {
+                        Agency.GlblFuncs.SaveToErrorLog("HATA [I-J-28] : " + ex.Message);
+                    }
                     lstInfo.Items[yenilen].SubItems.Add(KdvYuzde);
                     lstInfo.Items[yenilen].SubItems.Add(StokHar.sth_miktar);
                     lstInfo.Items[yenilen].SubItems.Add(StokHar.sth_birim_pntr);
@@ -917,7 +924,7 @@ namespace TcpServerX
             // uncommitted rows, and nothing reserves the number returned.
             sqlFirmaTablo = "SELECT MAX(sth_evrakno_sira) AS Expr1 " +
                                 "FROM STOK_HAREKETLERI WITH (NOLOCK) " +
-                                "WHERE (sth_evrak_tip =" + sinpaKodu + ") " +
+                                "WHERE (sth_evraktip =" + sinpaKodu + ") " +
                                 "AND ('_' + sth_evrakno_seri + '_' = '_' + @seriName + '_')";
 
             SqlCommand cmFirma = new SqlCommand(sqlFirmaTablo, glblDbMsSQL.conDbFirm);
