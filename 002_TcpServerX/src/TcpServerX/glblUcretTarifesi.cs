@@ -342,11 +342,12 @@ namespace TcpServerX
 				begVal = Convert.ToDouble(UcretTarifesi.MiktarBaslangic);
 				price  = Convert.ToDouble(UcretTarifesi.Fiyat);
 				addVal = Convert.ToDouble(UcretTarifesi.BirimBasiEklenecekFiyat);
-				birimFiyat = Convert.ToDouble(miktar);
+				if(miktar.Length>0)
+					birimFiyat = Convert.ToDouble(miktar);
 				ucret = price;
-				// The per-unit amount is added only when it is positive. With the column default
-				// of 0, the band price is flat.
-				if(addVal > 0)
+				// The per-unit amount is added only when it is positive and a quantity is given.
+				// With the column default of 0, the band price is flat.
+				if(addVal > 0 && miktar.Length > 0)
 					ucret = ucret + ((birimFiyat - begVal) * addVal);
 
 				// Exact string comparison. A NULL EkKosul reads as an empty string, so an empty
