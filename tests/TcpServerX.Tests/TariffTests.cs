@@ -44,6 +44,7 @@ namespace TcpServerX.Tests
                 Ui.Get<TextBox>(frm, "txtMiktarBitis").Text = "5";
                 Ui.Get<TextBox>(frm, "txtFiyat").Text = "12,50";            // as a Turkish user types it
                 Ui.Get<RadioButton>(frm, "rdSecimKargo").Checked = true;
+                Ui.Get<DateTimePicker>(frm, "dtBaslangicTarihi").Checked = true;
                 Ui.Call(frm, "btnSave_Click");
                 string idd = Ui.Get<TextBox>(frm, "txtIdd").Text;
                 Assert.NotEqual("", idd);

@@ -370,8 +370,8 @@ namespace TcpServerX
             txtFiyat.Text = UcretTarifesi.Fiyat;
             txtBirimBasiEklenecekFiyat.Text = UcretTarifesi.BirimBasiEklenecekFiyat;
 
-            dtBaslangicTarihi.Text = UcretTarifesi.BaslangicTarihi;
-            dtBitisTarihi.Text = UcretTarifesi.BitisTarihi;
+            dtBaslangicTarihi.Text = glblFunc.CDateToStringTR(UcretTarifesi.BaslangicTarihi);
+            dtBitisTarihi.Text = glblFunc.CDateToStringTR(UcretTarifesi.BitisTarihi);
 
             txtEk1.Text = UcretTarifesi.Ek1;
             txtEk2.Text = UcretTarifesi.Ek2;
