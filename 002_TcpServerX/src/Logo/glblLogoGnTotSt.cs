@@ -70,51 +70,52 @@ namespace Logo
 
         public static bool SaveInfo()
         {
+            System.Data.SqlClient.SqlCommand command = new System.Data.SqlClient.SqlCommand();
             string sTsql = "INSERT INTO " + LogoGnTotSt.TableName;
             sTsql = sTsql + "(LOGICALREF,STOCKREF,INVENNO,PLNPRODIN,PLNPRODOUT,PLNOTHERIN,PLNOTHEROUT,PLNWHOUSEIN,PLNWHOUSEOUT,TEMPIN,TEMPOUT,RESERVED,ACTPORDER,RECEIVED,ACTPRODIN,ACTOTHERIN,ACTSORDER,SHIPPED,ACTWASTE,ACTOTHEROUT,TRANSFERRED,AVGVALUE,AVGCURRVAL,PURAMNT,PURCASH,PURCURR,SALAMNT,SALCASH,SALCURR,LASTTRDATE,ONHAND,ACTWHOUSEIN,ACTWHOUSEOUT,COUNTADD,COUNTDEC,DISTRESERVED,ONVEHICLE,VARIANTREF)";
             sTsql = sTsql + " VALUES(";
             LogoGnTotSt.Idd = TcpServerX.glblDbMsSQL.GetMaxRecordNo("LOGICALREF", LogoGnTotSt.TableName, 0).ToString();
-            sTsql = sTsql + "'" + LogoGnTotSt.Idd + "'" + ",";
-            sTsql = sTsql + "'" + LogoGnTotSt.STOCKREF + "'" + ",";
-            sTsql = sTsql + "'" + LogoGnTotSt.INVENNO + "'" + ",";
-            sTsql = sTsql + "'" + LogoGnTotSt.PLNPRODIN + "'" + ",";
-            sTsql = sTsql + "'" + LogoGnTotSt.PLNPRODOUT + "'" + ",";
-            sTsql = sTsql + "'" + LogoGnTotSt.PLNOTHERIN + "'" + ",";
-            sTsql = sTsql + "'" + LogoGnTotSt.PLNOTHEROUT + "'" + ",";
-            sTsql = sTsql + "'" + LogoGnTotSt.PLNWHOUSEIN + "'" + ",";
-            sTsql = sTsql + "'" + LogoGnTotSt.PLNWHOUSEOUT + "'" + ",";
-            sTsql = sTsql + "'" + LogoGnTotSt.TEMPIN + "'" + ",";
-            sTsql = sTsql + "'" + LogoGnTotSt.TEMPOUT + "'" + ",";
-            sTsql = sTsql + "'" + LogoGnTotSt.RESERVED + "'" + ",";
-            sTsql = sTsql + "'" + LogoGnTotSt.ACTPORDER + "'" + ",";
-            sTsql = sTsql + "'" + LogoGnTotSt.RECEIVED + "'" + ",";
-            sTsql = sTsql + "'" + LogoGnTotSt.ACTPRODIN + "'" + ",";
-            sTsql = sTsql + "'" + LogoGnTotSt.ACTOTHERIN + "'" + ",";
-            sTsql = sTsql + "'" + LogoGnTotSt.ACTSORDER + "'" + ",";
-            sTsql = sTsql + "'" + LogoGnTotSt.SHIPPED + "'" + ",";
-            sTsql = sTsql + "'" + LogoGnTotSt.ACTWASTE + "'" + ",";
-            sTsql = sTsql + "'" + LogoGnTotSt.ACTOTHEROUT + "'" + ",";
-            sTsql = sTsql + "'" + LogoGnTotSt.TRANSFERRED + "'" + ",";
-            sTsql = sTsql + "'" + LogoGnTotSt.AVGVALUE + "'" + ",";
-            sTsql = sTsql + "'" + LogoGnTotSt.AVGCURRVAL + "'" + ",";
-            sTsql = sTsql + "'" + LogoGnTotSt.PURAMNT + "'" + ",";
-            sTsql = sTsql + "'" + LogoGnTotSt.PURCASH + "'" + ",";
-            sTsql = sTsql + "'" + LogoGnTotSt.PURCURR + "'" + ",";
-            sTsql = sTsql + "'" + LogoGnTotSt.SALAMNT + "'" + ",";
-            sTsql = sTsql + "'" + LogoGnTotSt.SALCASH + "'" + ",";
-            sTsql = sTsql + "'" + LogoGnTotSt.SALCURR + "'" + ",";
-            sTsql = sTsql + "'" + LogoGnTotSt.LASTTRDATE + "'" + ",";
-            sTsql = sTsql + "'" + LogoGnTotSt.ONHAND + "'" + ",";
-            sTsql = sTsql + "'" + LogoGnTotSt.ACTWHOUSEIN + "'" + ",";
-            sTsql = sTsql + "'" + LogoGnTotSt.ACTWHOUSEOUT + "'" + ",";
-            sTsql = sTsql + "'" + LogoGnTotSt.COUNTADD + "'" + ",";
-            sTsql = sTsql + "'" + LogoGnTotSt.COUNTDEC + "'" + ",";
-            sTsql = sTsql + "'" + LogoGnTotSt.DISTRESERVED + "'" + ",";
-            sTsql = sTsql + "'" + LogoGnTotSt.ONVEHICLE + "'" + ",";
-            sTsql = sTsql + "'" + LogoGnTotSt.VARIANTREF + "'";
+            sTsql = sTsql + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.Idd) + ",";
+            sTsql = sTsql + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.STOCKREF) + ",";
+            sTsql = sTsql + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.INVENNO) + ",";
+            sTsql = sTsql + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.PLNPRODIN) + ",";
+            sTsql = sTsql + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.PLNPRODOUT) + ",";
+            sTsql = sTsql + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.PLNOTHERIN) + ",";
+            sTsql = sTsql + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.PLNOTHEROUT) + ",";
+            sTsql = sTsql + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.PLNWHOUSEIN) + ",";
+            sTsql = sTsql + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.PLNWHOUSEOUT) + ",";
+            sTsql = sTsql + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.TEMPIN) + ",";
+            sTsql = sTsql + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.TEMPOUT) + ",";
+            sTsql = sTsql + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.RESERVED) + ",";
+            sTsql = sTsql + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.ACTPORDER) + ",";
+            sTsql = sTsql + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.RECEIVED) + ",";
+            sTsql = sTsql + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.ACTPRODIN) + ",";
+            sTsql = sTsql + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.ACTOTHERIN) + ",";
+            sTsql = sTsql + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.ACTSORDER) + ",";
+            sTsql = sTsql + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.SHIPPED) + ",";
+            sTsql = sTsql + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.ACTWASTE) + ",";
+            sTsql = sTsql + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.ACTOTHEROUT) + ",";
+            sTsql = sTsql + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.TRANSFERRED) + ",";
+            sTsql = sTsql + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.AVGVALUE) + ",";
+            sTsql = sTsql + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.AVGCURRVAL) + ",";
+            sTsql = sTsql + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.PURAMNT) + ",";
+            sTsql = sTsql + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.PURCASH) + ",";
+            sTsql = sTsql + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.PURCURR) + ",";
+            sTsql = sTsql + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.SALAMNT) + ",";
+            sTsql = sTsql + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.SALCASH) + ",";
+            sTsql = sTsql + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.SALCURR) + ",";
+            sTsql = sTsql + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.LASTTRDATE) + ",";
+            sTsql = sTsql + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.ONHAND) + ",";
+            sTsql = sTsql + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.ACTWHOUSEIN) + ",";
+            sTsql = sTsql + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.ACTWHOUSEOUT) + ",";
+            sTsql = sTsql + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.COUNTADD) + ",";
+            sTsql = sTsql + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.COUNTDEC) + ",";
+            sTsql = sTsql + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.DISTRESERVED) + ",";
+            sTsql = sTsql + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.ONVEHICLE) + ",";
+            sTsql = sTsql + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.VARIANTREF);
             sTsql = sTsql + ");";
 
-            string hata = TcpServerX.glblDbMsSQL.ExecuteSql(0, sTsql);
+            string hata = TcpServerX.glblDbMsSQL.ExecuteSql(0, sTsql, command);
             if (!hata.Equals("OK"))
             {
                 LogoGnTotSt.ERROR_HOLDER = "[HATA LogoGnTotSt-INS-1] : " + hata + " SQL : " + sTsql;
@@ -126,48 +127,49 @@ namespace Logo
 
         public static bool UpdateInfo()
         {
+            System.Data.SqlClient.SqlCommand command = new System.Data.SqlClient.SqlCommand();
             string sTsql = "UPDATE " + LogoGnTotSt.TableName + " SET ";
-            sTsql = sTsql + "LOGICALREF ='" + LogoGnTotSt.LOGICALREF + "'" + ",";
-            sTsql = sTsql + "STOCKREF ='" + LogoGnTotSt.STOCKREF + "'" + ",";
-            sTsql = sTsql + "INVENNO ='" + LogoGnTotSt.INVENNO + "'" + ",";
-            sTsql = sTsql + "PLNPRODIN ='" + LogoGnTotSt.PLNPRODIN + "'" + ",";
-            sTsql = sTsql + "PLNPRODOUT ='" + LogoGnTotSt.PLNPRODOUT + "'" + ",";
-            sTsql = sTsql + "PLNOTHERIN ='" + LogoGnTotSt.PLNOTHERIN + "'" + ",";
-            sTsql = sTsql + "PLNOTHEROUT ='" + LogoGnTotSt.PLNOTHEROUT + "'" + ",";
-            sTsql = sTsql + "PLNWHOUSEIN ='" + LogoGnTotSt.PLNWHOUSEIN + "'" + ",";
-            sTsql = sTsql + "PLNWHOUSEOUT ='" + LogoGnTotSt.PLNWHOUSEOUT + "'" + ",";
-            sTsql = sTsql + "TEMPIN ='" + LogoGnTotSt.TEMPIN + "'" + ",";
-            sTsql = sTsql + "TEMPOUT ='" + LogoGnTotSt.TEMPOUT + "'" + ",";
-            sTsql = sTsql + "RESERVED ='" + LogoGnTotSt.RESERVED + "'" + ",";
-            sTsql = sTsql + "ACTPORDER ='" + LogoGnTotSt.ACTPORDER + "'" + ",";
-            sTsql = sTsql + "RECEIVED ='" + LogoGnTotSt.RECEIVED + "'" + ",";
-            sTsql = sTsql + "ACTPRODIN ='" + LogoGnTotSt.ACTPRODIN + "'" + ",";
-            sTsql = sTsql + "ACTOTHERIN ='" + LogoGnTotSt.ACTOTHERIN + "'" + ",";
-            sTsql = sTsql + "ACTSORDER ='" + LogoGnTotSt.ACTSORDER + "'" + ",";
-            sTsql = sTsql + "SHIPPED ='" + LogoGnTotSt.SHIPPED + "'" + ",";
-            sTsql = sTsql + "ACTWASTE ='" + LogoGnTotSt.ACTWASTE + "'" + ",";
-            sTsql = sTsql + "ACTOTHEROUT ='" + LogoGnTotSt.ACTOTHEROUT + "'" + ",";
-            sTsql = sTsql + "TRANSFERRED ='" + LogoGnTotSt.TRANSFERRED + "'" + ",";
-            sTsql = sTsql + "AVGVALUE ='" + LogoGnTotSt.AVGVALUE + "'" + ",";
-            sTsql = sTsql + "AVGCURRVAL ='" + LogoGnTotSt.AVGCURRVAL + "'" + ",";
-            sTsql = sTsql + "PURAMNT ='" + LogoGnTotSt.PURAMNT + "'" + ",";
-            sTsql = sTsql + "PURCASH ='" + LogoGnTotSt.PURCASH + "'" + ",";
-            sTsql = sTsql + "PURCURR ='" + LogoGnTotSt.PURCURR + "'" + ",";
-            sTsql = sTsql + "SALAMNT ='" + LogoGnTotSt.SALAMNT + "'" + ",";
-            sTsql = sTsql + "SALCASH ='" + LogoGnTotSt.SALCASH + "'" + ",";
-            sTsql = sTsql + "SALCURR ='" + LogoGnTotSt.SALCURR + "'" + ",";
-            sTsql = sTsql + "LASTTRDATE ='" + LogoGnTotSt.LASTTRDATE + "'" + ",";
-            sTsql = sTsql + "ONHAND ='" + LogoGnTotSt.ONHAND + "'" + ",";
-            sTsql = sTsql + "ACTWHOUSEIN ='" + LogoGnTotSt.ACTWHOUSEIN + "'" + ",";
-            sTsql = sTsql + "ACTWHOUSEOUT ='" + LogoGnTotSt.ACTWHOUSEOUT + "'" + ",";
-            sTsql = sTsql + "COUNTADD ='" + LogoGnTotSt.COUNTADD + "'" + ",";
-            sTsql = sTsql + "COUNTDEC ='" + LogoGnTotSt.COUNTDEC + "'" + ",";
-            sTsql = sTsql + "DISTRESERVED ='" + LogoGnTotSt.DISTRESERVED + "'" + ",";
-            sTsql = sTsql + "ONVEHICLE ='" + LogoGnTotSt.ONVEHICLE + "'" + ",";
-            sTsql = sTsql + "VARIANTREF ='" + LogoGnTotSt.VARIANTREF + "'";
-            sTsql = sTsql + " WHERE LOGICALREF='" + LogoGnTotSt.Idd + "'";
+            sTsql = sTsql + "LOGICALREF =" + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.LOGICALREF) + ",";
+            sTsql = sTsql + "STOCKREF =" + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.STOCKREF) + ",";
+            sTsql = sTsql + "INVENNO =" + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.INVENNO) + ",";
+            sTsql = sTsql + "PLNPRODIN =" + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.PLNPRODIN) + ",";
+            sTsql = sTsql + "PLNPRODOUT =" + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.PLNPRODOUT) + ",";
+            sTsql = sTsql + "PLNOTHERIN =" + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.PLNOTHERIN) + ",";
+            sTsql = sTsql + "PLNOTHEROUT =" + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.PLNOTHEROUT) + ",";
+            sTsql = sTsql + "PLNWHOUSEIN =" + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.PLNWHOUSEIN) + ",";
+            sTsql = sTsql + "PLNWHOUSEOUT =" + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.PLNWHOUSEOUT) + ",";
+            sTsql = sTsql + "TEMPIN =" + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.TEMPIN) + ",";
+            sTsql = sTsql + "TEMPOUT =" + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.TEMPOUT) + ",";
+            sTsql = sTsql + "RESERVED =" + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.RESERVED) + ",";
+            sTsql = sTsql + "ACTPORDER =" + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.ACTPORDER) + ",";
+            sTsql = sTsql + "RECEIVED =" + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.RECEIVED) + ",";
+            sTsql = sTsql + "ACTPRODIN =" + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.ACTPRODIN) + ",";
+            sTsql = sTsql + "ACTOTHERIN =" + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.ACTOTHERIN) + ",";
+            sTsql = sTsql + "ACTSORDER =" + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.ACTSORDER) + ",";
+            sTsql = sTsql + "SHIPPED =" + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.SHIPPED) + ",";
+            sTsql = sTsql + "ACTWASTE =" + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.ACTWASTE) + ",";
+            sTsql = sTsql + "ACTOTHEROUT =" + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.ACTOTHEROUT) + ",";
+            sTsql = sTsql + "TRANSFERRED =" + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.TRANSFERRED) + ",";
+            sTsql = sTsql + "AVGVALUE =" + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.AVGVALUE) + ",";
+            sTsql = sTsql + "AVGCURRVAL =" + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.AVGCURRVAL) + ",";
+            sTsql = sTsql + "PURAMNT =" + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.PURAMNT) + ",";
+            sTsql = sTsql + "PURCASH =" + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.PURCASH) + ",";
+            sTsql = sTsql + "PURCURR =" + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.PURCURR) + ",";
+            sTsql = sTsql + "SALAMNT =" + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.SALAMNT) + ",";
+            sTsql = sTsql + "SALCASH =" + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.SALCASH) + ",";
+            sTsql = sTsql + "SALCURR =" + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.SALCURR) + ",";
+            sTsql = sTsql + "LASTTRDATE =" + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.LASTTRDATE) + ",";
+            sTsql = sTsql + "ONHAND =" + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.ONHAND) + ",";
+            sTsql = sTsql + "ACTWHOUSEIN =" + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.ACTWHOUSEIN) + ",";
+            sTsql = sTsql + "ACTWHOUSEOUT =" + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.ACTWHOUSEOUT) + ",";
+            sTsql = sTsql + "COUNTADD =" + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.COUNTADD) + ",";
+            sTsql = sTsql + "COUNTDEC =" + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.COUNTDEC) + ",";
+            sTsql = sTsql + "DISTRESERVED =" + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.DISTRESERVED) + ",";
+            sTsql = sTsql + "ONVEHICLE =" + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.ONVEHICLE) + ",";
+            sTsql = sTsql + "VARIANTREF =" + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.VARIANTREF);
+            sTsql = sTsql + " WHERE LOGICALREF=" + TcpServerX.glblDbMsSQL.AddParameter(command, LogoGnTotSt.Idd);
 
-            string hata = TcpServerX.glblDbMsSQL.ExecuteSql(0, sTsql);
+            string hata = TcpServerX.glblDbMsSQL.ExecuteSql(0, sTsql, command);
             if (!hata.Equals("OK"))
             {
                 LogoGnTotSt.ERROR_HOLDER = "[HATA LogoGnTotSt-UPD-1] : " + hata + " SQL : " + sTsql;
@@ -179,10 +181,11 @@ namespace Logo
 
         public static bool DeleteInfo(string Idd)
         {
+            System.Data.SqlClient.SqlCommand command = new System.Data.SqlClient.SqlCommand();
             string sTsql = "DELETE FROM " + LogoGnTotSt.TableName;
-            sTsql = sTsql + " WHERE LOGICALREF =" + Idd + "";
+            sTsql = sTsql + " WHERE LOGICALREF =" + TcpServerX.glblDbMsSQL.AddParameter(command, Idd);
 
-            string hata = TcpServerX.glblDbMsSQL.ExecuteSql(0, sTsql);
+            string hata = TcpServerX.glblDbMsSQL.ExecuteSql(0, sTsql, command);
             if (!hata.Equals("OK"))
             {
                 LogoGnTotSt.ERROR_HOLDER = "[HATA DEL-1] : " + hata + " SQL : " + sTsql;
@@ -267,17 +270,18 @@ namespace Logo
 
         public static bool UpdateStokToplami(string invenNo, string stokId, string tarih, string adet, string adet2, string toplamSatirTutari, string toplamSatirTutariII)
         {
+            System.Data.SqlClient.SqlCommand command = new System.Data.SqlClient.SqlCommand();
             string sTsql = "UPDATE " + LogoGnTotSt.TableName + " SET ";
-            sTsql = sTsql + " SALAMNT = SALAMNT + " + adet + ",";
-            sTsql = sTsql + " SALCASH = SALCASH + " + toplamSatirTutari + ",";
-            sTsql = sTsql + " SALCURR = SALCURR + " + toplamSatirTutariII + ",";
-            sTsql = sTsql + " LASTTRDATE = '" + tarih + "',";
-            sTsql = sTsql + " ONHAND = ONHAND + " + adet2 + "";
+            sTsql = sTsql + " SALAMNT = SALAMNT + " + TcpServerX.glblDbMsSQL.AddParameter(command, adet) + ",";
+            sTsql = sTsql + " SALCASH = SALCASH + " + TcpServerX.glblDbMsSQL.AddParameter(command, toplamSatirTutari) + ",";
+            sTsql = sTsql + " SALCURR = SALCURR + " + TcpServerX.glblDbMsSQL.AddParameter(command, toplamSatirTutariII) + ",";
+            sTsql = sTsql + " LASTTRDATE = " + TcpServerX.glblDbMsSQL.AddParameter(command, tarih) + ",";
+            sTsql = sTsql + " ONHAND = ONHAND + " + TcpServerX.glblDbMsSQL.AddParameter(command, adet2);
             sTsql = sTsql + " WHERE 1=1";
-            sTsql = sTsql + " AND INVENNO = " + invenNo ;
-            sTsql = sTsql + " AND STOCKREF = " + stokId;
+            sTsql = sTsql + " AND INVENNO = " + TcpServerX.glblDbMsSQL.AddParameter(command, invenNo);
+            sTsql = sTsql + " AND STOCKREF = " + TcpServerX.glblDbMsSQL.AddParameter(command, stokId);
 
-            string hata = TcpServerX.glblDbMsSQL.ExecuteSql(0, sTsql);
+            string hata = TcpServerX.glblDbMsSQL.ExecuteSql(0, sTsql, command);
             if (!hata.Equals("OK"))
             {
                 LogoGnTotSt.ERROR_HOLDER = "[HATA LogoGnTotSt-UPD-10] : " + hata + " SQL : " + sTsql;
@@ -289,17 +293,18 @@ namespace Logo
 
         public static bool UpdateAmbarToplami(string stokId, string tarih, string adet, string adet2, string toplamSatirTutari, string toplamSatirTutariII)
         {
+            System.Data.SqlClient.SqlCommand command = new System.Data.SqlClient.SqlCommand();
             string sTsql = "UPDATE " + LogoGnTotSt.TableName + " SET ";
-            sTsql = sTsql + "SALAMNT = SALAMNT + " + adet + ",";
-            sTsql = sTsql + "SALCASH = SALCASH + " + toplamSatirTutari + ",";
-            sTsql = sTsql + "SALCURR = SALCURR + " + toplamSatirTutariII + ",";
-            sTsql = sTsql + "LASTTRDATE = '" + tarih + "',";
-            sTsql = sTsql + "ONHAND = ONHAND + " + adet2 + "";
+            sTsql = sTsql + "SALAMNT = SALAMNT + " + TcpServerX.glblDbMsSQL.AddParameter(command, adet) + ",";
+            sTsql = sTsql + "SALCASH = SALCASH + " + TcpServerX.glblDbMsSQL.AddParameter(command, toplamSatirTutari) + ",";
+            sTsql = sTsql + "SALCURR = SALCURR + " + TcpServerX.glblDbMsSQL.AddParameter(command, toplamSatirTutariII) + ",";
+            sTsql = sTsql + "LASTTRDATE = " + TcpServerX.glblDbMsSQL.AddParameter(command, tarih) + ",";
+            sTsql = sTsql + "ONHAND = ONHAND + " + TcpServerX.glblDbMsSQL.AddParameter(command, adet2);
             sTsql = sTsql + " WHERE 1=1";
             sTsql = sTsql + " AND INVENNO = -1"  ;
-            sTsql = sTsql + " AND STOCKREF = " + stokId;
+            sTsql = sTsql + " AND STOCKREF = " + TcpServerX.glblDbMsSQL.AddParameter(command, stokId);
 
-            string hata = TcpServerX.glblDbMsSQL.ExecuteSql(0, sTsql);
+            string hata = TcpServerX.glblDbMsSQL.ExecuteSql(0, sTsql, command);
             if (!hata.Equals("OK"))
             {
                 LogoGnTotSt.ERROR_HOLDER = "[HATA LogoGnTotSt-UPD-10] : " + hata + " SQL : " + sTsql;

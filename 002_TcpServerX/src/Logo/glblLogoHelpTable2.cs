@@ -913,6 +913,7 @@ namespace  Logo  {
 		
 		
 		public static bool  SaveInfo (  )  {
+			SqlCommand  command = new SqlCommand ( );
 			string  exeSql = "INSERT INTO " + LogoHelpTable2.TableName;
 			
 			exeSql += "(LOGICALREF,DOCIDEN,APPMODULE,FIRMID,DIVISID,WHID,FACTID,GROUPID,ROLEID,USERID,FIRSTNUM,LASTNUM,EFFSDATE,EFFEDATE,NUMFORM,LASTASGND,OWNCODE,SEGMENTS1_SEGSTART,SEGMENTS1_SEGEND,SEGMENTS1_SEGLEN,SEGMENTS1_SEGATTRB,SEGMENTS1_FILLCH,SEGMENTS1_SEGFORM,SEGMENTS1_INCREM,SEGMENTS1_TXTLANG,SEGMENTS1_RESVD1,SEGMENTS1_RESVD2,SEGMENTS2_SEGSTART,SEGMENTS2_SEGEND,SEGMENTS2_SEGLEN,SEGMENTS2_SEGATTRB,SEGMENTS2_FILLCH,SEGMENTS2_SEGFORM,SEGMENTS2_INCREM,SEGMENTS2_TXTLANG,SEGMENTS2_RESVD1,SEGMENTS2_RESVD2,SEGMENTS3_SEGSTART,SEGMENTS3_SEGEND,SEGMENTS3_SEGLEN,SEGMENTS3_SEGATTRB,SEGMENTS3_FILLCH,SEGMENTS3_SEGFORM,SEGMENTS3_INCREM,SEGMENTS3_TXTLANG,SEGMENTS3_RESVD1,SEGMENTS3_RESVD2,SEGMENTS4_SEGSTART,SEGMENTS4_SEGEND,SEGMENTS4_SEGLEN,SEGMENTS4_SEGATTRB,SEGMENTS4_FILLCH,SEGMENTS4_SEGFORM,SEGMENTS4_INCREM,SEGMENTS4_TXTLANG,SEGMENTS4_RESVD1,SEGMENTS4_RESVD2,SEGMENTS5_SEGSTART,SEGMENTS5_SEGEND,SEGMENTS5_SEGLEN,SEGMENTS5_SEGATTRB,SEGMENTS5_FILLCH,SEGMENTS5_SEGFORM,SEGMENTS5_INCREM,SEGMENTS5_TXTLANG,SEGMENTS5_RESVD1,SEGMENTS5_RESVD2,SEGMENTS6_SEGSTART,SEGMENTS6_SEGEND,SEGMENTS6_SEGLEN,SEGMENTS6_SEGATTRB,SEGMENTS6_FILLCH,SEGMENTS6_SEGFORM,SEGMENTS6_INCREM,SEGMENTS6_TXTLANG,SEGMENTS6_RESVD1,SEGMENTS6_RESVD2,SEGMENTS7_SEGSTART,SEGMENTS7_SEGEND,SEGMENTS7_SEGLEN,SEGMENTS7_SEGATTRB,SEGMENTS7_FILLCH,SEGMENTS7_SEGFORM,SEGMENTS7_INCREM,SEGMENTS7_TXTLANG,SEGMENTS7_RESVD1,SEGMENTS7_RESVD2,SEGMENTS8_SEGSTART,SEGMENTS8_SEGEND,SEGMENTS8_SEGLEN,SEGMENTS8_SEGATTRB,SEGMENTS8_FILLCH,SEGMENTS8_SEGFORM,SEGMENTS8_INCREM,SEGMENTS8_TXTLANG,SEGMENTS8_RESVD1,SEGMENTS8_RESVD2,SEGMENTS9_SEGSTART,SEGMENTS9_SEGEND,SEGMENTS9_SEGLEN,SEGMENTS9_SEGATTRB,SEGMENTS9_FILLCH,SEGMENTS9_SEGFORM,SEGMENTS9_INCREM,SEGMENTS9_TXTLANG,SEGMENTS9_RESVD1,SEGMENTS9_RESVD2,SEGMENTS10_SEGSTART,SEGMENTS10_SEGEND,SEGMENTS10_SEGLEN,SEGMENTS10_SEGATTRB,SEGMENTS10_FILLCH,SEGMENTS10_SEGFORM,SEGMENTS10_INCREM,SEGMENTS10_TXTLANG,SEGMENTS10_RESVD1,SEGMENTS10_RESVD2,SEGMENTS11_SEGSTART,SEGMENTS11_SEGEND,SEGMENTS11_SEGLEN,SEGMENTS11_SEGATTRB,SEGMENTS11_FILLCH,SEGMENTS11_SEGFORM,SEGMENTS11_INCREM,SEGMENTS11_TXTLANG,SEGMENTS11_RESVD1,SEGMENTS11_RESVD2,SEGMENTS12_SEGSTART,SEGMENTS12_SEGEND,SEGMENTS12_SEGLEN,SEGMENTS12_SEGATTRB,SEGMENTS12_FILLCH,SEGMENTS12_SEGFORM,SEGMENTS12_INCREM,SEGMENTS12_TXTLANG,SEGMENTS12_RESVD1,SEGMENTS12_RESVD2,SEGMENTS13_SEGSTART,SEGMENTS13_SEGEND,SEGMENTS13_SEGLEN,SEGMENTS13_SEGATTRB,SEGMENTS13_FILLCH,SEGMENTS13_SEGFORM,SEGMENTS13_INCREM,SEGMENTS13_TXTLANG,SEGMENTS13_RESVD1,SEGMENTS13_RESVD2,SEGMENTS14_SEGSTART,SEGMENTS14_SEGEND,SEGMENTS14_SEGLEN,SEGMENTS14_SEGATTRB,SEGMENTS14_FILLCH,SEGMENTS14_SEGFORM,SEGMENTS14_INCREM,SEGMENTS14_TXTLANG,SEGMENTS14_RESVD1,SEGMENTS14_RESVD2,SEGMENTS15_SEGSTART,SEGMENTS15_SEGEND,SEGMENTS15_SEGLEN,SEGMENTS15_SEGATTRB,SEGMENTS15_FILLCH,SEGMENTS15_SEGFORM,SEGMENTS15_INCREM,SEGMENTS15_TXTLANG,SEGMENTS15_RESVD1,SEGMENTS15_RESVD2,SEGMENTS16_SEGSTART,SEGMENTS16_SEGEND,SEGMENTS16_SEGLEN,SEGMENTS16_SEGATTRB,SEGMENTS16_FILLCH,SEGMENTS16_SEGFORM,SEGMENTS16_INCREM,SEGMENTS16_TXTLANG,SEGMENTS16_RESVD1,SEGMENTS16_RESVD2,WORKID,PLACEREF,SPECODE,PLACECODE,WORKAREA)";
@@ -920,373 +921,373 @@ namespace  Logo  {
 			
 			LogoHelpTable2.Idd = TcpServerX.glblDbMsSQL.GetMaxRecordNo ("LOGICALREF", LogoHelpTable2.TableName, 0).ToString();
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.Idd + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.Idd ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.DOCIDEN + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.DOCIDEN ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.APPMODULE + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.APPMODULE ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.FIRMID + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.FIRMID ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.DIVISID + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.DIVISID ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.WHID + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.WHID ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.FACTID + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.FACTID ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.GROUPID + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.GROUPID ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.ROLEID + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.ROLEID ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.USERID + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.USERID ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.FIRSTNUM + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.FIRSTNUM ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.LASTNUM + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.LASTNUM ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.EFFSDATE + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.EFFSDATE ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.EFFEDATE + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.EFFEDATE ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.NUMFORM + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.NUMFORM ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.LASTASGND + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.LASTASGND ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.OWNCODE + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.OWNCODE ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS1_SEGSTART + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS1_SEGSTART ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS1_SEGEND + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS1_SEGEND ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS1_SEGLEN + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS1_SEGLEN ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS1_SEGATTRB + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS1_SEGATTRB ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS1_FILLCH + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS1_FILLCH ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS1_SEGFORM + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS1_SEGFORM ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS1_INCREM + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS1_INCREM ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS1_TXTLANG + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS1_TXTLANG ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS1_RESVD1 + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS1_RESVD1 ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS1_RESVD2 + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS1_RESVD2 ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS2_SEGSTART + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS2_SEGSTART ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS2_SEGEND + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS2_SEGEND ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS2_SEGLEN + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS2_SEGLEN ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS2_SEGATTRB + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS2_SEGATTRB ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS2_FILLCH + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS2_FILLCH ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS2_SEGFORM + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS2_SEGFORM ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS2_INCREM + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS2_INCREM ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS2_TXTLANG + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS2_TXTLANG ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS2_RESVD1 + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS2_RESVD1 ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS2_RESVD2 + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS2_RESVD2 ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS3_SEGSTART + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS3_SEGSTART ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS3_SEGEND + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS3_SEGEND ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS3_SEGLEN + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS3_SEGLEN ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS3_SEGATTRB + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS3_SEGATTRB ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS3_FILLCH + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS3_FILLCH ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS3_SEGFORM + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS3_SEGFORM ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS3_INCREM + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS3_INCREM ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS3_TXTLANG + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS3_TXTLANG ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS3_RESVD1 + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS3_RESVD1 ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS3_RESVD2 + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS3_RESVD2 ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS4_SEGSTART + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS4_SEGSTART ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS4_SEGEND + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS4_SEGEND ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS4_SEGLEN + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS4_SEGLEN ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS4_SEGATTRB + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS4_SEGATTRB ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS4_FILLCH + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS4_FILLCH ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS4_SEGFORM + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS4_SEGFORM ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS4_INCREM + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS4_INCREM ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS4_TXTLANG + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS4_TXTLANG ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS4_RESVD1 + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS4_RESVD1 ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS4_RESVD2 + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS4_RESVD2 ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS5_SEGSTART + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS5_SEGSTART ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS5_SEGEND + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS5_SEGEND ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS5_SEGLEN + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS5_SEGLEN ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS5_SEGATTRB + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS5_SEGATTRB ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS5_FILLCH + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS5_FILLCH ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS5_SEGFORM + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS5_SEGFORM ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS5_INCREM + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS5_INCREM ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS5_TXTLANG + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS5_TXTLANG ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS5_RESVD1 + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS5_RESVD1 ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS5_RESVD2 + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS5_RESVD2 ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS6_SEGSTART + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS6_SEGSTART ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS6_SEGEND + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS6_SEGEND ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS6_SEGLEN + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS6_SEGLEN ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS6_SEGATTRB + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS6_SEGATTRB ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS6_FILLCH + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS6_FILLCH ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS6_SEGFORM + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS6_SEGFORM ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS6_INCREM + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS6_INCREM ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS6_TXTLANG + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS6_TXTLANG ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS6_RESVD1 + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS6_RESVD1 ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS6_RESVD2 + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS6_RESVD2 ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS7_SEGSTART + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS7_SEGSTART ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS7_SEGEND + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS7_SEGEND ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS7_SEGLEN + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS7_SEGLEN ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS7_SEGATTRB + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS7_SEGATTRB ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS7_FILLCH + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS7_FILLCH ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS7_SEGFORM + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS7_SEGFORM ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS7_INCREM + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS7_INCREM ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS7_TXTLANG + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS7_TXTLANG ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS7_RESVD1 + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS7_RESVD1 ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS7_RESVD2 + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS7_RESVD2 ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS8_SEGSTART + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS8_SEGSTART ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS8_SEGEND + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS8_SEGEND ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS8_SEGLEN + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS8_SEGLEN ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS8_SEGATTRB + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS8_SEGATTRB ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS8_FILLCH + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS8_FILLCH ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS8_SEGFORM + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS8_SEGFORM ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS8_INCREM + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS8_INCREM ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS8_TXTLANG + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS8_TXTLANG ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS8_RESVD1 + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS8_RESVD1 ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS8_RESVD2 + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS8_RESVD2 ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS9_SEGSTART + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS9_SEGSTART ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS9_SEGEND + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS9_SEGEND ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS9_SEGLEN + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS9_SEGLEN ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS9_SEGATTRB + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS9_SEGATTRB ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS9_FILLCH + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS9_FILLCH ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS9_SEGFORM + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS9_SEGFORM ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS9_INCREM + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS9_INCREM ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS9_TXTLANG + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS9_TXTLANG ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS9_RESVD1 + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS9_RESVD1 ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS9_RESVD2 + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS9_RESVD2 ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS10_SEGSTART + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS10_SEGSTART ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS10_SEGEND + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS10_SEGEND ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS10_SEGLEN + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS10_SEGLEN ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS10_SEGATTRB + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS10_SEGATTRB ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS10_FILLCH + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS10_FILLCH ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS10_SEGFORM + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS10_SEGFORM ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS10_INCREM + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS10_INCREM ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS10_TXTLANG + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS10_TXTLANG ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS10_RESVD1 + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS10_RESVD1 ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS10_RESVD2 + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS10_RESVD2 ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS11_SEGSTART + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS11_SEGSTART ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS11_SEGEND + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS11_SEGEND ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS11_SEGLEN + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS11_SEGLEN ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS11_SEGATTRB + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS11_SEGATTRB ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS11_FILLCH + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS11_FILLCH ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS11_SEGFORM + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS11_SEGFORM ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS11_INCREM + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS11_INCREM ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS11_TXTLANG + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS11_TXTLANG ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS11_RESVD1 + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS11_RESVD1 ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS11_RESVD2 + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS11_RESVD2 ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS12_SEGSTART + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS12_SEGSTART ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS12_SEGEND + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS12_SEGEND ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS12_SEGLEN + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS12_SEGLEN ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS12_SEGATTRB + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS12_SEGATTRB ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS12_FILLCH + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS12_FILLCH ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS12_SEGFORM + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS12_SEGFORM ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS12_INCREM + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS12_INCREM ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS12_TXTLANG + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS12_TXTLANG ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS12_RESVD1 + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS12_RESVD1 ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS12_RESVD2 + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS12_RESVD2 ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS13_SEGSTART + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS13_SEGSTART ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS13_SEGEND + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS13_SEGEND ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS13_SEGLEN + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS13_SEGLEN ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS13_SEGATTRB + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS13_SEGATTRB ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS13_FILLCH + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS13_FILLCH ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS13_SEGFORM + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS13_SEGFORM ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS13_INCREM + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS13_INCREM ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS13_TXTLANG + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS13_TXTLANG ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS13_RESVD1 + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS13_RESVD1 ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS13_RESVD2 + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS13_RESVD2 ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS14_SEGSTART + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS14_SEGSTART ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS14_SEGEND + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS14_SEGEND ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS14_SEGLEN + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS14_SEGLEN ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS14_SEGATTRB + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS14_SEGATTRB ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS14_FILLCH + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS14_FILLCH ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS14_SEGFORM + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS14_SEGFORM ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS14_INCREM + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS14_INCREM ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS14_TXTLANG + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS14_TXTLANG ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS14_RESVD1 + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS14_RESVD1 ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS14_RESVD2 + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS14_RESVD2 ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS15_SEGSTART + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS15_SEGSTART ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS15_SEGEND + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS15_SEGEND ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS15_SEGLEN + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS15_SEGLEN ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS15_SEGATTRB + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS15_SEGATTRB ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS15_FILLCH + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS15_FILLCH ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS15_SEGFORM + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS15_SEGFORM ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS15_INCREM + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS15_INCREM ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS15_TXTLANG + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS15_TXTLANG ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS15_RESVD1 + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS15_RESVD1 ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS15_RESVD2 + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS15_RESVD2 ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS16_SEGSTART + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS16_SEGSTART ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS16_SEGEND + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS16_SEGEND ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS16_SEGLEN + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS16_SEGLEN ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS16_SEGATTRB + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS16_SEGATTRB ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS16_FILLCH + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS16_FILLCH ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS16_SEGFORM + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS16_SEGFORM ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS16_INCREM + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS16_INCREM ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS16_TXTLANG + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS16_TXTLANG ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS16_RESVD1 + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS16_RESVD1 ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SEGMENTS16_RESVD2 + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS16_RESVD2 ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.WORKID + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.WORKID ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.PLACEREF + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.PLACEREF ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.SPECODE + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SPECODE ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.PLACECODE + "',";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.PLACECODE ) + ",";
 			
-			exeSql = exeSql + "'" + LogoHelpTable2.WORKAREA + "'";
+			exeSql = exeSql + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.WORKAREA );
 			
 			exeSql += ");";
 			
-			string  strResult = TcpServerX.glblDbMsSQL.ExecuteSql ( 0, exeSql );
+			string  strResult = TcpServerX.glblDbMsSQL.ExecuteSql ( 0, exeSql, command );
 			
 			if (!strResult.Equals ( "OK" ))
 			{
@@ -1301,376 +1302,377 @@ namespace  Logo  {
 		
 		
 		public static bool  UpdateInfo (  )  {
+			SqlCommand  command = new SqlCommand ( );
 			
 			string  exeSql = "UPDATE " + LogoHelpTable2.TableName + " SET ";
 			
-			exeSql = exeSql + "LOGICALREF ='" + LogoHelpTable2.LOGICALREF + "',";
+			exeSql = exeSql + "LOGICALREF =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.LOGICALREF ) + ",";
 			
-			exeSql = exeSql + "DOCIDEN ='" + LogoHelpTable2.DOCIDEN + "',";
+			exeSql = exeSql + "DOCIDEN =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.DOCIDEN ) + ",";
 			
-			exeSql = exeSql + "APPMODULE ='" + LogoHelpTable2.APPMODULE + "',";
+			exeSql = exeSql + "APPMODULE =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.APPMODULE ) + ",";
 			
-			exeSql = exeSql + "FIRMID ='" + LogoHelpTable2.FIRMID + "',";
+			exeSql = exeSql + "FIRMID =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.FIRMID ) + ",";
 			
-			exeSql = exeSql + "DIVISID ='" + LogoHelpTable2.DIVISID + "',";
+			exeSql = exeSql + "DIVISID =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.DIVISID ) + ",";
 			
-			exeSql = exeSql + "WHID ='" + LogoHelpTable2.WHID + "',";
+			exeSql = exeSql + "WHID =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.WHID ) + ",";
 			
-			exeSql = exeSql + "FACTID ='" + LogoHelpTable2.FACTID + "',";
+			exeSql = exeSql + "FACTID =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.FACTID ) + ",";
 			
-			exeSql = exeSql + "GROUPID ='" + LogoHelpTable2.GROUPID + "',";
+			exeSql = exeSql + "GROUPID =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.GROUPID ) + ",";
 			
-			exeSql = exeSql + "ROLEID ='" + LogoHelpTable2.ROLEID + "',";
+			exeSql = exeSql + "ROLEID =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.ROLEID ) + ",";
 			
-			exeSql = exeSql + "USERID ='" + LogoHelpTable2.USERID + "',";
+			exeSql = exeSql + "USERID =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.USERID ) + ",";
 			
-			exeSql = exeSql + "FIRSTNUM ='" + LogoHelpTable2.FIRSTNUM + "',";
+			exeSql = exeSql + "FIRSTNUM =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.FIRSTNUM ) + ",";
 			
-			exeSql = exeSql + "LASTNUM ='" + LogoHelpTable2.LASTNUM + "',";
+			exeSql = exeSql + "LASTNUM =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.LASTNUM ) + ",";
 			
-			exeSql = exeSql + "EFFSDATE ='" + LogoHelpTable2.EFFSDATE + "',";
+			exeSql = exeSql + "EFFSDATE =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.EFFSDATE ) + ",";
 			
-			exeSql = exeSql + "EFFEDATE ='" + LogoHelpTable2.EFFEDATE + "',";
+			exeSql = exeSql + "EFFEDATE =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.EFFEDATE ) + ",";
 			
-			exeSql = exeSql + "NUMFORM ='" + LogoHelpTable2.NUMFORM + "',";
+			exeSql = exeSql + "NUMFORM =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.NUMFORM ) + ",";
 			
-			exeSql = exeSql + "LASTASGND ='" + LogoHelpTable2.LASTASGND + "',";
+			exeSql = exeSql + "LASTASGND =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.LASTASGND ) + ",";
 			
-			exeSql = exeSql + "OWNCODE ='" + LogoHelpTable2.OWNCODE + "',";
+			exeSql = exeSql + "OWNCODE =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.OWNCODE ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS1_SEGSTART ='" + LogoHelpTable2.SEGMENTS1_SEGSTART + "',";
+			exeSql = exeSql + "SEGMENTS1_SEGSTART =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS1_SEGSTART ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS1_SEGEND ='" + LogoHelpTable2.SEGMENTS1_SEGEND + "',";
+			exeSql = exeSql + "SEGMENTS1_SEGEND =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS1_SEGEND ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS1_SEGLEN ='" + LogoHelpTable2.SEGMENTS1_SEGLEN + "',";
+			exeSql = exeSql + "SEGMENTS1_SEGLEN =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS1_SEGLEN ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS1_SEGATTRB ='" + LogoHelpTable2.SEGMENTS1_SEGATTRB + "',";
+			exeSql = exeSql + "SEGMENTS1_SEGATTRB =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS1_SEGATTRB ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS1_FILLCH ='" + LogoHelpTable2.SEGMENTS1_FILLCH + "',";
+			exeSql = exeSql + "SEGMENTS1_FILLCH =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS1_FILLCH ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS1_SEGFORM ='" + LogoHelpTable2.SEGMENTS1_SEGFORM + "',";
+			exeSql = exeSql + "SEGMENTS1_SEGFORM =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS1_SEGFORM ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS1_INCREM ='" + LogoHelpTable2.SEGMENTS1_INCREM + "',";
+			exeSql = exeSql + "SEGMENTS1_INCREM =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS1_INCREM ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS1_TXTLANG ='" + LogoHelpTable2.SEGMENTS1_TXTLANG + "',";
+			exeSql = exeSql + "SEGMENTS1_TXTLANG =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS1_TXTLANG ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS1_RESVD1 ='" + LogoHelpTable2.SEGMENTS1_RESVD1 + "',";
+			exeSql = exeSql + "SEGMENTS1_RESVD1 =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS1_RESVD1 ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS1_RESVD2 ='" + LogoHelpTable2.SEGMENTS1_RESVD2 + "',";
+			exeSql = exeSql + "SEGMENTS1_RESVD2 =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS1_RESVD2 ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS2_SEGSTART ='" + LogoHelpTable2.SEGMENTS2_SEGSTART + "',";
+			exeSql = exeSql + "SEGMENTS2_SEGSTART =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS2_SEGSTART ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS2_SEGEND ='" + LogoHelpTable2.SEGMENTS2_SEGEND + "',";
+			exeSql = exeSql + "SEGMENTS2_SEGEND =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS2_SEGEND ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS2_SEGLEN ='" + LogoHelpTable2.SEGMENTS2_SEGLEN + "',";
+			exeSql = exeSql + "SEGMENTS2_SEGLEN =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS2_SEGLEN ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS2_SEGATTRB ='" + LogoHelpTable2.SEGMENTS2_SEGATTRB + "',";
+			exeSql = exeSql + "SEGMENTS2_SEGATTRB =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS2_SEGATTRB ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS2_FILLCH ='" + LogoHelpTable2.SEGMENTS2_FILLCH + "',";
+			exeSql = exeSql + "SEGMENTS2_FILLCH =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS2_FILLCH ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS2_SEGFORM ='" + LogoHelpTable2.SEGMENTS2_SEGFORM + "',";
+			exeSql = exeSql + "SEGMENTS2_SEGFORM =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS2_SEGFORM ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS2_INCREM ='" + LogoHelpTable2.SEGMENTS2_INCREM + "',";
+			exeSql = exeSql + "SEGMENTS2_INCREM =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS2_INCREM ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS2_TXTLANG ='" + LogoHelpTable2.SEGMENTS2_TXTLANG + "',";
+			exeSql = exeSql + "SEGMENTS2_TXTLANG =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS2_TXTLANG ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS2_RESVD1 ='" + LogoHelpTable2.SEGMENTS2_RESVD1 + "',";
+			exeSql = exeSql + "SEGMENTS2_RESVD1 =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS2_RESVD1 ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS2_RESVD2 ='" + LogoHelpTable2.SEGMENTS2_RESVD2 + "',";
+			exeSql = exeSql + "SEGMENTS2_RESVD2 =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS2_RESVD2 ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS3_SEGSTART ='" + LogoHelpTable2.SEGMENTS3_SEGSTART + "',";
+			exeSql = exeSql + "SEGMENTS3_SEGSTART =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS3_SEGSTART ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS3_SEGEND ='" + LogoHelpTable2.SEGMENTS3_SEGEND + "',";
+			exeSql = exeSql + "SEGMENTS3_SEGEND =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS3_SEGEND ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS3_SEGLEN ='" + LogoHelpTable2.SEGMENTS3_SEGLEN + "',";
+			exeSql = exeSql + "SEGMENTS3_SEGLEN =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS3_SEGLEN ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS3_SEGATTRB ='" + LogoHelpTable2.SEGMENTS3_SEGATTRB + "',";
+			exeSql = exeSql + "SEGMENTS3_SEGATTRB =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS3_SEGATTRB ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS3_FILLCH ='" + LogoHelpTable2.SEGMENTS3_FILLCH + "',";
+			exeSql = exeSql + "SEGMENTS3_FILLCH =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS3_FILLCH ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS3_SEGFORM ='" + LogoHelpTable2.SEGMENTS3_SEGFORM + "',";
+			exeSql = exeSql + "SEGMENTS3_SEGFORM =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS3_SEGFORM ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS3_INCREM ='" + LogoHelpTable2.SEGMENTS3_INCREM + "',";
+			exeSql = exeSql + "SEGMENTS3_INCREM =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS3_INCREM ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS3_TXTLANG ='" + LogoHelpTable2.SEGMENTS3_TXTLANG + "',";
+			exeSql = exeSql + "SEGMENTS3_TXTLANG =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS3_TXTLANG ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS3_RESVD1 ='" + LogoHelpTable2.SEGMENTS3_RESVD1 + "',";
+			exeSql = exeSql + "SEGMENTS3_RESVD1 =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS3_RESVD1 ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS3_RESVD2 ='" + LogoHelpTable2.SEGMENTS3_RESVD2 + "',";
+			exeSql = exeSql + "SEGMENTS3_RESVD2 =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS3_RESVD2 ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS4_SEGSTART ='" + LogoHelpTable2.SEGMENTS4_SEGSTART + "',";
+			exeSql = exeSql + "SEGMENTS4_SEGSTART =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS4_SEGSTART ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS4_SEGEND ='" + LogoHelpTable2.SEGMENTS4_SEGEND + "',";
+			exeSql = exeSql + "SEGMENTS4_SEGEND =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS4_SEGEND ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS4_SEGLEN ='" + LogoHelpTable2.SEGMENTS4_SEGLEN + "',";
+			exeSql = exeSql + "SEGMENTS4_SEGLEN =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS4_SEGLEN ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS4_SEGATTRB ='" + LogoHelpTable2.SEGMENTS4_SEGATTRB + "',";
+			exeSql = exeSql + "SEGMENTS4_SEGATTRB =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS4_SEGATTRB ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS4_FILLCH ='" + LogoHelpTable2.SEGMENTS4_FILLCH + "',";
+			exeSql = exeSql + "SEGMENTS4_FILLCH =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS4_FILLCH ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS4_SEGFORM ='" + LogoHelpTable2.SEGMENTS4_SEGFORM + "',";
+			exeSql = exeSql + "SEGMENTS4_SEGFORM =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS4_SEGFORM ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS4_INCREM ='" + LogoHelpTable2.SEGMENTS4_INCREM + "',";
+			exeSql = exeSql + "SEGMENTS4_INCREM =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS4_INCREM ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS4_TXTLANG ='" + LogoHelpTable2.SEGMENTS4_TXTLANG + "',";
+			exeSql = exeSql + "SEGMENTS4_TXTLANG =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS4_TXTLANG ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS4_RESVD1 ='" + LogoHelpTable2.SEGMENTS4_RESVD1 + "',";
+			exeSql = exeSql + "SEGMENTS4_RESVD1 =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS4_RESVD1 ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS4_RESVD2 ='" + LogoHelpTable2.SEGMENTS4_RESVD2 + "',";
+			exeSql = exeSql + "SEGMENTS4_RESVD2 =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS4_RESVD2 ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS5_SEGSTART ='" + LogoHelpTable2.SEGMENTS5_SEGSTART + "',";
+			exeSql = exeSql + "SEGMENTS5_SEGSTART =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS5_SEGSTART ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS5_SEGEND ='" + LogoHelpTable2.SEGMENTS5_SEGEND + "',";
+			exeSql = exeSql + "SEGMENTS5_SEGEND =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS5_SEGEND ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS5_SEGLEN ='" + LogoHelpTable2.SEGMENTS5_SEGLEN + "',";
+			exeSql = exeSql + "SEGMENTS5_SEGLEN =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS5_SEGLEN ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS5_SEGATTRB ='" + LogoHelpTable2.SEGMENTS5_SEGATTRB + "',";
+			exeSql = exeSql + "SEGMENTS5_SEGATTRB =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS5_SEGATTRB ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS5_FILLCH ='" + LogoHelpTable2.SEGMENTS5_FILLCH + "',";
+			exeSql = exeSql + "SEGMENTS5_FILLCH =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS5_FILLCH ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS5_SEGFORM ='" + LogoHelpTable2.SEGMENTS5_SEGFORM + "',";
+			exeSql = exeSql + "SEGMENTS5_SEGFORM =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS5_SEGFORM ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS5_INCREM ='" + LogoHelpTable2.SEGMENTS5_INCREM + "',";
+			exeSql = exeSql + "SEGMENTS5_INCREM =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS5_INCREM ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS5_TXTLANG ='" + LogoHelpTable2.SEGMENTS5_TXTLANG + "',";
+			exeSql = exeSql + "SEGMENTS5_TXTLANG =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS5_TXTLANG ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS5_RESVD1 ='" + LogoHelpTable2.SEGMENTS5_RESVD1 + "',";
+			exeSql = exeSql + "SEGMENTS5_RESVD1 =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS5_RESVD1 ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS5_RESVD2 ='" + LogoHelpTable2.SEGMENTS5_RESVD2 + "',";
+			exeSql = exeSql + "SEGMENTS5_RESVD2 =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS5_RESVD2 ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS6_SEGSTART ='" + LogoHelpTable2.SEGMENTS6_SEGSTART + "',";
+			exeSql = exeSql + "SEGMENTS6_SEGSTART =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS6_SEGSTART ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS6_SEGEND ='" + LogoHelpTable2.SEGMENTS6_SEGEND + "',";
+			exeSql = exeSql + "SEGMENTS6_SEGEND =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS6_SEGEND ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS6_SEGLEN ='" + LogoHelpTable2.SEGMENTS6_SEGLEN + "',";
+			exeSql = exeSql + "SEGMENTS6_SEGLEN =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS6_SEGLEN ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS6_SEGATTRB ='" + LogoHelpTable2.SEGMENTS6_SEGATTRB + "',";
+			exeSql = exeSql + "SEGMENTS6_SEGATTRB =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS6_SEGATTRB ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS6_FILLCH ='" + LogoHelpTable2.SEGMENTS6_FILLCH + "',";
+			exeSql = exeSql + "SEGMENTS6_FILLCH =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS6_FILLCH ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS6_SEGFORM ='" + LogoHelpTable2.SEGMENTS6_SEGFORM + "',";
+			exeSql = exeSql + "SEGMENTS6_SEGFORM =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS6_SEGFORM ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS6_INCREM ='" + LogoHelpTable2.SEGMENTS6_INCREM + "',";
+			exeSql = exeSql + "SEGMENTS6_INCREM =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS6_INCREM ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS6_TXTLANG ='" + LogoHelpTable2.SEGMENTS6_TXTLANG + "',";
+			exeSql = exeSql + "SEGMENTS6_TXTLANG =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS6_TXTLANG ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS6_RESVD1 ='" + LogoHelpTable2.SEGMENTS6_RESVD1 + "',";
+			exeSql = exeSql + "SEGMENTS6_RESVD1 =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS6_RESVD1 ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS6_RESVD2 ='" + LogoHelpTable2.SEGMENTS6_RESVD2 + "',";
+			exeSql = exeSql + "SEGMENTS6_RESVD2 =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS6_RESVD2 ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS7_SEGSTART ='" + LogoHelpTable2.SEGMENTS7_SEGSTART + "',";
+			exeSql = exeSql + "SEGMENTS7_SEGSTART =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS7_SEGSTART ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS7_SEGEND ='" + LogoHelpTable2.SEGMENTS7_SEGEND + "',";
+			exeSql = exeSql + "SEGMENTS7_SEGEND =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS7_SEGEND ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS7_SEGLEN ='" + LogoHelpTable2.SEGMENTS7_SEGLEN + "',";
+			exeSql = exeSql + "SEGMENTS7_SEGLEN =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS7_SEGLEN ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS7_SEGATTRB ='" + LogoHelpTable2.SEGMENTS7_SEGATTRB + "',";
+			exeSql = exeSql + "SEGMENTS7_SEGATTRB =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS7_SEGATTRB ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS7_FILLCH ='" + LogoHelpTable2.SEGMENTS7_FILLCH + "',";
+			exeSql = exeSql + "SEGMENTS7_FILLCH =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS7_FILLCH ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS7_SEGFORM ='" + LogoHelpTable2.SEGMENTS7_SEGFORM + "',";
+			exeSql = exeSql + "SEGMENTS7_SEGFORM =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS7_SEGFORM ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS7_INCREM ='" + LogoHelpTable2.SEGMENTS7_INCREM + "',";
+			exeSql = exeSql + "SEGMENTS7_INCREM =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS7_INCREM ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS7_TXTLANG ='" + LogoHelpTable2.SEGMENTS7_TXTLANG + "',";
+			exeSql = exeSql + "SEGMENTS7_TXTLANG =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS7_TXTLANG ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS7_RESVD1 ='" + LogoHelpTable2.SEGMENTS7_RESVD1 + "',";
+			exeSql = exeSql + "SEGMENTS7_RESVD1 =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS7_RESVD1 ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS7_RESVD2 ='" + LogoHelpTable2.SEGMENTS7_RESVD2 + "',";
+			exeSql = exeSql + "SEGMENTS7_RESVD2 =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS7_RESVD2 ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS8_SEGSTART ='" + LogoHelpTable2.SEGMENTS8_SEGSTART + "',";
+			exeSql = exeSql + "SEGMENTS8_SEGSTART =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS8_SEGSTART ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS8_SEGEND ='" + LogoHelpTable2.SEGMENTS8_SEGEND + "',";
+			exeSql = exeSql + "SEGMENTS8_SEGEND =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS8_SEGEND ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS8_SEGLEN ='" + LogoHelpTable2.SEGMENTS8_SEGLEN + "',";
+			exeSql = exeSql + "SEGMENTS8_SEGLEN =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS8_SEGLEN ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS8_SEGATTRB ='" + LogoHelpTable2.SEGMENTS8_SEGATTRB + "',";
+			exeSql = exeSql + "SEGMENTS8_SEGATTRB =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS8_SEGATTRB ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS8_FILLCH ='" + LogoHelpTable2.SEGMENTS8_FILLCH + "',";
+			exeSql = exeSql + "SEGMENTS8_FILLCH =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS8_FILLCH ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS8_SEGFORM ='" + LogoHelpTable2.SEGMENTS8_SEGFORM + "',";
+			exeSql = exeSql + "SEGMENTS8_SEGFORM =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS8_SEGFORM ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS8_INCREM ='" + LogoHelpTable2.SEGMENTS8_INCREM + "',";
+			exeSql = exeSql + "SEGMENTS8_INCREM =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS8_INCREM ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS8_TXTLANG ='" + LogoHelpTable2.SEGMENTS8_TXTLANG + "',";
+			exeSql = exeSql + "SEGMENTS8_TXTLANG =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS8_TXTLANG ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS8_RESVD1 ='" + LogoHelpTable2.SEGMENTS8_RESVD1 + "',";
+			exeSql = exeSql + "SEGMENTS8_RESVD1 =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS8_RESVD1 ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS8_RESVD2 ='" + LogoHelpTable2.SEGMENTS8_RESVD2 + "',";
+			exeSql = exeSql + "SEGMENTS8_RESVD2 =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS8_RESVD2 ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS9_SEGSTART ='" + LogoHelpTable2.SEGMENTS9_SEGSTART + "',";
+			exeSql = exeSql + "SEGMENTS9_SEGSTART =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS9_SEGSTART ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS9_SEGEND ='" + LogoHelpTable2.SEGMENTS9_SEGEND + "',";
+			exeSql = exeSql + "SEGMENTS9_SEGEND =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS9_SEGEND ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS9_SEGLEN ='" + LogoHelpTable2.SEGMENTS9_SEGLEN + "',";
+			exeSql = exeSql + "SEGMENTS9_SEGLEN =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS9_SEGLEN ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS9_SEGATTRB ='" + LogoHelpTable2.SEGMENTS9_SEGATTRB + "',";
+			exeSql = exeSql + "SEGMENTS9_SEGATTRB =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS9_SEGATTRB ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS9_FILLCH ='" + LogoHelpTable2.SEGMENTS9_FILLCH + "',";
+			exeSql = exeSql + "SEGMENTS9_FILLCH =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS9_FILLCH ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS9_SEGFORM ='" + LogoHelpTable2.SEGMENTS9_SEGFORM + "',";
+			exeSql = exeSql + "SEGMENTS9_SEGFORM =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS9_SEGFORM ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS9_INCREM ='" + LogoHelpTable2.SEGMENTS9_INCREM + "',";
+			exeSql = exeSql + "SEGMENTS9_INCREM =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS9_INCREM ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS9_TXTLANG ='" + LogoHelpTable2.SEGMENTS9_TXTLANG + "',";
+			exeSql = exeSql + "SEGMENTS9_TXTLANG =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS9_TXTLANG ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS9_RESVD1 ='" + LogoHelpTable2.SEGMENTS9_RESVD1 + "',";
+			exeSql = exeSql + "SEGMENTS9_RESVD1 =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS9_RESVD1 ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS9_RESVD2 ='" + LogoHelpTable2.SEGMENTS9_RESVD2 + "',";
+			exeSql = exeSql + "SEGMENTS9_RESVD2 =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS9_RESVD2 ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS10_SEGSTART ='" + LogoHelpTable2.SEGMENTS10_SEGSTART + "',";
+			exeSql = exeSql + "SEGMENTS10_SEGSTART =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS10_SEGSTART ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS10_SEGEND ='" + LogoHelpTable2.SEGMENTS10_SEGEND + "',";
+			exeSql = exeSql + "SEGMENTS10_SEGEND =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS10_SEGEND ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS10_SEGLEN ='" + LogoHelpTable2.SEGMENTS10_SEGLEN + "',";
+			exeSql = exeSql + "SEGMENTS10_SEGLEN =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS10_SEGLEN ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS10_SEGATTRB ='" + LogoHelpTable2.SEGMENTS10_SEGATTRB + "',";
+			exeSql = exeSql + "SEGMENTS10_SEGATTRB =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS10_SEGATTRB ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS10_FILLCH ='" + LogoHelpTable2.SEGMENTS10_FILLCH + "',";
+			exeSql = exeSql + "SEGMENTS10_FILLCH =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS10_FILLCH ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS10_SEGFORM ='" + LogoHelpTable2.SEGMENTS10_SEGFORM + "',";
+			exeSql = exeSql + "SEGMENTS10_SEGFORM =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS10_SEGFORM ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS10_INCREM ='" + LogoHelpTable2.SEGMENTS10_INCREM + "',";
+			exeSql = exeSql + "SEGMENTS10_INCREM =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS10_INCREM ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS10_TXTLANG ='" + LogoHelpTable2.SEGMENTS10_TXTLANG + "',";
+			exeSql = exeSql + "SEGMENTS10_TXTLANG =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS10_TXTLANG ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS10_RESVD1 ='" + LogoHelpTable2.SEGMENTS10_RESVD1 + "',";
+			exeSql = exeSql + "SEGMENTS10_RESVD1 =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS10_RESVD1 ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS10_RESVD2 ='" + LogoHelpTable2.SEGMENTS10_RESVD2 + "',";
+			exeSql = exeSql + "SEGMENTS10_RESVD2 =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS10_RESVD2 ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS11_SEGSTART ='" + LogoHelpTable2.SEGMENTS11_SEGSTART + "',";
+			exeSql = exeSql + "SEGMENTS11_SEGSTART =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS11_SEGSTART ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS11_SEGEND ='" + LogoHelpTable2.SEGMENTS11_SEGEND + "',";
+			exeSql = exeSql + "SEGMENTS11_SEGEND =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS11_SEGEND ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS11_SEGLEN ='" + LogoHelpTable2.SEGMENTS11_SEGLEN + "',";
+			exeSql = exeSql + "SEGMENTS11_SEGLEN =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS11_SEGLEN ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS11_SEGATTRB ='" + LogoHelpTable2.SEGMENTS11_SEGATTRB + "',";
+			exeSql = exeSql + "SEGMENTS11_SEGATTRB =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS11_SEGATTRB ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS11_FILLCH ='" + LogoHelpTable2.SEGMENTS11_FILLCH + "',";
+			exeSql = exeSql + "SEGMENTS11_FILLCH =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS11_FILLCH ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS11_SEGFORM ='" + LogoHelpTable2.SEGMENTS11_SEGFORM + "',";
+			exeSql = exeSql + "SEGMENTS11_SEGFORM =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS11_SEGFORM ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS11_INCREM ='" + LogoHelpTable2.SEGMENTS11_INCREM + "',";
+			exeSql = exeSql + "SEGMENTS11_INCREM =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS11_INCREM ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS11_TXTLANG ='" + LogoHelpTable2.SEGMENTS11_TXTLANG + "',";
+			exeSql = exeSql + "SEGMENTS11_TXTLANG =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS11_TXTLANG ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS11_RESVD1 ='" + LogoHelpTable2.SEGMENTS11_RESVD1 + "',";
+			exeSql = exeSql + "SEGMENTS11_RESVD1 =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS11_RESVD1 ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS11_RESVD2 ='" + LogoHelpTable2.SEGMENTS11_RESVD2 + "',";
+			exeSql = exeSql + "SEGMENTS11_RESVD2 =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS11_RESVD2 ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS12_SEGSTART ='" + LogoHelpTable2.SEGMENTS12_SEGSTART + "',";
+			exeSql = exeSql + "SEGMENTS12_SEGSTART =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS12_SEGSTART ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS12_SEGEND ='" + LogoHelpTable2.SEGMENTS12_SEGEND + "',";
+			exeSql = exeSql + "SEGMENTS12_SEGEND =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS12_SEGEND ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS12_SEGLEN ='" + LogoHelpTable2.SEGMENTS12_SEGLEN + "',";
+			exeSql = exeSql + "SEGMENTS12_SEGLEN =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS12_SEGLEN ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS12_SEGATTRB ='" + LogoHelpTable2.SEGMENTS12_SEGATTRB + "',";
+			exeSql = exeSql + "SEGMENTS12_SEGATTRB =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS12_SEGATTRB ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS12_FILLCH ='" + LogoHelpTable2.SEGMENTS12_FILLCH + "',";
+			exeSql = exeSql + "SEGMENTS12_FILLCH =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS12_FILLCH ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS12_SEGFORM ='" + LogoHelpTable2.SEGMENTS12_SEGFORM + "',";
+			exeSql = exeSql + "SEGMENTS12_SEGFORM =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS12_SEGFORM ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS12_INCREM ='" + LogoHelpTable2.SEGMENTS12_INCREM + "',";
+			exeSql = exeSql + "SEGMENTS12_INCREM =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS12_INCREM ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS12_TXTLANG ='" + LogoHelpTable2.SEGMENTS12_TXTLANG + "',";
+			exeSql = exeSql + "SEGMENTS12_TXTLANG =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS12_TXTLANG ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS12_RESVD1 ='" + LogoHelpTable2.SEGMENTS12_RESVD1 + "',";
+			exeSql = exeSql + "SEGMENTS12_RESVD1 =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS12_RESVD1 ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS12_RESVD2 ='" + LogoHelpTable2.SEGMENTS12_RESVD2 + "',";
+			exeSql = exeSql + "SEGMENTS12_RESVD2 =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS12_RESVD2 ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS13_SEGSTART ='" + LogoHelpTable2.SEGMENTS13_SEGSTART + "',";
+			exeSql = exeSql + "SEGMENTS13_SEGSTART =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS13_SEGSTART ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS13_SEGEND ='" + LogoHelpTable2.SEGMENTS13_SEGEND + "',";
+			exeSql = exeSql + "SEGMENTS13_SEGEND =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS13_SEGEND ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS13_SEGLEN ='" + LogoHelpTable2.SEGMENTS13_SEGLEN + "',";
+			exeSql = exeSql + "SEGMENTS13_SEGLEN =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS13_SEGLEN ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS13_SEGATTRB ='" + LogoHelpTable2.SEGMENTS13_SEGATTRB + "',";
+			exeSql = exeSql + "SEGMENTS13_SEGATTRB =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS13_SEGATTRB ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS13_FILLCH ='" + LogoHelpTable2.SEGMENTS13_FILLCH + "',";
+			exeSql = exeSql + "SEGMENTS13_FILLCH =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS13_FILLCH ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS13_SEGFORM ='" + LogoHelpTable2.SEGMENTS13_SEGFORM + "',";
+			exeSql = exeSql + "SEGMENTS13_SEGFORM =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS13_SEGFORM ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS13_INCREM ='" + LogoHelpTable2.SEGMENTS13_INCREM + "',";
+			exeSql = exeSql + "SEGMENTS13_INCREM =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS13_INCREM ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS13_TXTLANG ='" + LogoHelpTable2.SEGMENTS13_TXTLANG + "',";
+			exeSql = exeSql + "SEGMENTS13_TXTLANG =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS13_TXTLANG ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS13_RESVD1 ='" + LogoHelpTable2.SEGMENTS13_RESVD1 + "',";
+			exeSql = exeSql + "SEGMENTS13_RESVD1 =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS13_RESVD1 ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS13_RESVD2 ='" + LogoHelpTable2.SEGMENTS13_RESVD2 + "',";
+			exeSql = exeSql + "SEGMENTS13_RESVD2 =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS13_RESVD2 ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS14_SEGSTART ='" + LogoHelpTable2.SEGMENTS14_SEGSTART + "',";
+			exeSql = exeSql + "SEGMENTS14_SEGSTART =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS14_SEGSTART ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS14_SEGEND ='" + LogoHelpTable2.SEGMENTS14_SEGEND + "',";
+			exeSql = exeSql + "SEGMENTS14_SEGEND =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS14_SEGEND ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS14_SEGLEN ='" + LogoHelpTable2.SEGMENTS14_SEGLEN + "',";
+			exeSql = exeSql + "SEGMENTS14_SEGLEN =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS14_SEGLEN ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS14_SEGATTRB ='" + LogoHelpTable2.SEGMENTS14_SEGATTRB + "',";
+			exeSql = exeSql + "SEGMENTS14_SEGATTRB =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS14_SEGATTRB ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS14_FILLCH ='" + LogoHelpTable2.SEGMENTS14_FILLCH + "',";
+			exeSql = exeSql + "SEGMENTS14_FILLCH =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS14_FILLCH ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS14_SEGFORM ='" + LogoHelpTable2.SEGMENTS14_SEGFORM + "',";
+			exeSql = exeSql + "SEGMENTS14_SEGFORM =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS14_SEGFORM ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS14_INCREM ='" + LogoHelpTable2.SEGMENTS14_INCREM + "',";
+			exeSql = exeSql + "SEGMENTS14_INCREM =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS14_INCREM ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS14_TXTLANG ='" + LogoHelpTable2.SEGMENTS14_TXTLANG + "',";
+			exeSql = exeSql + "SEGMENTS14_TXTLANG =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS14_TXTLANG ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS14_RESVD1 ='" + LogoHelpTable2.SEGMENTS14_RESVD1 + "',";
+			exeSql = exeSql + "SEGMENTS14_RESVD1 =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS14_RESVD1 ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS14_RESVD2 ='" + LogoHelpTable2.SEGMENTS14_RESVD2 + "',";
+			exeSql = exeSql + "SEGMENTS14_RESVD2 =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS14_RESVD2 ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS15_SEGSTART ='" + LogoHelpTable2.SEGMENTS15_SEGSTART + "',";
+			exeSql = exeSql + "SEGMENTS15_SEGSTART =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS15_SEGSTART ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS15_SEGEND ='" + LogoHelpTable2.SEGMENTS15_SEGEND + "',";
+			exeSql = exeSql + "SEGMENTS15_SEGEND =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS15_SEGEND ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS15_SEGLEN ='" + LogoHelpTable2.SEGMENTS15_SEGLEN + "',";
+			exeSql = exeSql + "SEGMENTS15_SEGLEN =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS15_SEGLEN ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS15_SEGATTRB ='" + LogoHelpTable2.SEGMENTS15_SEGATTRB + "',";
+			exeSql = exeSql + "SEGMENTS15_SEGATTRB =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS15_SEGATTRB ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS15_FILLCH ='" + LogoHelpTable2.SEGMENTS15_FILLCH + "',";
+			exeSql = exeSql + "SEGMENTS15_FILLCH =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS15_FILLCH ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS15_SEGFORM ='" + LogoHelpTable2.SEGMENTS15_SEGFORM + "',";
+			exeSql = exeSql + "SEGMENTS15_SEGFORM =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS15_SEGFORM ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS15_INCREM ='" + LogoHelpTable2.SEGMENTS15_INCREM + "',";
+			exeSql = exeSql + "SEGMENTS15_INCREM =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS15_INCREM ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS15_TXTLANG ='" + LogoHelpTable2.SEGMENTS15_TXTLANG + "',";
+			exeSql = exeSql + "SEGMENTS15_TXTLANG =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS15_TXTLANG ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS15_RESVD1 ='" + LogoHelpTable2.SEGMENTS15_RESVD1 + "',";
+			exeSql = exeSql + "SEGMENTS15_RESVD1 =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS15_RESVD1 ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS15_RESVD2 ='" + LogoHelpTable2.SEGMENTS15_RESVD2 + "',";
+			exeSql = exeSql + "SEGMENTS15_RESVD2 =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS15_RESVD2 ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS16_SEGSTART ='" + LogoHelpTable2.SEGMENTS16_SEGSTART + "',";
+			exeSql = exeSql + "SEGMENTS16_SEGSTART =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS16_SEGSTART ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS16_SEGEND ='" + LogoHelpTable2.SEGMENTS16_SEGEND + "',";
+			exeSql = exeSql + "SEGMENTS16_SEGEND =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS16_SEGEND ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS16_SEGLEN ='" + LogoHelpTable2.SEGMENTS16_SEGLEN + "',";
+			exeSql = exeSql + "SEGMENTS16_SEGLEN =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS16_SEGLEN ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS16_SEGATTRB ='" + LogoHelpTable2.SEGMENTS16_SEGATTRB + "',";
+			exeSql = exeSql + "SEGMENTS16_SEGATTRB =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS16_SEGATTRB ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS16_FILLCH ='" + LogoHelpTable2.SEGMENTS16_FILLCH + "',";
+			exeSql = exeSql + "SEGMENTS16_FILLCH =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS16_FILLCH ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS16_SEGFORM ='" + LogoHelpTable2.SEGMENTS16_SEGFORM + "',";
+			exeSql = exeSql + "SEGMENTS16_SEGFORM =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS16_SEGFORM ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS16_INCREM ='" + LogoHelpTable2.SEGMENTS16_INCREM + "',";
+			exeSql = exeSql + "SEGMENTS16_INCREM =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS16_INCREM ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS16_TXTLANG ='" + LogoHelpTable2.SEGMENTS16_TXTLANG + "',";
+			exeSql = exeSql + "SEGMENTS16_TXTLANG =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS16_TXTLANG ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS16_RESVD1 ='" + LogoHelpTable2.SEGMENTS16_RESVD1 + "',";
+			exeSql = exeSql + "SEGMENTS16_RESVD1 =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS16_RESVD1 ) + ",";
 			
-			exeSql = exeSql + "SEGMENTS16_RESVD2 ='" + LogoHelpTable2.SEGMENTS16_RESVD2 + "',";
+			exeSql = exeSql + "SEGMENTS16_RESVD2 =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SEGMENTS16_RESVD2 ) + ",";
 			
-			exeSql = exeSql + "WORKID ='" + LogoHelpTable2.WORKID + "',";
+			exeSql = exeSql + "WORKID =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.WORKID ) + ",";
 			
-			exeSql = exeSql + "PLACEREF ='" + LogoHelpTable2.PLACEREF + "',";
+			exeSql = exeSql + "PLACEREF =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.PLACEREF ) + ",";
 			
-			exeSql = exeSql + "SPECODE ='" + LogoHelpTable2.SPECODE + "',";
+			exeSql = exeSql + "SPECODE =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.SPECODE ) + ",";
 			
-			exeSql = exeSql + "PLACECODE ='" + LogoHelpTable2.PLACECODE + "',";
+			exeSql = exeSql + "PLACECODE =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.PLACECODE ) + ",";
 			
-			exeSql = exeSql + "WORKAREA ='" + LogoHelpTable2.WORKAREA + "'";
+			exeSql = exeSql + "WORKAREA =" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.WORKAREA );
 			
-			exeSql = exeSql + " WHERE LOGICALREF='" + LogoHelpTable2.Idd + "'";
+			exeSql = exeSql + " WHERE LOGICALREF=" + TcpServerX.glblDbMsSQL.AddParameter ( command, LogoHelpTable2.Idd );
 			
-			string  strResult = TcpServerX.glblDbMsSQL.ExecuteSql ( 0, exeSql );
+			string  strResult = TcpServerX.glblDbMsSQL.ExecuteSql ( 0, exeSql, command );
 			
 			if (!strResult.Equals ( "OK" ))
 			{
@@ -1708,7 +1710,7 @@ namespace  Logo  {
 				
 				exeSql = exeSql + " LASTASGND ='" + (lastFisNo ?? "").Replace ( "'", "''" ) + "'";
 				
-				exeSql = exeSql + " WHERE LOGICALREF =' " + LogoHelpTable2.LOGICALREF + "'";
+				exeSql = exeSql + " WHERE LOGICALREF ='" + LogoHelpTable2.LOGICALREF + "'";
 				
 				string  strResult = TcpServerX.glblDbMsSQL.ExecuteSql ( 0, exeSql );
 				

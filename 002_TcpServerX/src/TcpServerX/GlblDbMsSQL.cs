@@ -110,18 +110,20 @@ namespace TcpServerX
 
         /// <summary>
         /// Returns "OK" or the bare exception message with no prefix, so only an exact "OK" means
-        /// the statement ran.
+        /// the statement ran. A command given carries the statement's values as its parameters
+        /// (AddParameter).
         /// </summary>
-        public static string ExecuteSql(int DbNo, string sqql)
+        public static string ExecuteSql(int DbNo, string sqql, SqlCommand command = null)
         {
-            SqlCommand command = null;
+            if (command == null) command = new SqlCommand();
+            command.CommandText = sqql;
             if (DbNo == 1)
             {
-                command = new SqlCommand(sqql, conDbMain);
+                command.Connection = conDbMain;
             }
             else
             {
-                command = new SqlCommand(sqql, conDbFirm);
+                command.Connection = conDbFirm;
             }
             try
             {
@@ -133,6 +135,17 @@ namespace TcpServerX
                 return exception.Message;
             }
             return "OK";
+        }
+
+        /// <summary>
+        /// Adds value to the command as its next parameter (@p0, @p1, ...) and returns that name, to
+        /// stand in the statement where the value stood: null goes as "", "NULL" as NULL.
+        /// </summary>
+        public static string AddParameter(SqlCommand command, string value)
+        {
+            string name = "@p" + command.Parameters.Count;
+            command.Parameters.AddWithValue(name, value == "NULL" ? (object)DBNull.Value : value ?? "");
+            return name;
         }
 
         public static bool CheckForTableGlobal(string tableName, int DbNo)

@@ -132,34 +132,35 @@ namespace TcpServerX
 
         internal static bool SaveInfo()
         {
+            SqlCommand command = new SqlCommand();
             string sqlStr = "INSERT INTO " + Stok.TableName;
             sqlStr += "(Idd,sto_RECno,sto_RECid_DBCno,sto_RECid_RECno,sto_iptal,sto_kod,sto_isim,sto_kisa_ismi,sto_yabanci_isim,sto_sat_cari_kod,sto_cins,sto_doviz_cinsi,sto_detay_takip,sto_birim1_ad,sto_birim1_katsayi,sto_birim1_agirlik,sto_birim1_en,sto_muh_kod,sto_perakende_vergi,sto_toptan_vergi)";
             sqlStr += " VALUES(";
 
             Stok.Idd = QnSyDBase.glblDbase.GetMaxIdd(Stok.TableName, Stok.PrimaryCol).ToString();
-            sqlStr += "'" + Stok.Idd + "',";
-            sqlStr += "'" + Stok.sto_RECno + "',";
-            sqlStr += "'" + Stok.sto_RECid_DBCno + "',";
-            sqlStr += "'" + Stok.sto_RECid_RECno + "',";
-            sqlStr += "'" + Stok.sto_iptal + "',";
-            sqlStr += "'" + Stok.sto_kod + "',";
-            sqlStr += "'" + Stok.sto_isim + "',";
-            sqlStr += "'" + Stok.sto_kisa_ismi + "',";
-            sqlStr += "'" + Stok.sto_yabanci_isim + "',";
-            sqlStr += "'" + Stok.sto_sat_cari_kod + "',";
-            sqlStr += "'" + Stok.sto_cins + "',";
-            sqlStr += "'" + Stok.sto_doviz_cinsi + "',";
-            sqlStr += "'" + Stok.sto_detay_takip + "',";
-            sqlStr += "'" + Stok.sto_birim1_ad + "',";
-            sqlStr += "'" + Stok.sto_birim1_katsayi + "',";
-            sqlStr += "'" + Stok.sto_birim1_agirlik + "',";
-            sqlStr += "'" + Stok.sto_birim1_en + "',";
-            sqlStr += "'" + Stok.sto_muh_kod + "',";
-            sqlStr += "'" + Stok.sto_perakende_vergi + "',";
-            sqlStr += "'" + Stok.sto_toptan_vergi + "'";
+            sqlStr += glblDbMsSQL.AddParameter(command, Stok.Idd) + ",";
+            sqlStr += glblDbMsSQL.AddParameter(command, Stok.sto_RECno) + ",";
+            sqlStr += glblDbMsSQL.AddParameter(command, Stok.sto_RECid_DBCno) + ",";
+            sqlStr += glblDbMsSQL.AddParameter(command, Stok.sto_RECid_RECno) + ",";
+            sqlStr += glblDbMsSQL.AddParameter(command, Stok.sto_iptal) + ",";
+            sqlStr += glblDbMsSQL.AddParameter(command, Stok.sto_kod) + ",";
+            sqlStr += glblDbMsSQL.AddParameter(command, Stok.sto_isim) + ",";
+            sqlStr += glblDbMsSQL.AddParameter(command, Stok.sto_kisa_ismi) + ",";
+            sqlStr += glblDbMsSQL.AddParameter(command, Stok.sto_yabanci_isim) + ",";
+            sqlStr += glblDbMsSQL.AddParameter(command, Stok.sto_sat_cari_kod) + ",";
+            sqlStr += glblDbMsSQL.AddParameter(command, Stok.sto_cins) + ",";
+            sqlStr += glblDbMsSQL.AddParameter(command, Stok.sto_doviz_cinsi) + ",";
+            sqlStr += glblDbMsSQL.AddParameter(command, Stok.sto_detay_takip) + ",";
+            sqlStr += glblDbMsSQL.AddParameter(command, Stok.sto_birim1_ad) + ",";
+            sqlStr += glblDbMsSQL.AddParameter(command, Stok.sto_birim1_katsayi) + ",";
+            sqlStr += glblDbMsSQL.AddParameter(command, Stok.sto_birim1_agirlik) + ",";
+            sqlStr += glblDbMsSQL.AddParameter(command, Stok.sto_birim1_en) + ",";
+            sqlStr += glblDbMsSQL.AddParameter(command, Stok.sto_muh_kod) + ",";
+            sqlStr += glblDbMsSQL.AddParameter(command, Stok.sto_perakende_vergi) + ",";
+            sqlStr += glblDbMsSQL.AddParameter(command, Stok.sto_toptan_vergi);
             sqlStr += ");";
 
-            string result = glblDbase.ExecuteSql(sqlStr);
+            string result = glblDbMsSQL.ExecuteSql(0, sqlStr, command);
             if (!result.Equals("OK"))
             {
                 Stok.ERROR_HOLDER = "[HATA Stok-INS-1] : " + result + " SQL : " + sqlStr;
@@ -171,29 +172,30 @@ namespace TcpServerX
 
         internal static bool UpdateInfo()
         {
+            SqlCommand command = new SqlCommand();
             string sqlStr = "UPDATE " + Stok.TableName + " SET ";
-            sqlStr += "sto_RECno ='" + Stok.sto_RECno + "',";
-            sqlStr += "sto_RECid_DBCno ='" + Stok.sto_RECid_DBCno + "',";
-            sqlStr += "sto_RECid_RECno ='" + Stok.sto_RECid_RECno + "',";
-            sqlStr += "sto_iptal ='" + Stok.sto_iptal + "',";
-            sqlStr += "sto_kod ='" + Stok.sto_kod + "',";
-            sqlStr += "sto_isim ='" + Stok.sto_isim + "',";
-            sqlStr += "sto_kisa_ismi ='" + Stok.sto_kisa_ismi + "',";
-            sqlStr += "sto_yabanci_isim ='" + Stok.sto_yabanci_isim + "',";
-            sqlStr += "sto_sat_cari_kod ='" + Stok.sto_sat_cari_kod + "',";
-            sqlStr += "sto_cins ='" + Stok.sto_cins + "',";
-            sqlStr += "sto_doviz_cinsi ='" + Stok.sto_doviz_cinsi + "',";
-            sqlStr += "sto_detay_takip ='" + Stok.sto_detay_takip + "',";
-            sqlStr += "sto_birim1_ad ='" + Stok.sto_birim1_ad + "',";
-            sqlStr += "sto_birim1_katsayi ='" + Stok.sto_birim1_katsayi + "',";
-            sqlStr += "sto_birim1_agirlik ='" + Stok.sto_birim1_agirlik + "',";
-            sqlStr += "sto_birim1_en ='" + Stok.sto_birim1_en + "',";
-            sqlStr += "sto_muh_kod ='" + Stok.sto_muh_kod + "',";
-            sqlStr += "sto_perakende_vergi ='" + Stok.sto_perakende_vergi + "',";
-            sqlStr += "sto_toptan_vergi ='" + Stok.sto_toptan_vergi + "'";
-            sqlStr += " WHERE " + Stok.PrimaryCol + "='" + Stok.Idd + "'";
+            sqlStr += "sto_RECno =" + glblDbMsSQL.AddParameter(command, Stok.sto_RECno) + ",";
+            sqlStr += "sto_RECid_DBCno =" + glblDbMsSQL.AddParameter(command, Stok.sto_RECid_DBCno) + ",";
+            sqlStr += "sto_RECid_RECno =" + glblDbMsSQL.AddParameter(command, Stok.sto_RECid_RECno) + ",";
+            sqlStr += "sto_iptal =" + glblDbMsSQL.AddParameter(command, Stok.sto_iptal) + ",";
+            sqlStr += "sto_kod =" + glblDbMsSQL.AddParameter(command, Stok.sto_kod) + ",";
+            sqlStr += "sto_isim =" + glblDbMsSQL.AddParameter(command, Stok.sto_isim) + ",";
+            sqlStr += "sto_kisa_ismi =" + glblDbMsSQL.AddParameter(command, Stok.sto_kisa_ismi) + ",";
+            sqlStr += "sto_yabanci_isim =" + glblDbMsSQL.AddParameter(command, Stok.sto_yabanci_isim) + ",";
+            sqlStr += "sto_sat_cari_kod =" + glblDbMsSQL.AddParameter(command, Stok.sto_sat_cari_kod) + ",";
+            sqlStr += "sto_cins =" + glblDbMsSQL.AddParameter(command, Stok.sto_cins) + ",";
+            sqlStr += "sto_doviz_cinsi =" + glblDbMsSQL.AddParameter(command, Stok.sto_doviz_cinsi) + ",";
+            sqlStr += "sto_detay_takip =" + glblDbMsSQL.AddParameter(command, Stok.sto_detay_takip) + ",";
+            sqlStr += "sto_birim1_ad =" + glblDbMsSQL.AddParameter(command, Stok.sto_birim1_ad) + ",";
+            sqlStr += "sto_birim1_katsayi =" + glblDbMsSQL.AddParameter(command, Stok.sto_birim1_katsayi) + ",";
+            sqlStr += "sto_birim1_agirlik =" + glblDbMsSQL.AddParameter(command, Stok.sto_birim1_agirlik) + ",";
+            sqlStr += "sto_birim1_en =" + glblDbMsSQL.AddParameter(command, Stok.sto_birim1_en) + ",";
+            sqlStr += "sto_muh_kod =" + glblDbMsSQL.AddParameter(command, Stok.sto_muh_kod) + ",";
+            sqlStr += "sto_perakende_vergi =" + glblDbMsSQL.AddParameter(command, Stok.sto_perakende_vergi) + ",";
+            sqlStr += "sto_toptan_vergi =" + glblDbMsSQL.AddParameter(command, Stok.sto_toptan_vergi);
+            sqlStr += " WHERE " + Stok.PrimaryCol + "=" + glblDbMsSQL.AddParameter(command, Stok.Idd);
 
-            string result = glblDbase.ExecuteSql(sqlStr);
+            string result = glblDbMsSQL.ExecuteSql(0, sqlStr, command);
             if (!result.Equals("OK"))
             {
                 Stok.ERROR_HOLDER = "[HATA Stok-UPD-1] : " + result + " SQL : " + sqlStr;
@@ -205,10 +207,11 @@ namespace TcpServerX
 
         internal static bool DeleteInfo(string Idd)
         {
+            SqlCommand command = new SqlCommand();
             string sqlStr = "DELETE FROM " + Stok.TableName;
-            sqlStr += " WHERE Idd =" + Idd;
+            sqlStr += " WHERE Idd =" + glblDbMsSQL.AddParameter(command, Idd);
 
-            string result = glblDbase.ExecuteSql(sqlStr);
+            string result = glblDbMsSQL.ExecuteSql(0, sqlStr, command);
             if (!result.Equals("OK"))
             {
                 Stok.ERROR_HOLDER = "[HATA DEL-1] : " + result + " SQL : " + sqlStr;
