@@ -69,9 +69,11 @@ namespace QualaTro
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
+                standardMessage = false;
             }
 
-            // Only a report containing "KUPUR" sets this flag. Any other text raises no event.
+            // Only a report containing "KUPUR" that parses sets this flag. Any other text raises no
+            // event.
             if (standardMessage)
             {
                 formatMessage(gfsObj.denomiArray);

@@ -91,6 +91,13 @@ namespace QualaTro.Tests
         }
 
         [Fact]
+        public void ReportWithAnUnreadableDateRaisesNoEvent()
+        {
+            Assert.False(Send(Report("TRY", "200  10  2000").Replace("11.12.2014 16:11:04", "11/12/2014 16:11")));
+            Assert.Equal(0, eventCount);
+        }
+
+        [Fact]
         public void DenominationSeenTwiceAddsToOneSlot()
         {
             Assert.True(Send(Report("TRY", "100  25  2500", "50  3  150", "100  5  500")));

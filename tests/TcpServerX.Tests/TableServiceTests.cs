@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using Agency;
 using Xunit;
 
@@ -82,6 +83,19 @@ namespace TcpServerX.Tests
             Assert.Contains(";Satis;501;Kaşarlı Tost;2;45;90;", list);
             Assert.Contains(";Satis;502;Çay;3;7,5;22,5;", list);
             Assert.Equal("-3", Db.Scalar("SELECT SUM(Miktar) FROM stock WHERE UrunId = '502' AND OperationIdd = '" + reply.Split(';')[1] + "'"));
+        }
+
+        [Fact]
+        public void AnAlternatifWordLongerThanATicketLineIsPrinted()
+        {
+            string reply = null, ticket = null;
+            Task order = Task.Run(() => ticket = Printed("INSERT;T5 Masa 9;1;Kaşarlı Tost;1;az pismis ekstrapeynirlicokkizarmis;501;Ali Yılmaz;501;;2|",
+                "SİPARİŞ", "T5 Masa 9", out reply));
+
+            Assert.True(order.Wait(TimeSpan.FromMinutes(2)), "the order did not come back");
+            Assert.StartsWith("OK_INSERT;", reply);
+            Assert.NotNull(ticket);
+            Assert.Contains("ekstrapeynirlicokkizarmis", ticket);
         }
 
         [Fact]

@@ -96,7 +96,7 @@ namespace Genel
 			string strSQLQuery = "";
 
 			strSQLQuery = "SELECT U." + commonColName + ",qU.Kategori FROM " + tableName + " AS U, norreria_KullaniciGenel AS qU";
-			strSQLQuery = strSQLQuery + " WHERE U." + commonColName + "=qU.User";
+			strSQLQuery = strSQLQuery + " WHERE U." + commonColName + "=qU.Kodu";
 			strSQLQuery = strSQLQuery + " AND U.User_name=@KullaniciAdi" + " AND qU.Sifre=@Sifre";
 
 			SqlDataReader SQLDR = null;

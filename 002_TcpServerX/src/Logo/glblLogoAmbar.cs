@@ -322,19 +322,19 @@ namespace Logo
 
             strCmd = strCmd + "CREATE TABLE L_CAPIWHOUSE (";
             strCmd = strCmd + "Idd  integer NOT NULL,";
-            strCmd = strCmd + "LOGICALREF VARCHAR(),";
-            strCmd = strCmd + "FIRMNR VARCHAR(),";
-            strCmd = strCmd + "NR VARCHAR(),";
-            strCmd = strCmd + "NAME VARCHAR(),";
-            strCmd = strCmd + "DIVISNR VARCHAR(),";
-            strCmd = strCmd + "FACTNR VARCHAR(),";
-            strCmd = strCmd + "COSTGRP VARCHAR(),";
-            strCmd = strCmd + "SITEID VARCHAR(),";
-            strCmd = strCmd + "USEREXT VARCHAR(),";
-            strCmd = strCmd + "MODDATE VARCHAR(),";
-            strCmd = strCmd + "MODTIME VARCHAR(),";
-            strCmd = strCmd + "VIRTUALINVEN VARCHAR(),";
-            strCmd = strCmd + "CONSTRAINT NDX_LOGOAMBAR_IDD PRIMARY KEY (Idd) )";
+            strCmd = strCmd + "LOGICALREF VARCHAR(255),";
+            strCmd = strCmd + "FIRMNR VARCHAR(255),";
+            strCmd = strCmd + "NR VARCHAR(255),";
+            strCmd = strCmd + "NAME VARCHAR(255),";
+            strCmd = strCmd + "DIVISNR VARCHAR(255),";
+            strCmd = strCmd + "FACTNR VARCHAR(255),";
+            strCmd = strCmd + "COSTGRP VARCHAR(255),";
+            strCmd = strCmd + "SITEID VARCHAR(255),";
+            strCmd = strCmd + "USEREXT VARCHAR(255),";
+            strCmd = strCmd + "MODDATE VARCHAR(255),";
+            strCmd = strCmd + "MODTIME VARCHAR(255),";
+            strCmd = strCmd + "VIRTUALINVEN VARCHAR(255),";
+            strCmd = strCmd + "CONSTRAINT NDX_LOGOAMBAR_IDD PRIMARY KEY (Idd) ";
             strCmd = strCmd + ")";
 
             return strCmd;

@@ -296,8 +296,8 @@ namespace Logo
         }
 
         /// <summary>
-        /// Resets the buffer to defaults: LOGICALREF and STOCKREF empty, INVENNO and all quantity
-        /// and amount fields "0", and both date fields set to the same fixed timestamp text.
+        /// Resets the buffer to defaults: LOGICALREF and STOCKREF empty, INVENNO, VARIANTREF and all
+        /// quantity and amount fields "0", and both date fields set to the same fixed timestamp text.
         /// </summary>
         public static void ClearInfo()
         {
@@ -339,6 +339,7 @@ namespace Logo
             LogoHelpTable1.COUNTDEC = "0";
             LogoHelpTable1.DISTRESERVED = "0";
             LogoHelpTable1.ONVEHICLE = "0";
+            LogoHelpTable1.VARIANTREF = "0";
         }
 
         /// <summary>

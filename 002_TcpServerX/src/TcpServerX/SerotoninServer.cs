@@ -711,6 +711,8 @@ namespace TcpServerX
 
         public static void PrintBill()
         {
+            printDoc.PrintPage -=
+                    new PrintPageEventHandler(printDoc_PrintPage);
             printDoc.PrintPage +=
                     new PrintPageEventHandler(printDoc_PrintPage);
             if (PrintInfo.PrintType.Equals("Print"))
@@ -732,6 +734,8 @@ namespace TcpServerX
         {
             #region opt-a
 
+            printDoc.PrintPage -=
+                       new PrintPageEventHandler(printDoc_PrintPage);
             printDoc.PrintPage +=
                        new PrintPageEventHandler(printDoc_PrintPage);
 

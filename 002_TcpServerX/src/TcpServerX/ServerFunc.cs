@@ -2231,6 +2231,12 @@ namespace TcpServerX
                         breakedLines.Add(tempText);
                     }
                 }
+                else if (currentText == "")
+                {
+                    breakedLines.Add(tempText);
+                    tempText = "";
+                    rowLength++;
+                }
                 else
                 {
                     breakedLines.Add(currentText);
