@@ -104,14 +104,17 @@ namespace Logo
                 LogoClfLine.APPROVENUM = Reader["APPROVENUM"].ToString();
                 LogoClfLine.EUVATSTATUS = Reader["EUVATSTATUS"].ToString();
                 LogoClfLine.ORGLOGOID = Reader["ORGLOGOID"].ToString();
-                LogoClfLine.EXIMTYPE = Reader["EXIMTYPE"].ToString();
-                LogoClfLine.EIDISTFLNNR = Reader["EIDISTFLNNR"].ToString();
-                LogoClfLine.EISRVDSTTYP = Reader["EISRVDSTTYP"].ToString();
-                LogoClfLine.EXIMDISTTYP = Reader["EXIMDISTTYP"].ToString();
-                LogoClfLine.SALESMANREF = Reader["SALESMANREF"].ToString();
-                LogoClfLine.BANKACCREF = Reader["BANKACCREF"].ToString();
-                LogoClfLine.BNACCREF = Reader["BNACCREF"].ToString();
-                LogoClfLine.BNCENTERREF = Reader["BNCENTERREF"].ToString();
+                if (QnSy.PropX.LogoGoVersiyon == "Yeni")
+                {
+                    LogoClfLine.EXIMTYPE = Reader["EXIMTYPE"].ToString();
+                    LogoClfLine.EIDISTFLNNR = Reader["EIDISTFLNNR"].ToString();
+                    LogoClfLine.EISRVDSTTYP = Reader["EISRVDSTTYP"].ToString();
+                    LogoClfLine.EXIMDISTTYP = Reader["EXIMDISTTYP"].ToString();
+                    LogoClfLine.SALESMANREF = Reader["SALESMANREF"].ToString();
+                    LogoClfLine.BANKACCREF = Reader["BANKACCREF"].ToString();
+                    LogoClfLine.BNACCREF = Reader["BNACCREF"].ToString();
+                    LogoClfLine.BNCENTERREF = Reader["BNCENTERREF"].ToString();
+                }
                
                 TcpServerX.glblDbMsSQL.CloseReader(Reader);
                 return ("OK");

@@ -114,6 +114,7 @@ namespace TcpServerX
 
                     case "SEROTONIN_GET_CARI_LIST":
                         strReturn = "";
+                        Agency.SearchHolder.FilterString = "";
                         strInfoValue6 = "";
                         strInfoValue7 = "";
                         strInfoValue8 = "";
@@ -1169,7 +1170,7 @@ namespace TcpServerX
             else if (strKDV.Trim().Equals("1"))
             {
                 kdvTotal = tutar * Convert.ToDouble(1) / 100;
-                CariHesHar.cha_vergipntr = "1";
+                CariHesHar.cha_vergipntr = "2";
                 CariHesHar.cha_vergi2 = kdvTotal.ToString("0.00");
             }
 
@@ -1197,7 +1198,6 @@ namespace TcpServerX
                 CariHesHar.cha_vergipntr = "0";
             }
 
-            CariHesHar.cha_vergipntr = "0";
             CariHesHar.cha_ciro_cari_kodu = CariHesHar.cha_kod;
             if (CariHesHar.cha_ciro_cari_kodu.Length > 25)
                 CariHesHar.cha_ciro_cari_kodu =
@@ -1297,6 +1297,10 @@ namespace TcpServerX
             if (indirimD > 0)
             {
                 result = (tutarD - indirimD) * kdvD / 100;
+            }
+            else
+            {
+                result = tutarD * kdvD / 100;
             }
             return result;
         }
@@ -1471,8 +1475,8 @@ namespace TcpServerX
                 double kdvValueX = 0;
                 
                 kdvValueX = indirimTutar * Convert.ToDouble(1) / 100;
-                kdvTotal = tutar * Convert.ToDouble(1) / 100;
-                NormalAlinanSiparis.sip_vergi_pntr = "1";
+                kdvTotal = tutar * Convert.ToDouble(1) / 100 - kdvValueX;
+                NormalAlinanSiparis.sip_vergi_pntr = "2";
                 NormalAlinanSiparis.sip_vergi = kdvTotal.ToString("0.00");
             }
 
@@ -1481,7 +1485,7 @@ namespace TcpServerX
                 double kdvValueX = 0;
                
                 kdvValueX = indirimTutar * Convert.ToDouble(8) / 100;
-                kdvTotal = tutar * Convert.ToDouble(8) / 100;
+                kdvTotal = tutar * Convert.ToDouble(8) / 100 - kdvValueX;
                 NormalAlinanSiparis.sip_vergi_pntr = "3";
                 NormalAlinanSiparis.sip_vergi = kdvTotal.ToString("0.00");
             }
@@ -1490,7 +1494,7 @@ namespace TcpServerX
                 double kdvValueX = 0;
                
                 kdvValueX = indirimTutar * Convert.ToDouble(18) / 100;
-                kdvTotal = tutar * Convert.ToDouble(18) / 100;
+                kdvTotal = tutar * Convert.ToDouble(18) / 100 - kdvValueX;
                 NormalAlinanSiparis.sip_vergi_pntr = "4";
                 NormalAlinanSiparis.sip_vergi = kdvTotal.ToString("0.00");
             }

@@ -2315,7 +2315,7 @@ namespace TcpServerX
             else if (vergiHesapla.Trim().Equals("1"))
             {
                 vergi = tot1 * 1.00 / 100;
-                CariHesHar.cha_vergipntr = "1";
+                CariHesHar.cha_vergipntr = "2";
                 CariHesHar.cha_vergi2 = vergi.ToString("0.00");
             }
             else if (vergiHesapla.Trim().Equals("8"))
@@ -2340,7 +2340,6 @@ namespace TcpServerX
             {
                 CariHesHar.cha_vergipntr = "0";
             }
-            CariHesHar.cha_vergipntr = "0";
 
             CariHesHar.cha_ciro_cari_kodu = CariHesHar.cha_kod;
             if (CariHesHar.cha_ciro_cari_kodu.Length > 25) CariHesHar.cha_ciro_cari_kodu = CariHesHar.cha_ciro_cari_kodu.Substring(0, 25);
@@ -2420,6 +2419,10 @@ namespace TcpServerX
             if (tempIndirim > 0)
             {
                 retKdv = ((tempTutar - tempIndirim) * tempKdvYzd) / 100;
+            }
+            else
+            {
+                retKdv = (tempTutar * tempKdvYzd) / 100;
             }
 
 
@@ -2558,15 +2561,15 @@ namespace TcpServerX
                 if (vergiHesapla.Trim().Equals("1"))
                 {
                     tempTotal = (tempIndrm * 1.00 / 100);
-                    vergi = (tempCalc * 1.00 / 100);
+                    vergi = (tempCalc * 1.00 / 100) - tempTotal;
 
-                    NormalAlinanSiparis.sip_vergi_pntr = "1";
+                    NormalAlinanSiparis.sip_vergi_pntr = "2";
                     NormalAlinanSiparis.sip_vergi = vergi.ToString("0.00");
                 }
                 else if (vergiHesapla.Trim().Equals("8"))
                 {
                     tempTotal = (tempIndrm * 8.00 / 100);
-                    vergi = (tempCalc * 8.00 / 100);
+                    vergi = (tempCalc * 8.00 / 100) - tempTotal;
 
                     NormalAlinanSiparis.sip_vergi_pntr = "3";
                     NormalAlinanSiparis.sip_vergi = vergi.ToString("0.00");
@@ -2574,7 +2577,7 @@ namespace TcpServerX
                 else if (vergiHesapla.Trim().Equals("18"))
                 {
                     tempTotal = (tempIndrm * 18.00 / 100);
-                    vergi = (tempCalc * 18.00 / 100);
+                    vergi = (tempCalc * 18.00 / 100) - tempTotal;
 
                     NormalAlinanSiparis.sip_vergi_pntr = "4";
                     NormalAlinanSiparis.sip_vergi = vergi.ToString("0.00");

@@ -75,6 +75,8 @@ namespace TcpServerX
 
             if (barkod.Length > 0)
                 sqlStr += " AND bar_kodu = @barkod";
+            if (stokKodu.Length > 0)
+                sqlStr += " AND S.sto_kod = @stokKodu";
 
             ClearInfo();
             string _StrRes = "";
@@ -96,6 +98,8 @@ namespace TcpServerX
             myCmd = new SqlCommand(sqlStr, glblDbMsSQL.conDbFirm);
             if (barkod.Length > 0)
                 myCmd.Parameters.AddWithValue("@barkod", barkod);
+            if (stokKodu.Length > 0)
+                myCmd.Parameters.AddWithValue("@stokKodu", stokKodu);
 
 
             try

@@ -1,5 +1,6 @@
 using System;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace TcpServerX
@@ -36,7 +37,8 @@ namespace TcpServerX
             {
                 // A NULL column gives DBNull, and its ToString() is the empty string, so NULL
                 // values arrive in StokHar as "". This overload does not read sth_RECno, so that
-                // field keeps whatever it held before.
+                // field keeps whatever it held before. Dates are read in the unseparated yyyyMMdd
+                // form, so SaveInfo sends them back the same in any culture.
                 StokHar.sth_RECid_DBCno = dr["sth_RECid_DBCno"].ToString();
                 StokHar.sth_RECid_RECno = dr["sth_RECid_RECno"].ToString();
                 StokHar.sth_SpecRECno = dr["sth_SpecRECno"].ToString();
@@ -47,15 +49,15 @@ namespace TcpServerX
                 StokHar.sth_degisti = dr["sth_degisti"].ToString();
                 StokHar.sth_checksum = dr["sth_checksum"].ToString();
                 StokHar.sth_create_user = dr["sth_create_user"].ToString();
-                StokHar.sth_create_date = dr["sth_create_date"].ToString();
+                StokHar.sth_create_date = String.Format(CultureInfo.InvariantCulture, "{0:yyyyMMdd HH:mm:ss.fff}", dr["sth_create_date"]);
                 StokHar.sth_lastup_user = dr["sth_lastup_user"].ToString();
-                StokHar.sth_lastup_date = dr["sth_lastup_date"].ToString();
+                StokHar.sth_lastup_date = String.Format(CultureInfo.InvariantCulture, "{0:yyyyMMdd HH:mm:ss.fff}", dr["sth_lastup_date"]);
                 StokHar.sth_special1 = dr["sth_special1"].ToString();
                 StokHar.sth_special2 = dr["sth_special2"].ToString();
                 StokHar.sth_special3 = dr["sth_special3"].ToString();
                 StokHar.sth_firmano = dr["sth_firmano"].ToString();
                 StokHar.sth_subeno = dr["sth_subeno"].ToString();
-                StokHar.sth_tarih = dr["sth_tarih"].ToString();
+                StokHar.sth_tarih = String.Format(CultureInfo.InvariantCulture, "{0:yyyyMMdd HH:mm:ss.fff}", dr["sth_tarih"]);
                 StokHar.sth_tip = dr["sth_tip"].ToString();
                 StokHar.sth_cins = dr["sth_cins"].ToString();
                 StokHar.sth_normal_iade = dr["sth_normal_iade"].ToString();
@@ -64,7 +66,7 @@ namespace TcpServerX
                 StokHar.sth_evrakno_sira = dr["sth_evrakno_sira"].ToString();
                 StokHar.sth_satirno = dr["sth_satirno"].ToString();
                 StokHar.sth_belge_no = dr["sth_belge_no"].ToString();
-                StokHar.sth_belge_tarih = dr["sth_belge_tarih"].ToString();
+                StokHar.sth_belge_tarih = String.Format(CultureInfo.InvariantCulture, "{0:yyyyMMdd HH:mm:ss.fff}", dr["sth_belge_tarih"]);
                 StokHar.sth_stok_kod = dr["sth_stok_kod"].ToString();
                 StokHar.sth_isk_mas1 = dr["sth_isk_mas1"].ToString();
                 StokHar.sth_isk_mas2 = dr["sth_isk_mas2"].ToString();
@@ -93,7 +95,7 @@ namespace TcpServerX
                 StokHar.sth_isemri_gider_kodu = dr["sth_isemri_gider_kodu"].ToString();
                 StokHar.sth_ismerkezi_kodu = dr["sth_ismerkezi_kodu"].ToString();
                 StokHar.sth_plasiyer_kodu = dr["sth_plasiyer_kodu"].ToString();
-                StokHar.sth_kur_tarihi = dr["sth_kur_tarihi"].ToString();
+                StokHar.sth_kur_tarihi = String.Format(CultureInfo.InvariantCulture, "{0:yyyyMMdd HH:mm:ss.fff}", dr["sth_kur_tarihi"]);
                 StokHar.sth_har_doviz_cinsi = dr["sth_har_doviz_cinsi"].ToString();
                 StokHar.sth_har_doviz_kuru = dr["sth_har_doviz_kuru"].ToString();
                 StokHar.sth_alt_doviz_kuru = dr["sth_alt_doviz_kuru"].ToString();
@@ -126,10 +128,10 @@ namespace TcpServerX
                 StokHar.sth_fat_recid_recno = dr["sth_fat_recid_recno"].ToString();
                 StokHar.sth_giris_depo_no = dr["sth_giris_depo_no"].ToString();
                 StokHar.sth_cikis_depo_no = dr["sth_cikis_depo_no"].ToString();
-                StokHar.sth_malkbl_sevk_tarihi = dr["sth_malkbl_sevk_tarihi"].ToString();
+                StokHar.sth_malkbl_sevk_tarihi = String.Format(CultureInfo.InvariantCulture, "{0:yyyyMMdd HH:mm:ss.fff}", dr["sth_malkbl_sevk_tarihi"]);
                 StokHar.sth_cari_srm_merkezi = dr["sth_cari_srm_merkezi"].ToString();
                 StokHar.sth_stok_srm_merkezi = dr["sth_stok_srm_merkezi"].ToString();
-                StokHar.sth_fis_tarihi = dr["sth_fis_tarihi"].ToString();
+                StokHar.sth_fis_tarihi = String.Format(CultureInfo.InvariantCulture, "{0:yyyyMMdd HH:mm:ss.fff}", dr["sth_fis_tarihi"]);
                 StokHar.sth_fis_sirano = dr["sth_fis_sirano"].ToString();
                 StokHar.sth_vergisiz_fl = dr["sth_vergisiz_fl"].ToString();
                 StokHar.sth_maliyet_ana = dr["sth_maliyet_ana"].ToString();
@@ -142,7 +144,7 @@ namespace TcpServerX
                 StokHar.sth_kons_recid_recno = dr["sth_kons_recid_recno"].ToString();
                 StokHar.sth_subesip_recid_dbcno = dr["sth_subesip_recid_dbcno"].ToString();
                 StokHar.sth_subesip_recid_recno = dr["sth_subesip_recid_recno"].ToString();
-                StokHar.sth_vardiya_tarihi = dr["sth_vardiya_tarihi"].ToString();
+                StokHar.sth_vardiya_tarihi = String.Format(CultureInfo.InvariantCulture, "{0:yyyyMMdd HH:mm:ss.fff}", dr["sth_vardiya_tarihi"]);
                 StokHar.sth_vardiya_no = dr["sth_vardiya_no"].ToString();
                 StokHar.sth_satistipi = dr["sth_satistipi"].ToString();
                 StokHar.sth_proje_kodu = dr["sth_proje_kodu"].ToString();
@@ -184,7 +186,7 @@ namespace TcpServerX
                 StokHar.sth_oiv_vergi = dr["sth_oiv_vergi"].ToString();
                 StokHar.sth_oivvergisiz_fl = dr["sth_oivvergisiz_fl"].ToString();
                 StokHar.sth_fiyat_liste_no = dr["sth_fiyat_liste_no"].ToString();
-                StokHar.sth_fis_tarihi2 = dr["sth_fis_tarihi2"].ToString();
+                StokHar.sth_fis_tarihi2 = String.Format(CultureInfo.InvariantCulture, "{0:yyyyMMdd HH:mm:ss.fff}", dr["sth_fis_tarihi2"]);
                 StokHar.sth_fis_sirano2 = dr["sth_fis_sirano2"].ToString();
                 dr.Close();
                 return "OK";
