@@ -125,10 +125,13 @@ namespace Logo
                 LogoPayTrans.BATCHNUM = reader["BATCHNUM"].ToString();
                 LogoPayTrans.APPROVENUM = reader["APPROVENUM"].ToString();
                 LogoPayTrans.POSTERMINALNUM = reader["POSTERMINALNUM"].ToString();
-                // CLDIFFINV and LINEEXP are read whatever LogoGoVersiyon says, so the table must
-                // have both columns or the reader throws here.
-                LogoPayTrans.CLDIFFINV = reader["CLDIFFINV"].ToString();
-                LogoPayTrans.LINEEXP = reader["LINEEXP"].ToString();
+                // CLDIFFINV and LINEEXP are read only under LogoGoVersiyon Yeni, as SaveInfo
+                // writes them; the old version's table lacks both.
+                if (QnSy.PropX.LogoGoVersiyon == "Yeni")
+                {
+                    LogoPayTrans.CLDIFFINV = reader["CLDIFFINV"].ToString();
+                    LogoPayTrans.LINEEXP = reader["LINEEXP"].ToString();
+                }
 
                 // The reader is closed on both paths before returning. The connection is shared,
                 // and an open reader on it would block the next command unless multiple active
